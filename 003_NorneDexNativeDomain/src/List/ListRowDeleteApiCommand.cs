@@ -1,0 +1,27 @@
+using NorneDex.Native.Domain.DataProviders;
+using NorneDex.Native.Domain.Http;
+using NorneDex.Shared.DTO.Client.Apps;
+using NorneDex.Shared.DTO.ListData;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace NorneDex.Native.Domain.List
+{
+	/// <summary>
+	/// Supplies only the delete call for the base command; the list id, request and headers pass
+	/// through unchanged.
+	/// </summary>
+	public class ListRowDeleteApiCommand : ListRowEditApiCommand<ListDataDeleteRowRequest>
+	{
+		public ListRowDeleteApiCommand(IApiClientFactory httpClientFactory, IDataProviderFactory dataProviderFactory, IProfileManager profileManager)
+			: base(httpClientFactory, dataProviderFactory, profileManager)
+		{
+		}
+
+		protected override Task ExecuteInternalAsync(ListsRoute listsRoute, string listId, ListDataDeleteRowRequest request, Dictionary<string, string> headers)
+		{
+			// Returned unawaited, so the caller observes completion or failure.
+			return listsRoute.DeleteRowAsync(listId, request, headers);
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Android.Content;
+using cyrolin.Core.Layouts;
+
+namespace cyrolin.Droid.Renderers
+{
+    /// <summary>
+    /// Adds the shared shadow handling to ExtendedContentView and nothing more.
+    /// </summary>
+    class ExtendedContentViewRenderer : GlobalVisualElementRenderer<ExtendedContentView>
+    {
+        public ExtendedContentViewRenderer(Context context) : base(context)
+        {
+        }
+    }
+}

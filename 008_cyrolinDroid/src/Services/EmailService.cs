@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Content;
+using AndroidX.Core.Content;
+using Android.OS;
+using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Email;
+using NorneDex.Native.Domain.Resources;
+using NorneDex.Native.Infrastructure;
+using Java.IO;
+using Application = Android.App.Application;
+
+namespace cyrolin.Droid.Services
+{
+    internal class EmailService : EmailServiceBase
+    {
+        public override Task<bool> SendMailAsync(EmailMessage message)
+        {
+            if (message == null)
+                throw new ArgumentNullException(nameof(message));
+
+            var intent = new Intent(Intent.ActionSend);
+            intent.SetType("text/plain");
+            if (message.To != null)
+                intent.PutExtra(Intent.ExtraEmail, message.To.ToArray());
+            if (message.Cc != null)
+                intent.PutExtra(Intent.ExtraCc, message.Cc.ToArray());
+            if (message.Bcc != null)
+                intent.PutExtra(Intent.ExtraBcc, message.Bcc.ToArray());
+            if (message.Subject != null)
+                intent.PutExtra(Intent.ExtraSubject, message.Subject);
+            if (message.Body != null)
+                intent.PutExtra(Intent.ExtraText, message.Body);
+
+            foreach (var attachment in message.Attachments)
+            {
+                var fileUri = FileProvider.GetUriForFile(MainActivity.Instance, Application.Context.PackageName + ".fileprovider", new Java.IO.File(attachment.Path));
+                intent.PutExtra(Intent.ExtraStream, fileUri);
+                intent.AddFlags(ActivityFlags.GrantReadUriPermission);
+            }
+
+            MainActivity.Instance.StartActivity(Intent.CreateChooser(intent, Strings.SendAsEmail));
+            return Task.FromResult(true);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace cyrolin.Core.Controls
+{
+    public partial class DashboardView : ContentView
+    {
+    }
+}
