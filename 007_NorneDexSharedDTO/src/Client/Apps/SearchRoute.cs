@@ -31,7 +31,7 @@ namespace NorneDex.Shared.DTO.Client.Apps
             return Client.InvokeAsync<GlobalSearchResult>(
                 $"Search",
                 HttpMethod.Get,
-                new()
+                parameters: new()
                 {
                     ["query"] = query,
                     ["filter"] = Convert.ToString(filter, CultureInfo.InvariantCulture),

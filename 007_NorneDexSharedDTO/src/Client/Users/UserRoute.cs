@@ -137,7 +137,7 @@ namespace NorneDex.Shared.DTO.Client.Users
                     (
                         "Registration/ConfirmEmail",
                         HttpMethod.Post,
-                        body
+                        (object)body
                     );
                 }
 
@@ -159,7 +159,7 @@ namespace NorneDex.Shared.DTO.Client.Users
                     (
                         "Password/SendResetNotification",
                         HttpMethod.Post,
-                        new Dictionary<string, string>()
+                        (object)new Dictionary<string, string>()
                         {
                             ["email"]=email
                         }

@@ -1,0 +1,9 @@
+namespace NorneDex.Shared.DTO.Billing
+{
+    /// <summary>
+    /// How a subscription is billed.
+    /// </summary>
+    public enum BillingType
+    {
+    }
+}

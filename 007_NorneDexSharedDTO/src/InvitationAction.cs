@@ -1,0 +1,10 @@
+namespace NorneDex.Shared.DTO
+{
+    /// <summary>
+    /// What the invitee does with an invitation.
+    /// </summary>
+    public enum InvitationAction
+    {
+        Accept,
+    }
+}
