@@ -1,3 +1,4 @@
+using NorneDex.Shared.DAL.Configuration.DefinitionsModel;
 using NorneDex.Shared.DAL.Configuration.Model.Elements;
 using NorneDex.Shared.DAL.Configuration.XmlModel;
 

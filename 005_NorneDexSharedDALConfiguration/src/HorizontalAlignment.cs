@@ -1,0 +1,13 @@
+namespace NorneDex.Shared.DAL.Configuration
+{
+    /// <summary>
+    /// Horizontal alignment as written in the "…horzalign" settings.
+    /// </summary>
+    public enum HorizontalAlignment
+    {
+        Left,
+        Center,
+        Right,
+        Stretch
+    }
+}

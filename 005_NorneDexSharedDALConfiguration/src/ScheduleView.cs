@@ -1,0 +1,12 @@
+namespace NorneDex.Shared.DAL.Configuration
+{
+    /// <summary>
+    /// The period a schedule element shows at once.
+    /// </summary>
+    public enum ScheduleView
+    {
+        DayView,
+        WeekView,
+        MonthView
+    }
+}
