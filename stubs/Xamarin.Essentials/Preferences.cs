@@ -1,0 +1,82 @@
+// Stands in for Xamarin.Essentials.Preferences: the values live in Preferences.json in the stand-in
+// device's data folder.
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text.Json;
+
+namespace Xamarin.Essentials
+{
+    public static class Preferences
+    {
+        private static readonly object Gate = new object();
+
+        public static string Get(string key, string defaultValue)
+        {
+            return Read(key) ?? defaultValue;
+        }
+
+        public static int Get(string key, int defaultValue)
+        {
+            return int.TryParse(Read(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : defaultValue;
+        }
+
+        public static bool Get(string key, bool defaultValue)
+        {
+            return bool.TryParse(Read(key), out bool value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// A null value removes the key.
+        /// </summary>
+        public static void Set(string key, string value)
+        {
+            Write(key, value);
+        }
+
+        public static void Set(string key, int value)
+        {
+            Write(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void Set(string key, bool value)
+        {
+            Write(key, value.ToString());
+        }
+
+        private static string FilePath => Path.Combine(StandInDevice.DataFolder, "Preferences.json");
+
+        private static Dictionary<string, string> Load()
+        {
+            return File.Exists(FilePath)
+                ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
+                : new Dictionary<string, string>();
+        }
+
+        private static string Read(string key)
+        {
+            lock (Gate)
+            {
+                return Load().TryGetValue(key, out string value) ? value : null;
+            }
+        }
+
+        private static void Write(string key, string value)
+        {
+            lock (Gate)
+            {
+                Dictionary<string, string> values = Load();
+                if (value == null)
+                {
+                    values.Remove(key);
+                }
+                else
+                {
+                    values[key] = value;
+                }
+
+                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+            }
+        }
+    }
+}
