@@ -1,0 +1,593 @@
+// Stands in for Mono.Android's Android.App: the application, activities, services, their manifest
+// attributes, alert dialogs, notifications and pending intents; and StandInPhone, the host's handle
+// on the stand-in phone (launching activities, and what the app showed or sent out).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Theme { get; set; }
+
+        public bool MainLauncher { get; set; }
+
+        public bool NoHistory { get; set; }
+
+        public string Label { get; set; }
+
+        public string Icon { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public bool Exported { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; }
+    }
+
+    /// <summary>
+    /// The app's process-wide context. The last application created is the current one; without one,
+    /// a plain application stands in.
+    /// </summary>
+    public class Application : ContextWrapper
+    {
+        private static Application _current;
+
+        public Application()
+            : base(null)
+        {
+            _current = this;
+        }
+
+        public Application(IntPtr javaReference, JniHandleOwnership transfer)
+            : this()
+        {
+        }
+
+        public static Android.Content.Context Context => _current ?? new Application();
+
+        public virtual void OnCreate()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A screen. StandInPhone.Launch creates it and runs OnCreate, OnStart and OnResume.
+    /// </summary>
+    public class Activity : ContextWrapper
+    {
+        public Activity()
+            : base(null)
+        {
+            Window = new Window(this);
+        }
+
+        public Intent Intent { get; set; }
+
+        public Window Window { get; }
+
+        public LayoutInflater LayoutInflater => new LayoutInflater(this);
+
+        public View FindViewById(int id)
+        {
+            return Window.DecorView.FindViewById(id);
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnStart()
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        internal void Launch(Intent intent)
+        {
+            Intent = intent;
+            OnCreate(null);
+            OnStart();
+            OnResume();
+        }
+    }
+
+    public abstract class Service : ContextWrapper
+    {
+        protected Service()
+            : base(null)
+        {
+        }
+    }
+
+    public class Dialog : Java.Lang.Object
+    {
+        public event EventHandler CancelEvent;
+
+        public bool IsShowing { get; private set; }
+
+        public void Show()
+        {
+            IsShowing = true;
+            StandInPhone.Showed(this);
+        }
+
+        public void Dismiss()
+        {
+            IsShowing = false;
+        }
+
+        /// <summary>
+        /// What the back key does: raises CancelEvent and closes the dialog.
+        /// </summary>
+        public void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
+    }
+
+    /// <summary>
+    /// A dialog with a title, a message, an optional view and up to three buttons; a click on a
+    /// button (GetButton(which).PerformClick()) runs its handler and closes the dialog.
+    /// </summary>
+    public class AlertDialog : Dialog
+    {
+        private readonly Dictionary<int, Button> _buttons = new Dictionary<int, Button>();
+
+        internal AlertDialog(Android.Content.Context context)
+        {
+            Context = context;
+        }
+
+        public Android.Content.Context Context { get; }
+
+        public string Title { get; private set; }
+
+        public string Message { get; private set; }
+
+        public View View { get; private set; }
+
+        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler)
+        {
+            SetButton((int)DialogButtonType.Neutral, text, handler);
+        }
+
+        public Button GetButton(int whichButton)
+        {
+            return _buttons.TryGetValue(whichButton, out var button) ? button : null;
+        }
+
+        private void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
+        {
+            var button = new Button(Context) { Text = text };
+            button.Click += (sender, e) =>
+            {
+                handler?.Invoke(this, new DialogClickEventArgs(which));
+                Dismiss();
+            };
+            _buttons[which] = button;
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            private readonly AlertDialog _dialog;
+
+            public Builder(Android.Content.Context context)
+            {
+                _dialog = new AlertDialog(context);
+            }
+
+            public Builder SetTitle(string title)
+            {
+                _dialog.Title = title;
+                return this;
+            }
+
+            public Builder SetMessage(string message)
+            {
+                _dialog.Message = message;
+                return this;
+            }
+
+            public Builder SetView(View view)
+            {
+                _dialog.View = view;
+                return this;
+            }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog.SetButton((int)DialogButtonType.Positive, text, handler);
+                return this;
+            }
+
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog.SetButton((int)DialogButtonType.Negative, text, handler);
+                return this;
+            }
+
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog.SetButton((int)DialogButtonType.Neutral, text, handler);
+                return this;
+            }
+
+            public AlertDialog Create()
+            {
+                return _dialog;
+            }
+        }
+    }
+
+    public class DatePickerDialog : AlertDialog
+    {
+        internal DatePickerDialog(Android.Content.Context context)
+            : base(context)
+        {
+        }
+    }
+
+    public class TimePickerDialog : AlertDialog
+    {
+        internal TimePickerDialog(Android.Content.Context context)
+            : base(context)
+        {
+        }
+    }
+
+    [Flags]
+    public enum NotificationDefaults
+    {
+        All = -1
+    }
+
+    public enum NotificationImportance
+    {
+        Default = 3
+    }
+
+    public enum NotificationVisibility
+    {
+        Public = 1
+    }
+
+    [Flags]
+    public enum PendingIntentFlags
+    {
+        Immutable = 0x04000000,
+        UpdateCurrent = 0x08000000
+    }
+
+    /// <summary>
+    /// A posted notification: its channel, title and text (Extras "android.title" and
+    /// "android.text") and what a tap on it starts.
+    /// </summary>
+    public sealed class Notification : Java.Lang.Object
+    {
+        private Notification()
+        {
+        }
+
+        public string ChannelId { get; private set; }
+
+        public Bundle Extras { get; } = new Bundle();
+
+        public PendingIntent ContentIntent { get; private set; }
+
+        public class Builder : Java.Lang.Object
+        {
+            private readonly Notification _notification = new Notification();
+
+            public Builder(Android.Content.Context context)
+            {
+            }
+
+            public Builder(Android.Content.Context context, string channelId)
+            {
+                _notification.ChannelId = channelId;
+            }
+
+            public Builder SetDefaults(NotificationDefaults defaults)
+            {
+                return this;
+            }
+
+            public Builder SetContentTitle(string title)
+            {
+                _notification.Extras.PutString("android.title", title);
+                return this;
+            }
+
+            public Builder SetContentText(string text)
+            {
+                _notification.Extras.PutString("android.text", text);
+                return this;
+            }
+
+            public Builder SetSmallIcon(int icon)
+            {
+                return this;
+            }
+
+            public Builder SetColor(int argb)
+            {
+                return this;
+            }
+
+            public Builder SetContentIntent(PendingIntent intent)
+            {
+                _notification.ContentIntent = intent;
+                return this;
+            }
+
+            public Builder SetAutoCancel(bool autoCancel)
+            {
+                return this;
+            }
+
+            public Notification Build()
+            {
+                return _notification;
+            }
+        }
+    }
+
+    public sealed class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance)
+        {
+        }
+
+        public int LightColor { get; set; }
+
+        public NotificationVisibility LockscreenVisibility { get; set; }
+
+        public bool CanShowBadge()
+        {
+            return true;
+        }
+
+        public void EnableLights(bool lights)
+        {
+        }
+    }
+
+    public sealed class NotificationManager : Java.Lang.Object
+    {
+        internal static readonly NotificationManager Phone = new NotificationManager();
+
+        /// <summary>
+        /// The stand-in phone shows every notification alike, whatever its channel.
+        /// </summary>
+        public void CreateNotificationChannel(NotificationChannel channel)
+        {
+        }
+
+        public void Notify(int id, Notification notification)
+        {
+            StandInPhone.Notified(id, notification);
+        }
+    }
+
+    /// <summary>
+    /// An intent another party (here: a tap on a notification) may start later.
+    /// </summary>
+    public sealed class PendingIntent : Java.Lang.Object
+    {
+        private readonly Android.Content.Context _context;
+        private readonly Intent _intent;
+
+        private PendingIntent(Android.Content.Context context, Intent intent)
+        {
+            _context = context;
+            _intent = intent;
+        }
+
+        public static PendingIntent GetActivity(Android.Content.Context context, int requestCode, Intent intent, PendingIntentFlags flags)
+        {
+            return new PendingIntent(context, intent);
+        }
+
+        public void Send()
+        {
+            _context.StartActivity(_intent);
+        }
+    }
+
+    /// <summary>
+    /// The stand-in phone: the host launches activities through it and reads what the app showed
+    /// (dialogs, notifications) or sent out to other apps (intents). Its files live under
+    /// NORNEDEX_DATA_DIR, else "NorneDex" under the user's local application data.
+    /// </summary>
+    public static class StandInPhone
+    {
+        public const string PackageName = "net.nornedex.nornedex";
+
+        private static readonly List<Intent> SentIntents = new List<Intent>();
+        private static readonly List<(int Id, Notification Notification)> Posted = new List<(int, Notification)>();
+        private static readonly List<Dialog> Shown = new List<Dialog>();
+        private static readonly List<AndroidX.Core.Content.PM.ShortcutInfoCompat> Shortcuts = new List<AndroidX.Core.Content.PM.ShortcutInfoCompat>();
+
+        /// <summary>
+        /// The referrer the Play Store recorded when the app was installed.
+        /// </summary>
+        public static string InstallReferrer { get; set; } = "utm_source=google-play&utm_medium=organic";
+
+        /// <summary>
+        /// The activity launched last.
+        /// </summary>
+        public static Activity CurrentActivity { get; private set; }
+
+        /// <summary>
+        /// Intents the app sent to other apps (dialer, browser, mail, chooser...), oldest first.
+        /// </summary>
+        public static IReadOnlyList<Intent> StartedIntents
+        {
+            get
+            {
+                lock (SentIntents)
+                {
+                    return SentIntents.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The notifications in the shade, oldest first; one posted under an id already there
+        /// replaces it.
+        /// </summary>
+        public static IReadOnlyList<Notification> Notifications
+        {
+            get
+            {
+                lock (Posted)
+                {
+                    return Posted.ConvertAll(p => p.Notification);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Dialogs the app showed, oldest first; IsShowing tells the open ones.
+        /// </summary>
+        public static IReadOnlyList<Dialog> Dialogs
+        {
+            get
+            {
+                lock (Shown)
+                {
+                    return Shown.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shortcuts the launcher pinned to the home screen, oldest first.
+        /// </summary>
+        public static IReadOnlyList<AndroidX.Core.Content.PM.ShortcutInfoCompat> PinnedShortcuts
+        {
+            get
+            {
+                lock (Shortcuts)
+                {
+                    return Shortcuts.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates the activity and runs its OnCreate, OnStart and OnResume on the calling thread,
+        /// which should be the main thread.
+        /// </summary>
+        public static Activity Launch(Type activityType, Intent intent = null)
+        {
+            var activity = (Activity)Activator.CreateInstance(activityType, nonPublic: true);
+            CurrentActivity = activity;
+            activity.Launch(intent ?? new Intent(activity, activityType));
+            return activity;
+        }
+
+        /// <summary>
+        /// An activity of this app is launched on the main thread; any other intent goes out of the
+        /// app and is recorded.
+        /// </summary>
+        internal static void StartActivity(Intent intent)
+        {
+            if (intent.ComponentType != null && typeof(Activity).IsAssignableFrom(intent.ComponentType))
+            {
+                MainLooper.Post(() => Launch(intent.ComponentType, intent));
+                return;
+            }
+
+            lock (SentIntents)
+            {
+                SentIntents.Add(intent);
+            }
+
+            Console.WriteLine("[phone] startActivity " + intent);
+        }
+
+        internal static void Notified(int id, Notification notification)
+        {
+            lock (Posted)
+            {
+                Posted.RemoveAll(p => p.Id == id);
+                Posted.Add((id, notification));
+            }
+
+            Console.WriteLine("[phone] notification " + id + ": " + notification.Extras.GetString("android.title"));
+        }
+
+        internal static void Pinned(AndroidX.Core.Content.PM.ShortcutInfoCompat shortcut)
+        {
+            lock (Shortcuts)
+            {
+                Shortcuts.Add(shortcut);
+            }
+
+            Console.WriteLine("[phone] shortcut pinned: " + shortcut.ShortLabel);
+        }
+
+        internal static void Showed(Dialog dialog)
+        {
+            lock (Shown)
+            {
+                Shown.Add(dialog);
+            }
+        }
+
+        internal static Java.Lang.Object GetSystemService(Android.Content.Context context, string name)
+        {
+            switch (name)
+            {
+                case Android.Content.Context.LayoutInflaterService:
+                    return new LayoutInflater(context);
+                case Android.Content.Context.InputMethodService:
+                    return InputMethodManager.Phone;
+                case Android.Content.Context.RestrictionsService:
+                    return RestrictionsManager.Phone;
+                case Android.Content.Context.NotificationService:
+                    return NotificationManager.Phone;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// A folder of the phone's storage, created if missing.
+        /// </summary>
+        internal static string Folder(string name)
+        {
+            string root = System.Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
+            if (string.IsNullOrEmpty(root))
+            {
+                root = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "NorneDex");
+            }
+
+            return Directory.CreateDirectory(Path.Combine(root, name)).FullName;
+        }
+    }
+}

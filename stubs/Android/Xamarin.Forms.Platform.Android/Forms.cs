@@ -1,0 +1,67 @@
+// Stands in for Xamarin.Forms.Platform.Android's Forms class: Init puts the Android stand-in's
+// platform services in place, so that Xamarin.Forms runs on the stand-in phone's main thread; and the
+// host runs that main thread with PumpMainThread or RunMainLoop.
+using System;
+using System.Threading;
+using Android.Content;
+using Android.OS;
+using Xamarin.Forms.Platform.Android;
+
+namespace Xamarin.Forms
+{
+    public static class Forms
+    {
+        public static bool IsInitialized { get; private set; }
+
+        /// <summary>
+        /// Makes the calling thread the main thread and sets Device's platform services, device
+        /// information and idiom (a phone), and the system resources Application asks for.
+        /// </summary>
+        public static void Init(Context activity, Bundle bundle)
+        {
+            if (activity == null)
+            {
+                throw new ArgumentNullException(nameof(activity));
+            }
+
+            MainLooper.Bind();
+            if (!IsInitialized)
+            {
+                Device.PlatformServices = new AndroidPlatformServices();
+                DependencyService.Register<Internals.ISystemResourcesProvider, SystemResourcesProvider>();
+                Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
+                Device.SetIdiom(TargetIdiom.Phone);
+                IsInitialized = true;
+            }
+        }
+
+        /// <summary>
+        /// Runs on the calling thread, which becomes the main thread, everything posted to the main
+        /// thread (BeginInvokeOnMainThread, await continuations there) and every timer that is
+        /// due, until nothing is ready; returns how many pieces of work ran. An exception thrown by
+        /// the work reaches the caller, as a crash would on the phone.
+        /// </summary>
+        public static int PumpMainThread()
+        {
+            return MainLooper.RunReady();
+        }
+
+        /// <summary>
+        /// Runs the main thread on the calling thread until the condition holds (true) or the
+        /// timeout passes (false), waiting for work and timers in between.
+        /// </summary>
+        public static bool RunMainLoop(Func<bool> until, TimeSpan timeout)
+        {
+            return MainLooper.Run(until ?? throw new ArgumentNullException(nameof(until)), timeout);
+        }
+
+        /// <summary>
+        /// Runs the main thread on the calling thread until the application quits
+        /// (Device.PlatformServices.QuitApplication).
+        /// </summary>
+        public static void RunMainLoop()
+        {
+            MainLooper.Run(null, Timeout.InfiniteTimeSpan);
+        }
+    }
+}
