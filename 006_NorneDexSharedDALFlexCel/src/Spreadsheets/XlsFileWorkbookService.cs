@@ -2,8 +2,8 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets
 {
     using NodaTime;
 
-    using FlexCel.Core;
-    using FlexCel.XlsAdapter;
+    using global::FlexCel.Core;
+    using global::FlexCel.XlsAdapter;
 
     using NorneDex.Shared.DAL.Spreadsheets;
     using NorneDex.Shared.DAL.Spreadsheets.Validation;

@@ -244,9 +244,9 @@ namespace NorneDex.Shared.DAL.FlexCel.Utils
                 return false;
             }
 
-            // Day 0 maps to 1900-01-01, so 1 gives 1900-01-02; negative numbers give dates before
-            // 1900.
-            localDate = new LocalDate(1900, 1, 1)
+            // Day 0 maps to 1899-12-30, as Excel's serial dates do from 1900-03-01 on, so 45000
+            // gives 2023-03-15; negative numbers give dates before 1900.
+            localDate = new LocalDate(1899, 12, 30)
                 .PlusDays(icDays);
 
             return true;

@@ -1,0 +1,39 @@
+// Stands in for FlexCel's FlexCel.Core enumerations that the product names (insert and copy modes, file formats,
+// recalculation modes).
+namespace FlexCel.Core
+{
+    /// <summary>
+    /// How cells move when a range is inserted or deleted. The stand-in moves whole rows (see ExcelFile.InsertAndCopyRange).
+    /// </summary>
+    public enum TFlxInsertMode
+    {
+        ShiftRangeDown
+    }
+
+    /// <summary>
+    /// What InsertAndCopyRange copies into the inserted cells.
+    /// </summary>
+    public enum TRangeCopyMode
+    {
+        All
+    }
+
+    /// <summary>
+    /// File formats. Automatic means the format the workbook was opened or created in.
+    /// </summary>
+    public enum TFileFormats
+    {
+        Automatic,
+        Xlsx,
+        Text
+    }
+
+    /// <summary>
+    /// When the workbook is recalculated on its own. Manual leaves it to explicit Recalc calls.
+    /// </summary>
+    public enum TRecalcMode
+    {
+        Smart,
+        Manual
+    }
+}
