@@ -1,0 +1,148 @@
+// Stands in for Syncfusion.SfChart.XForms' SfChart: a view that holds its axes, series, legend,
+// behaviours and annotations and hands its binding context on to them. Nothing is drawn; a tap on a
+// data point is played by SelectDataPoint, which raises the selection events as the chart would.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace Syncfusion.SfChart.XForms
+{
+    [ContentProperty(nameof(Series))]
+    public class SfChart : View
+    {
+        public static readonly BindableProperty PrimaryAxisProperty =
+            BindableProperty.Create(nameof(PrimaryAxis), typeof(ChartAxis), typeof(SfChart), null, propertyChanged: ChildContext.OnChildChanged);
+
+        public static readonly BindableProperty SecondaryAxisProperty =
+            BindableProperty.Create(nameof(SecondaryAxis), typeof(ChartAxis), typeof(SfChart), null, propertyChanged: ChildContext.OnChildChanged);
+
+        public static readonly BindableProperty LegendProperty =
+            BindableProperty.Create(nameof(Legend), typeof(ChartLegend), typeof(SfChart), null, propertyChanged: ChildContext.OnChildChanged);
+
+        public SfChart()
+        {
+            Series = new ChartSeriesCollection();
+            Series.CollectionChanged += OnSeriesChanged;
+            ChartBehaviors = new ObservableCollection<ChartBehavior>();
+            ChartAnnotations = new ObservableCollection<ChartAnnotation>();
+        }
+
+        /// <summary>
+        /// Raised before a data point is selected; a handler may cancel the selection.
+        /// </summary>
+        public event EventHandler<ChartSelectionChangingEventArgs> SelectionChanging;
+
+        /// <summary>
+        /// Raised after a data point was selected.
+        /// </summary>
+        public event EventHandler<ChartSelectionEventArgs> SelectionChanged;
+
+        public ChartAxis PrimaryAxis
+        {
+            get => (ChartAxis)GetValue(PrimaryAxisProperty);
+            set => SetValue(PrimaryAxisProperty, value);
+        }
+
+        public ChartAxis SecondaryAxis
+        {
+            get => (ChartAxis)GetValue(SecondaryAxisProperty);
+            set => SetValue(SecondaryAxisProperty, value);
+        }
+
+        public ChartLegend Legend
+        {
+            get => (ChartLegend)GetValue(LegendProperty);
+            set => SetValue(LegendProperty, value);
+        }
+
+        public ChartSeriesCollection Series { get; }
+
+        public ObservableCollection<ChartBehavior> ChartBehaviors { get; }
+
+        public ObservableCollection<ChartAnnotation> ChartAnnotations { get; }
+
+        /// <summary>
+        /// Selects the point at <paramref name="dataPointIndex"/> of <paramref name="series"/> as a
+        /// tap on it would. Nothing happens unless the series belongs to this chart, allows data
+        /// point selection and has a point at that index. Handlers of SelectionChanging may cancel;
+        /// otherwise SelectionChanged follows. Returns whether the point was selected.
+        /// </summary>
+        public bool SelectDataPoint(ChartSeries series, int dataPointIndex)
+        {
+            if (series == null || !Series.Contains(series) || !series.EnableDataPointSelection)
+            {
+                return false;
+            }
+
+            var pointCount = series.ItemsSource?.Cast<object>().Count() ?? 0;
+            if (dataPointIndex < 0 || dataPointIndex >= pointCount)
+            {
+                return false;
+            }
+
+            var changing = new ChartSelectionChangingEventArgs(series, dataPointIndex);
+            SelectionChanging?.Invoke(this, changing);
+            if (changing.Cancel)
+            {
+                return false;
+            }
+
+            SelectionChanged?.Invoke(this, new ChartSelectionEventArgs(series, dataPointIndex));
+            return true;
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+
+            ChildContext.Inherit(this, PrimaryAxis);
+            ChildContext.Inherit(this, SecondaryAxis);
+            ChildContext.Inherit(this, Legend);
+            foreach (var series in Series)
+            {
+                ChildContext.Inherit(this, series);
+            }
+        }
+
+        private void OnSeriesChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            foreach (var series in (IEnumerable)e.NewItems ?? Array.Empty<object>())
+            {
+                ChildContext.Inherit(this, series);
+            }
+        }
+    }
+
+    public class ChartSeriesCollection : ObservableCollection<ChartSeries>
+    {
+    }
+
+    public class ChartSelectionEventArgs : EventArgs
+    {
+        public ChartSelectionEventArgs(ChartSeries selectedSeries, int selectedDataPointIndex)
+        {
+            SelectedSeries = selectedSeries;
+            SelectedDataPointIndex = selectedDataPointIndex;
+        }
+
+        public ChartSeries SelectedSeries { get; }
+
+        public int SelectedDataPointIndex { get; }
+    }
+
+    public class ChartSelectionChangingEventArgs : ChartSelectionEventArgs
+    {
+        public ChartSelectionChangingEventArgs(ChartSeries selectedSeries, int selectedDataPointIndex)
+            : base(selectedSeries, selectedDataPointIndex)
+        {
+        }
+
+        /// <summary>
+        /// Set to keep the point from being selected.
+        /// </summary>
+        public bool Cancel { get; set; }
+    }
+}
