@@ -1,6 +1,6 @@
 using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;
 using NorneDex.Shared.Util;
@@ -57,7 +57,7 @@ namespace NorneDex.Native.Domain.ResourceInstallation
                     mustache.Replacement = Uri.EscapeDataString(Convert.ToString(parameters?.Value, CultureInfo.InvariantCulture) ?? "");
                 var url = mustacheTemplate.Assemble();
                 var download = await ServiceLocatorCore.DataProviderService
-                    .DownloadAsync(Installation.Dto.Id, url, allowAuthentication: false);
+                    .DownloadAsync(Installation.Dto.Id, url, nonInteractive: true);
 
                 // Save data to cache
                 data = download.Data;

@@ -1,6 +1,6 @@
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
-using NorneDex.Native.Domain.Telemetry.Events.HubEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.HubEvents;
 using NorneDex.Native.Domain.Telemetry.Primitives;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;

@@ -1,0 +1,11 @@
+namespace NorneDex.Native.Domain.AtomicOperation
+{
+    /// <summary>
+    /// Whether an operation succeeded.
+    /// </summary>
+    public enum OperationStatus
+    {
+        Success,
+        Failed,
+    }
+}
