@@ -119,7 +119,7 @@ namespace NorneDex.Native.Infrastructure.Accounts
         var atomicOperationResult = await Account.RemoveFromCacheAsync(account);
         // LoggedOutMessage is sent only when the cache removal succeeded, so listeners never act
         // on a half-finished log-out.
-        if (atomicOperationResult.Status == AtomicOperation.OperationStatus.Success)
+        if (atomicOperationResult.Status == Domain.AtomicOperation.OperationStatus.Success)
         {
           _messagingService.Send(new LoggedOutMessage());
         }

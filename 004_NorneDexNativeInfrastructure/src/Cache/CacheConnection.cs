@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.Util;
 using Plugin.KeyChain;
 using SQLite;
@@ -128,7 +128,7 @@ namespace NorneDex.Native.Infrastructure.Cache
                     return connection;
                 }
             }
-            catch (SQLiteException ex) when (ex.Result == SQLite3.Result.NotADatabase)
+            catch (SQLiteException ex) when (ex.Result == SQLite3.Result.NonDBFile)
             {
                 throw new Exception("Database could not be opened. Please contact support.", ex);
             }

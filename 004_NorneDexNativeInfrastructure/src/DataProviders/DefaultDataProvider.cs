@@ -8,7 +8,7 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.DataProviders;
 using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.Resources;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Native.Infrastructure.Http;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;

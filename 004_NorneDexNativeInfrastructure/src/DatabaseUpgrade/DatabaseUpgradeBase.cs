@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Native.Domain.Telemetry.Primitives;
 
 namespace NorneDex.Native.Infrastructure.DatabaseUpgrade

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Infrastructure.Cache;
+using NorneDex.Shared.Util;
 using SQLite;
 
 namespace NorneDex.Native.Infrastructure.DatabaseUpgrade

@@ -42,7 +42,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Dropbox
                 loginHint: null,
                 codeChallenge: null,
                 prompt: null,
-                customParameters: new
+                extra: new
                 {
                     force_reapprove = "true",
                 });
@@ -80,7 +80,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Dropbox
                     var metadata = await client.Files.GetMetadataAsync(fileId);
                     // Folders and deleted entries have no Rev, so the version is null for them.
                     var version = metadata.AsFile?.Rev;
-                    return new DownloadResult(version);
+                    return new DownloadResult(version, null);
                 }
             }
             catch (global::Dropbox.Api.AuthException e) when (e.ErrorResponse.IsInvalidAccessToken)

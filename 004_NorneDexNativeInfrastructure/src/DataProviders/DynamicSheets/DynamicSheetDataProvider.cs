@@ -46,7 +46,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.DynamicSheets
                 loginHint: null,
                 codeChallenge: null, // PKCE not supported by DS
                 prompt: null,
-                customParameters: new
+                extra: new
                 {
                     __FileId__ = fileId, // filters out accounts
                 });

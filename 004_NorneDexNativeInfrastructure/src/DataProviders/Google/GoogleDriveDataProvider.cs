@@ -45,7 +45,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Google
                     {
                         // The version is the metadata eTag. Full downloads return the same eTag,
                         // read before the content is fetched.
-                        return new DownloadResult(fileResource.ETag);
+                        return new DownloadResult(fileResource.ETag, null);
                     }
 
                     using (var stream = new MemoryStream())

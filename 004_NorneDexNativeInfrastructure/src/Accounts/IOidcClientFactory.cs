@@ -1,0 +1,12 @@
+using IdentityModel.OidcClient;
+
+namespace NorneDex.Native.Infrastructure.Accounts
+{
+    /// <summary>
+    /// Creates OpenID Connect clients for the identity server.
+    /// </summary>
+    internal interface IOidcClientFactory
+    {
+        OidcClient Create();
+    }
+}
