@@ -7,6 +7,11 @@ namespace Xamarin.Essentials
 {
     public static class MediaPicker
     {
+        /// <summary>
+        /// The stand-in phone has a camera; taking a photo with it answers none, as if the user cancelled.
+        /// </summary>
+        public static bool IsCaptureSupported => true;
+
         public static Task<FileResult> CapturePhotoAsync()
         {
             StandInDevice.Record("MediaPicker.CapturePhotoAsync");

@@ -2,15 +2,11 @@
 // device's data folder.
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.Text.Json;
 
 namespace Xamarin.Essentials
 {
     public static class Preferences
     {
-        private static readonly object Gate = new object();
-
         public static string Get(string key, string defaultValue)
         {
             return Read(key) ?? defaultValue;
@@ -44,39 +40,8 @@ namespace Xamarin.Essentials
             Write(key, value.ToString());
         }
 
-        private static string FilePath => Path.Combine(StandInDevice.DataFolder, "Preferences.json");
+        private static string Read(string key) => StoredValues.Read("Preferences.json", key);
 
-        private static Dictionary<string, string> Load()
-        {
-            return File.Exists(FilePath)
-                ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
-                : new Dictionary<string, string>();
-        }
-
-        private static string Read(string key)
-        {
-            lock (Gate)
-            {
-                return Load().TryGetValue(key, out string value) ? value : null;
-            }
-        }
-
-        private static void Write(string key, string value)
-        {
-            lock (Gate)
-            {
-                Dictionary<string, string> values = Load();
-                if (value == null)
-                {
-                    values.Remove(key);
-                }
-                else
-                {
-                    values[key] = value;
-                }
-
-                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
-            }
-        }
+        private static void Write(string key, string value) => StoredValues.Write("Preferences.json", key, value);
     }
 }

@@ -1,0 +1,9 @@
+namespace NorneDex.Native.Domain
+{
+    /// <summary>
+    /// The user's notifications have changed.
+    /// </summary>
+    public class NotificationsChangedMessage
+    {
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using NorneDex.Native.Domain.Cache;
+
+namespace NorneDex.Native.Infrastructure.Cache
+{
+    /// <summary>
+    /// Keys with bytes or objects in the encrypted cache database. Objects are kept as JSON of a
+    /// <see cref="CacheObjectWrapper{T}"/> under their type's name; the connections come from a pool.
+    /// </summary>
+    internal class SecureCache : ISecureCache
+    {
+        private static readonly JsonSerializerSettings SerializerSettings = new JsonSerializerSettings
+        {
+            // A value kept under a base type (a resource of a cache entry) reads back as the type it was.
+            TypeNameHandling = TypeNameHandling.Auto,
+        };
+
+        private readonly Func<Task<CacheConnection>> _openConnection;
+        private readonly ConcurrentQueue<SQLite.SQLiteConnection> _pool = new ConcurrentQueue<SQLite.SQLiteConnection>();
+
+        public SecureCache(Func<Task<CacheConnection>> openConnection)
+        {
+            _openConnection = openConnection ?? throw new ArgumentNullException(nameof(openConnection));
+        }
+
+        public Task<byte[]> Get(string key)
+        {
+            return RunAsync(connection => connection.Find<CacheElement>(key)?.Value);
+        }
+
+        public Task<T> GetObject<T>(string key)
+        {
+            return RunAsync(connection => Deserialize<T>(connection.Find<CacheElement>(key)));
+        }
+
+        public Task<T> GetOrCreateObject<T>(string key, Func<T> create)
+        {
+            return RunAsync(connection =>
+            {
+                var element = connection.Find<CacheElement>(key);
+                return element != null ? Deserialize<T>(element) : create();
+            });
+        }
+
+        public Task<IEnumerable<string>> GetAllKeys()
+        {
+            return RunAsync(connection => (IEnumerable<string>)connection.Table<CacheElement>().Select(x => x.Key).ToList());
+        }
+
+        public Task<IEnumerable<KeyValuePair<string, T>>> GetAllObjects<T>()
+        {
+            var typeName = typeof(T).FullName;
+            return RunAsync(connection => (IEnumerable<KeyValuePair<string, T>>)connection.Table<CacheElement>()
+                .Where(x => x.TypeName == typeName)
+                .ToList()
+                .Select(x => new KeyValuePair<string, T>(x.Key, Deserialize<T>(x)))
+                .ToList());
+        }
+
+        public Task Insert(string key, byte[] data)
+        {
+            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, null, data)));
+        }
+
+        public Task InsertObject<T>(string key, T value)
+        {
+            var json = JsonConvert.SerializeObject(new CacheObjectWrapper<T> { Value = value }, SerializerSettings);
+            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, typeof(T).FullName, Encoding.UTF8.GetBytes(json))));
+        }
+
+        public Task Invalidate(string key)
+        {
+            return RunAsync(connection => connection.Delete<CacheElement>(key));
+        }
+
+        public Task Invalidate(IEnumerable<string> keys)
+        {
+            var list = keys.ToList();
+            return RunAsync(connection => connection.RunInTransaction(() => list.ForEach(key => connection.Delete<CacheElement>(key))));
+        }
+
+        private static CacheElement CreateElement(string key, string typeName, byte[] value)
+        {
+            if (key == null)
+            {
+                throw new ArgumentNullException(nameof(key));
+            }
+
+            return new CacheElement
+            {
+                Key = key,
+                TypeName = typeName,
+                Value = value,
+                CreatedAt = DateTimeOffset.UtcNow,
+                Expiration = DateTimeOffset.MaxValue,
+            };
+        }
+
+        private static T Deserialize<T>(CacheElement element)
+        {
+            return element?.Value == null
+                ? default
+                : JsonConvert.DeserializeObject<CacheObjectWrapper<T>>(Encoding.UTF8.GetString(element.Value), SerializerSettings).Value;
+        }
+
+        private Task RunAsync(Action<SQLite.SQLiteConnection> action)
+        {
+            return RunAsync<object>(connection =>
+            {
+                action(connection);
+                return null;
+            });
+        }
+
+        /// <summary>
+        /// Runs the work on a pooled connection off the calling thread; a connection is opened when the pool is empty.
+        /// </summary>
+        private async Task<TResult> RunAsync<TResult>(Func<SQLite.SQLiteConnection, TResult> work)
+        {
+            if (!_pool.TryDequeue(out var connection))
+            {
+                connection = await _openConnection().ConfigureAwait(false);
+            }
+
+            using (var pooled = new CachePoolConnection(connection, _pool))
+            {
+                return await Task.Run(() => work(pooled.Connection)).ConfigureAwait(false);
+            }
+        }
+    }
+}
