@@ -1,6 +1,7 @@
 // Stands in for Mono.Android's Android.OS: Bundle, Build, Environment, the parcel types bindings
-// name, and the main thread's looper. The looper is a queue of work and delayed work that the host
-// runs on its main thread (Xamarin.Forms.Forms.PumpMainThread / RunMainLoop).
+// name, AsyncTask as a base of bound tasks, and the main thread's looper. The looper is a queue of
+// work and delayed work that the host runs on its main thread (Xamarin.Forms.Forms.PumpMainThread /
+// RunMainLoop).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -95,6 +96,19 @@ namespace Android.OS
 
     public class Handler : Java.Lang.Object
     {
+    }
+
+    /// <summary>
+    /// android.os.AsyncTask, the base of the Branch SDK's background tasks: its work step only.
+    /// </summary>
+    public abstract class AsyncTask : Java.Lang.Object
+    {
+        protected AsyncTask(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        protected abstract Java.Lang.Object DoInBackground(params Java.Lang.Object[] @params);
     }
 
     /// <summary>

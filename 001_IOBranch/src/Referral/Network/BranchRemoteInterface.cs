@@ -53,7 +53,7 @@ namespace IO.Branch.Referral.Network {
 
 
 		[Register (".ctor", "()V", "")]
-		public BranchRemoteInterface () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe BranchRemoteInterface () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means a subclass or the runtime already bound this instance to a
 			// Java peer (for example through the IntPtr constructor), so creating a second Java
