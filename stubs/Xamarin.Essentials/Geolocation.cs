@@ -66,6 +66,11 @@ namespace Xamarin.Essentials
         public double Longitude { get; }
 
         /// <summary>
+        /// The accuracy in meters; a location of the stand-in's setting has none.
+        /// </summary>
+        public double? Accuracy { get; set; }
+
+        /// <summary>
         /// Great-circle distance (haversine formula).
         /// </summary>
         public static double CalculateDistance(Location locationStart, Location locationEnd, DistanceUnits units)

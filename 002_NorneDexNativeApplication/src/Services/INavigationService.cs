@@ -37,7 +37,7 @@ namespace NorneDex.Native.Application.Services
         /// <summary>
         /// isRootPage tells the function menu whether this page starts a new root.
         /// </summary>
-        void FunctionMenuNavigateTo(FunctionPageViewModel page, bool isRootPage);
+        void FunctionMenuNavigateTo(FunctionPageViewModel page, bool isRootPage = false);
 
         void FunctionMenuNavigateBack();
 

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DAL.Configuration;
 using Xamarin.Essentials;
 using static Xamarin.Essentials.Permissions;

@@ -1116,6 +1116,17 @@ namespace NorneDex.Native.Domain.Resources
         }
 
         /// <summary>
+        /// Looks up a localized string similar to Notifications.
+        /// </summary>
+        public static string Notifications
+        {
+            get
+            {
+                return ResourceManager.GetString("Notifications", resourceCulture);
+            }
+        }
+
+        /// <summary>
         /// Looks up a localized string similar to OK.
         /// </summary>
         public static string OK

@@ -13,7 +13,6 @@ using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.List;
 using NorneDex.Native.Application.Messages;
 using NorneDex.Native.Application.Model;
-using NorneDex.Native.Application.ViewModels.Deedle;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Application.ViewModels.Lists;
 using NorneDex.Native.Application.ViewModels.Pages;
@@ -99,7 +98,7 @@ namespace NorneDex.Native.Application.ViewModels.Elements
 
         public bool DisableAutoCollapseHeader { get; private set; }
 
-        public DefinitionsModel.Definitions Definitions => Config.Definitions;
+        public Shared.DAL.Configuration.DefinitionsModel.Definitions Definitions => Config.Definitions;
 
         #endregion ListConfig shortcut properties
 
@@ -852,10 +851,10 @@ namespace NorneDex.Native.Application.ViewModels.Elements
                                     Strings.ListFilteringShowList, Strings.ListFilteringShowListPrompt, Strings.Yes,
                                     Strings.No))
                         {
-                            case MessageDialogResult.Yes:
+                            case MessageDialogResult.Button1:
                                 settings.ShowListWhenFiltering = true;
                                 break;
-                            case MessageDialogResult.No:
+                            case MessageDialogResult.Button2:
                                 settings.ShowListWhenFiltering = false;
                                 break;
                         }

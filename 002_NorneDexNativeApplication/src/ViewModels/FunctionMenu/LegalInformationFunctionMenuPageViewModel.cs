@@ -8,7 +8,7 @@ using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Shared.DTO;
 using Xamarin.Essentials;
 

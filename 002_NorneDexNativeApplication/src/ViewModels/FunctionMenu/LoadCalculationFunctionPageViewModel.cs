@@ -18,10 +18,10 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
         private readonly string _appId;
         private readonly Action<AppCalculationPublic> _loadCallback;
 
-        public LoadCalculationFunctionPageViewModel(string appId, Action<AppCalculationPublic> loadCallback)
+        public LoadCalculationFunctionPageViewModel(string appId, Action<AppCalculationPublic> onLoadCompletedAction)
         {
             this._appId = appId ?? throw new ArgumentNullException(nameof(appId));
-            this._loadCallback = loadCallback ?? throw new ArgumentNullException(nameof(loadCallback));
+            this._loadCallback = onLoadCompletedAction ?? throw new ArgumentNullException(nameof(onLoadCompletedAction));
 
             this.Title = Strings.LoadCalculation;
 

@@ -89,8 +89,9 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
         private async Task DeleteAsync()
         {
             var deleteDialogResult = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.CalculationDelete, Strings.CalculationDeleteMessage, Strings.Yes, Strings.No);
-            // Any answer other than Positive, including dismissing the dialog, cancels the delete.
-            if (deleteDialogResult != MessageDialogResult.Positive) { return; }
+            // Any answer other than the first button (Yes), including dismissing the dialog, cancels
+            // the delete.
+            if (deleteDialogResult != MessageDialogResult.Button1) { return; }
 
             using (Activity.TrackActivity())
             {

@@ -494,7 +494,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
                 {
                     var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.ErrorSubscriptionUpgradeRequiredTitle, Strings.ErrorSubscriptionUpgradeRequiredMessage, Strings.ErrorSubscriptionUpgradeRequiredButton, Strings.Cancel);
 
-                    if (result == MessageDialog.MessageDialogResult.PrimaryButton)
+                    if (result == Domain.MessageDialog.MessageDialogResult.Button1)
                     {
                         await Browser.OpenAsync("https://www.vendor-portal.example/portal#!/account/admin");
                     }
@@ -505,7 +505,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
                     // are reported separately so they do not reach the outer handler.
                     var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, Strings.AccountConfirmationRequired, Strings.OK, Strings.Resend);
 
-                    if (result == MessageDialog.MessageDialogResult.SecondaryButton)
+                    if (result == Domain.MessageDialog.MessageDialogResult.Button2)
                     {
                         try
                         {

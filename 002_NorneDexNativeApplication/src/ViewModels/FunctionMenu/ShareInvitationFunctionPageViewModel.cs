@@ -68,7 +68,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 
             // Anything other than the confirm button, including dismissing the dialog, cancels the
             // removal.
-            if (result != MessageDialog.MessageDialogResult.PrimaryButton)
+            if (result != Domain.MessageDialog.MessageDialogResult.Button1)
             {
                 return;
             }

@@ -15,8 +15,8 @@ namespace NorneDex.Native.Application.ViewModels.MainMenu
         /// <summary>
         /// A null icon falls back to a default glyph.
         /// </summary>
-        public MainMenuHeaderViewModel(string caption, string info, string icon, Action tapped) :
-            base(caption, info, tapped)
+        public MainMenuHeaderViewModel(string caption, string info = null, string icon = null, Action clickAction = null) :
+            base(caption, info, clickAction)
         {
             Icon = icon ?? "\uE754";
         }

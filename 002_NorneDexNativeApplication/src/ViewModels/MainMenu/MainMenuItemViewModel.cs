@@ -33,14 +33,14 @@ namespace NorneDex.Native.Application.ViewModels.MainMenu
             set => SetProperty(ref _isEnabled, value);
         }
 
-        public MainMenuItemViewModel(string caption, string info, Action tapped)
+        public MainMenuItemViewModel(string caption, string info = null, Action action = null)
         {
-            _tapped = tapped;
+            _tapped = action;
 
             Caption = caption;
             Info = info;
             // With no action the item is disabled, and Tapped does nothing.
-            IsEnabled = tapped != null;
+            IsEnabled = action != null;
         }
 
         public void Tapped()

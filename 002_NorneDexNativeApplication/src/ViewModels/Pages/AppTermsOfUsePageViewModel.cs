@@ -10,7 +10,7 @@ using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;
 using NorneDex.Shared.DTO.Users.TermsOfUse;
@@ -102,7 +102,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                                     Strings.Error,
                                     ErrorMessageHandler.GetErrorMessage(e),
                                     Strings.UpdateAvailableInstall,
-                                    Strings.Cancel) == MessageDialogResult.Option1)
+                                    Strings.Cancel) == MessageDialogResult.Button1)
                             {
                                 // After updating, the page reloads the app so a second accept
                                 // posts consent for the new terms URL.

@@ -22,7 +22,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
         /// <summary>
         /// A null background color becomes transparent, so the bound color is never left unset.
         /// </summary>
-        public FullscreenImagePageViewModel(string title, string image, ElementColor? backgroundColor) : base(title: title)
+        public FullscreenImagePageViewModel(string title, string image, ElementColor? backgroundColor = null) : base(title: title)
         {
             BackgroundColor = backgroundColor ?? ElementColor.Transparent;
             Image = image;

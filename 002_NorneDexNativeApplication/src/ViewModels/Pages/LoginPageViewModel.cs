@@ -9,7 +9,7 @@ using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Native.Domain.Accounts.SignUp;
 using NorneDex.Native.Domain.Activity;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DTO;
 using Xamarin.Essentials;
 

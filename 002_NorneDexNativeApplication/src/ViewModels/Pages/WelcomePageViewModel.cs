@@ -1,6 +1,6 @@
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 
 using System.Threading.Tasks;
 using System.Windows.Input;

@@ -1,0 +1,9 @@
+namespace NorneDex.Native.Application.Configuration.ConfigDefaults.List
+{
+    /// <summary>
+    /// Defaults of every list element.
+    /// </summary>
+    public class ElementDefaults : BaseElementDefaults
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace NorneDex.Native.Application.Configuration.ConfigDefaults
+{
+    /// <summary>
+    /// Placeholder elements take the base element look.
+    /// </summary>
+    public class PlaceholderDefaults : BaseElementDefaults
+    {
+    }
+}

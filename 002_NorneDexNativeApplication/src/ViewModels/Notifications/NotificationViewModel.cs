@@ -1,0 +1,23 @@
+using NorneDex.Shared.DTO.Notifications;
+
+namespace NorneDex.Native.Application.ViewModels.Notifications
+{
+    /// <summary>
+    /// A notification about an app or an invitation, with the badge of the user who caused it.
+    /// </summary>
+    public class NotificationViewModel : NotificationBaseViewModel
+    {
+        /// <summary>
+        /// Null when the notification names no creator, which hides the badge.
+        /// </summary>
+        public UserBadgeViewModel UserBadge { get; }
+
+        public NotificationViewModel(Notification notification) : base(notification)
+        {
+            if (!string.IsNullOrWhiteSpace(notification.CreatorName))
+            {
+                UserBadge = new UserBadgeViewModel(notification.CreatorName);
+            }
+        }
+    }
+}
