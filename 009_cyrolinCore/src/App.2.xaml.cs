@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using BranchXamarinSDK;
-using NorneDex.Native.Application.Authentication.Providers;
 using NorneDex.Shared.DAL;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -10,10 +9,5 @@ namespace cyrolin.Core
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application, IBranchBUOSessionInterface
     {
-        public App()
-        {
-            InitializeComponent();
-        }
-     
     }
 }

@@ -9,6 +9,8 @@ namespace cyrolin.Core
     {
         private sealed partial class k
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one hub card per template use: a padding-free ContentView sized from shared
             /// resources, with a tap behaviour and an AppCardView bound to the item's properties.

@@ -50,7 +50,7 @@ namespace cyrolin.Core
         {
             if (!_isIocContainerInitialized)
             {
-                IoC.Init(Device.RuntimePlatform == Device.Android ? Platform.Android : Platform.iOS);
+                IoC.Init(Device.RuntimePlatform == Device.Android ? NorneDex.Native.Configuration.Ioc.Platform.Android : NorneDex.Native.Configuration.Ioc.Platform.iOS);
                 _isIocContainerInitialized = true;
             }
         }
@@ -135,11 +135,12 @@ namespace cyrolin.Core
             // Must follow the image and culture setup above so resources parsed from XAML see
             // them.
             InitializeComponent();
+            Resources["AppCardTemplate"] = new DataTemplate(new k { parentValues = new object[] { Resources, this } }.LoadDataTemplate);
 
-            ServiceLocatorCore.StatusBarService.MetricsChanged += (sender, args) => ApplyStatusBarTheme();
+            ServiceLocatorCore.StatusBarService.MetricsChanged += (sender, args) => ChangeMargins();
 
             // Applied once now and again whenever the status bar metrics change.
-            ApplyStatusBarTheme();
+            ChangeMargins();
             InitApp();
         }
 

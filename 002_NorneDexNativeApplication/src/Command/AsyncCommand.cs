@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Threading.Tasks;
 
 namespace NorneDex.Native.Application.Command
@@ -21,6 +22,17 @@ namespace NorneDex.Native.Application.Command
         {
             _execute = execute ?? throw new ArgumentNullException(nameof(execute));
             _canExecute = canExecute;
+        }
+
+        /// <summary>
+        /// CanExecute is asked again whenever a property of the observed object changes, e.g. when
+        /// an activity tracker becomes idle.
+        /// </summary>
+        public AsyncCommand(Func<Task> execute, Func<bool> canExecute, INotifyPropertyChanged observed)
+            : this(execute, canExecute)
+        {
+            if (observed == null) throw new ArgumentNullException(nameof(observed));
+            observed.PropertyChanged += (s, e) => RaiseCanExecuteChanged();
         }
 
         public bool CanExecute()

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 
 namespace NorneDex.Native.Domain.AppResource
@@ -16,5 +17,10 @@ namespace NorneDex.Native.Domain.AppResource
         object ResolveImage(string id, string url);
 
         object ResolveCardBackgroundImage(string id, string url, byte[] version);
+
+        /// <summary>
+        /// The address of the card image the server renders for the resource at this version.
+        /// </summary>
+        Uri GetCardImageUrl(string id, byte[] version, bool noCaption);
     }
 }

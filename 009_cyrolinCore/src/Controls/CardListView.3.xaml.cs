@@ -2,13 +2,10 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
-using NorneDex.Native.Application.Models;
-using NorneDex.Shared.DTO.Validation;
 using cyrolin.Core.Converters;
 
 namespace cyrolin.Core.Controls
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CardListView : ListView
     {
         /// <summary>
@@ -17,7 +14,7 @@ namespace cyrolin.Core.Controls
         /// "NullToFalseConverter", "TextVisibilityConverter", "LabelStyle") must be in this
         /// control's Resources when a row is created, or the cast or lookup throws.
         /// </summary>
-        DataTemplate LoadDataTemplate()
+        DataTemplate CreateHeroImageTemplate()
         {
             // The factory runs once per created cell, so every row gets its own view tree with
             // bindings resolved against that row's item.

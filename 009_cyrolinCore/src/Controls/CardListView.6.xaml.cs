@@ -13,8 +13,7 @@ namespace cyrolin.Core.Controls
         /// </summary>
         public CardListView() : base(ListViewCachingStrategy.RecycleElement)
         {
-            InitializeComponent();
-            ItemTemplate = LoadDataTemplate();
+            ItemTemplate = CreateSimpleTemplate();
             // Lets each row take its content's height (card plus the 1-unit separator) instead of
             // one fixed row height.
             HasUnevenRows = true;
@@ -24,7 +23,7 @@ namespace cyrolin.Core.Controls
         /// The factory runs once per created cell, so each cell gets its own converter instances
         /// and views.
         /// </summary>
-        private DataTemplate LoadDataTemplate() => new DataTemplate(() =>
+        private DataTemplate CreateSimpleTemplate() => new DataTemplate(() =>
         {
             var imageColumnWidthConverter = new Converters.LookupValueConverter
             {

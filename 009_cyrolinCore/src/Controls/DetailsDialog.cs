@@ -11,7 +11,7 @@ using NorneDex.Native.Application.AppContext;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.List;
 using NorneDex.Native.Application.Model;
-using NorneDex.Native.Application.ServiceLocator;
+using static NorneDex.Native.Application.ServiceLocator;
 using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Application.ViewModels.Fields;
 using NorneDex.Native.Domain;
@@ -28,9 +28,9 @@ using NorneDex.Shared.DAL.Spreadsheets.Lists;
 using NorneDex.Shared.DTO.ListData;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
-using cyrolin.Core.Configuration.Configurators;
 using cyrolin.Core.Legacy;
 using cyrolin.Core.Legacy.Dialogs;
+using Position = NorneDex.Shared.DAL.Configuration.Position;
 
 namespace cyrolin.Core.Controls
 {
@@ -244,9 +244,9 @@ namespace cyrolin.Core.Controls
 
                             var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.ListRowDelete, Strings.ListRowDeleteMessage, Strings.Yes, Strings.No);
 
-                            // Any answer other than Option1, including dismissing the dialog,
+                            // Any answer other than Button1, including dismissing the dialog,
                             // cancels the delete; the finally block still clears the busy flag.
-                            if (result != MessageDialogResult.Option1)
+                            if (result != MessageDialogResult.Button1)
                             {
                                 return;
                             }

@@ -3,8 +3,6 @@ using Syncfusion.SfDataGrid.XForms;
 using Xamarin.Forms;
 using cyrolin.Core.Controls.Fields;
 using FFImageLoading.Forms;
-using Syncfusion.SfDataGrid.XForms.Renderers;
-using Syncfusion.SfDataGrid.XForms.Helpers;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Lists;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using NorneDex.Shared.DAL.Configuration.Model.Lists;
-using NorneDex.Shared.DAL.Configuration.Model.Settings;
 using Xamarin.Forms;
 
 namespace cyrolin.Core.Converters

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DAL.Configuration;
 using cyrolin.Core.Legacy.FormEditors;
 using cyrolin.Core.ViewModels.Elements;

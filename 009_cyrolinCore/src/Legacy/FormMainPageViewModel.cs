@@ -1,7 +1,8 @@
 using NorneDex.Native.Application;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Navigation;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using NorneDex.Native.Domain.Telemetry;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.Util;
 using NorneDex.Shared.DAL.Configuration;
@@ -268,7 +269,7 @@ namespace cyrolin.Core.Legacy
                 if (!Context.AppConfig.DisableAutoAddToHomescreen 
                     && (Xamarin.Essentials.DeviceInfo.Platform != DevicePlatform.iOS || Xamarin.Essentials.DeviceInfo.Version.Major < 14)
                     && ServiceLocatorCore.HomeScreenService.IsSupported
-                    && settings.OpenCounter == Constants.GlobalVars.AddToHomeScreenAfterOpens)
+                    && settings.OpenCounter == NorneDex.Native.Application.Constants.GlobalVars.AddToHomeScreenAfterOpens)
                 {
                     if (await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.AddToHomeScreen, string.Format(Strings.AddToHomeScreenMessage, Context.App.Name), Strings.Yes, Strings.No) == MessageDialogResult.Button1)
                     {
@@ -279,7 +280,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
             }
         }
 
@@ -301,7 +302,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
             }
             
             var settingsLocal = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(Context.App.Id);
@@ -335,7 +336,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
             }
         }
 
@@ -355,7 +356,7 @@ namespace cyrolin.Core.Legacy
             catch (Exception ex)
             {
                 await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
-                ServiceLocatorCore.TelemetryService.Log("UpdateApp", ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "UpdateApp", ex);
             }
         }
 
@@ -389,7 +390,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log("CheckIfUpdateAvailableAsync", ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "CheckIfUpdateAvailableAsync", ex);
                 // Any failure counts as no update, so startup goes on when offline.
                 return false;
             }
@@ -417,7 +418,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel.LoadAdditionalPages", ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel.LoadAdditionalPages", ex);
             }
             // This runs even when building a page failed, so pages added before the failure still
             // load when they are selected.
@@ -591,7 +592,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log("FormDatabaseContent ShowDetailData", ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormDatabaseContent ShowDetailData", ex);
             }
         }
 
@@ -621,7 +622,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log("FormResultList CloseDetail", ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormResultList CloseDetail", ex);
             }
         }
 
@@ -644,13 +645,13 @@ namespace cyrolin.Core.Legacy
                     }
                     catch (Exception e)
                     {
-                        ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel OnCurrentPageChanged", e);
+                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel OnCurrentPageChanged", e);
                     }
                 }
             }
             catch (Exception e)
             {
-                ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel OnCurrentPageChanged", e);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel OnCurrentPageChanged", e);
             }
         }
 
@@ -693,7 +694,7 @@ namespace cyrolin.Core.Legacy
             if (!settings.SaveValuesPromptShown)
             {
                 var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.UnsavedChangesTitle, Strings.UnsavedChangesMessage, Strings.Yes, Strings.No);
-                if (result == MessageDialogResult.Cancel)
+                if (result == MessageDialogResult.None)
                     return false;
                 settings.LoadLastUsedValues = result == MessageDialogResult.Button1;
                 settings.SaveValuesPromptShown = true;
@@ -731,7 +732,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
             }
         }
 

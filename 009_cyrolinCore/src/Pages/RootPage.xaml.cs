@@ -10,7 +10,7 @@ using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DTO;
 using Syncfusion.SfDataGrid.XForms;
 using Syncfusion.SfRangeSlider.XForms;
@@ -383,7 +383,7 @@ namespace cyrolin.Core.Pages
 
         private void ShowLogin()
             {
-            var login = new LoginPageViewModel(LoginMode.ManagedAppConfig);
+            var login = new LoginPageViewModel(LoginMode.AutoLogin);
             ServiceLocator.NavigationService.ContentPush(login);
             }
 

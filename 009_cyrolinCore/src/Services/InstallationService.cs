@@ -169,7 +169,7 @@ namespace cyrolin.Core.Services
             {
                 var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.DisableOfflineModeTitle, Strings.DisableOfflineModeText, Strings.OpenBrowser, Strings.Cancel);
 
-                if (result == MessageDialogResult.OptionOne)
+                if (result == MessageDialogResult.Button1)
                 {
                     var deepLink = new AppDeepLink(id);
                     await Xamarin.Essentials.Browser.OpenAsync(deepLink.BuildPortalClientUrl());
@@ -271,7 +271,7 @@ namespace cyrolin.Core.Services
                 throw new ArgumentNullException(nameof(id));
             }
 
-            ServiceLocator.NavigationService.ContentPush(new ViewModels.Pages.CollectionPageViewModel(id));
+            ServiceLocator.NavigationService.ContentPush(new ViewModels.Pages.CollectionPageViewModel(id, null));
 
             return Task.CompletedTask;
         }

@@ -11,7 +11,7 @@ using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.ListDrilldown;
 using NorneDex.Native.Domain.Resources;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DAL.Configuration;
 using Syncfusion.SfChart.XForms;
 using cyrolin.Core.Controls;

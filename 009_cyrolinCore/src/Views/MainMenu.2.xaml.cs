@@ -187,20 +187,9 @@ namespace cyrolin.Core.Views
 
             var templateSelector = new MenuItemTemplateSelector();
 
-            var itemTemplateLoader = new bs { root = this };
-            var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
-            itemTemplateLoader.parentValues = new object[] { itemTemplate, templateSelector, menuList, layoutGrid, this };
-            templateSelector.ItemTemplate = itemTemplate;
-
-            var headerTemplateLoader = new bt { root = this };
-            var headerTemplate = new DataTemplate(headerTemplateLoader.LoadDataTemplate);
-            headerTemplateLoader.parentValues = new object[] { headerTemplate, templateSelector, menuList, layoutGrid, this };
-            templateSelector.HeaderTemplate = headerTemplate;
-
-            var spacerTemplateLoader = new bu { root = this };
-            var spacerTemplate = new DataTemplate(spacerTemplateLoader.LoadDataTemplate);
-            spacerTemplateLoader.parentValues = new object[] { spacerTemplate, templateSelector, menuList, layoutGrid, this };
-            templateSelector.SpacerTemplate = spacerTemplate;
+            templateSelector.ItemTemplate = CreateMenuItemTemplate();
+            templateSelector.HeaderTemplate = CreateMenuHeaderTemplate();
+            templateSelector.SpacerTemplate = CreateSeparatorTemplate();
 
             menuList.ItemTemplate = templateSelector;
             menuList.Header = new BoxView { HeightRequest = 15d };
@@ -288,7 +277,7 @@ namespace cyrolin.Core.Views
                 HorizontalOptions = LayoutOptions.End
             };
             Grid.SetRowSpan(menuShadow, 4);
-            menuShadow.SetValue(Gradient.DirectionProperty, GradientDirection.Left);
+            menuShadow.SetValue(Gradient.DirectionProperty, GradientDirection.RightToLeft);
             layoutGrid.Children.Add(menuShadow);
 
             Content = layoutGrid;

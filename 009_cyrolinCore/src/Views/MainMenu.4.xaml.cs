@@ -1,15 +1,8 @@
 using FFImageLoading.Forms;
-using NorneDex.Native.Application.Events;
-using NorneDex.Native.Application.Models.Core;
-using NorneDex.Native.Application.PageCreator;
 using NorneDex.Native.Application.Services;
-using NorneDex.Native.Application.Util;
 using NorneDex.Native.Application.ViewModels;
-using NorneDex.Native.Application.ViewModels.Auth;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Repositories;
 using NorneDex.Shared.DTO.Notifications;
-using Syncfusion.Data.Extensions;
 using cyrolin.Core.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -19,11 +12,6 @@ namespace cyrolin.Core.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainMenu : ContentView
     {
-	    public MainMenu()
-        {
-	        InitializeComponent();
-        }
-
 	    private DataTemplate CreateSeparatorTemplate()
 	    {
 		    // This factory runs once per separator row, so the colour lookup repeats for each one.

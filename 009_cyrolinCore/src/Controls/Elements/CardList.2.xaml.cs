@@ -6,16 +6,11 @@ namespace cyrolin.Core.Controls.Elements
 
     public partial class CardList
     {
-        public CardList()
-        {
-            this.InitializeComponent();
-        }
-
         private object LoadCardListTemplate()
         {
             var resources = new ResourceDictionary();
 
-            var defaultTemplate = new DataTemplate(this.CreateDefaultTemplate);
+            var defaultTemplate = this.CreateDefaultTemplate();
             resources.Add("DefaultTemplate", defaultTemplate);
 
             var heroImageTemplate = new DataTemplate(this.CreateHeroImageTemplate);
@@ -24,7 +19,7 @@ namespace cyrolin.Core.Controls.Elements
             var backgroundImageTemplate = new DataTemplate(this.CreateBackgroundImageTemplate);
             resources.Add("BackgroundImageTemplate", backgroundImageTemplate);
 
-            var simpleTemplate = new DataTemplate(this.CreateSimpleTemplate);
+            var simpleTemplate = this.CreateSimpleTemplate();
             resources.Add("SimpleTemplate", simpleTemplate);
 
             // The converter holds the same template instances that are stored in the resources, so

@@ -11,16 +11,7 @@ namespace cyrolin.Core.Controls.Elements
     [ExcludeFromCodeCoverage]
     public partial class CardList : ListContainer
     {
-        public CardList(): base()
-        {
-            InitializeComponent();
-
-            BackgroundColor = Color.White;
-            Orientation = StackOrientation.Vertical;
-            ItemTemplate = LoadDataTemplate();
-        }
-
-        private DataTemplate LoadDataTemplate()
+        private DataTemplate CreateDefaultTemplate()
         {
             // The factory runs once per realised row, so every card gets its own views and
             // bindings; nothing here is shared between rows.

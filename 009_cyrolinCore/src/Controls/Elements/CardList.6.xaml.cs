@@ -7,10 +7,17 @@ namespace cyrolin.Core.Controls.Elements;
 
 public partial class CardList : cyrolin.Core.Controls.Editors.Container.ListContainer
 {
+    private object CreateHeroImageTemplate()
+    {
+        return new lj.ll { parentValues = new object[] { this } }.LoadDataTemplate();
+    }
+
     private sealed partial class lj
     {
         internal sealed partial class ll
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one card per call; each item gets its own views, and every data-driven value
             /// is bound to the item's properties rather than copied, so later changes to the item

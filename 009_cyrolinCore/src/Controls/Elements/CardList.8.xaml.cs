@@ -7,17 +7,24 @@ using Xamarin.Forms;
 
 namespace cyrolin.Core.Controls.Elements {
 	public partial class CardList : ListContainer {
+		private object CreateBackgroundImageTemplate()
+		{
+			return new TemplateScope.ItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
+		}
+
 		private sealed partial class TemplateScope
 		{
 			internal sealed partial class ItemTemplate
 			{
+				internal object[] parentValues;
+
 				/// <summary>
 				/// Builds one card per list entry; all values come from bindings on the entry.
 				/// </summary>
 				internal object LoadDataTemplate()
 				{
 					var container = new DropShadowContainer();
-					container.SetValue(Layout.PaddingProperty, new Thickness(5));
+					container.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(5));
 
 					var grid = new Grid();
 					grid.SetBinding(VisualElement.BackgroundColorProperty, new Binding("CategoryColor", converter: FindConverter("ElementColorConverter")));

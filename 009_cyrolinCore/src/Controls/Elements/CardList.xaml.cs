@@ -14,6 +14,7 @@ namespace cyrolin.Core.Controls.Elements
         public CardList()
         {
             InitializeComponent();
+            ListTemplate = new ControlTemplate(LoadCardListTemplate);
         }
 
         private void OnCollectionViewSelectionChanged(object sender, SelectionChangedEventArgs e)

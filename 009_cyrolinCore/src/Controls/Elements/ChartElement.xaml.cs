@@ -4,9 +4,6 @@ using NorneDex.Native.Application.Constants;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Shared.DAL.Flexcel.Excel;
-using NorneDex.Shared.Util.Helpers;
-using NorneDex.Shared.Util.Telemetry;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -78,7 +75,7 @@ namespace cyrolin.Core.Controls.Elements
 
                 // This has to run before CreateSeries below, which uses the result to choose
                 // between the tooltip template and a LabelFormat for data markers.
-                _yValueDataPointFormat = NativeFormatConverter.GetNativeNumberFormat(viewModel.NumberFormat);
+                _yValueDataPointFormat = Converters.NativeNumberFormatConverter.GetNativeNumberFormat(viewModel.NumberFormat);
                 if (_yValueDataPointFormat == null)
                 {
                     Chart.SecondaryAxis.LabelCreated += SecondaryAxis_LabelCreated;

@@ -1,5 +1,3 @@
-using cp = cyrolin.Core.Converters.ParsingConverters;
-using cv = cyrolin.Core.Converters.ViewConverters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using cyrolin.Core.Controls.Editors.Container;

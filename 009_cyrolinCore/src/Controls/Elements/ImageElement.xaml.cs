@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 using cyrolin.Core.Legacy.Basic;
 using cyrolin.Core.Legacy.Elements;
-using cyrolin.Core.Animations.ViewAnimation;
+using static cyrolin.Core.Animations.ViewAnimation;
 
 namespace cyrolin.Core.Controls.Elements {
 	public partial class ImageElement : cyrolin.Core.Controls.Editors.Container.ElementShadowContainer, IFormElementView {

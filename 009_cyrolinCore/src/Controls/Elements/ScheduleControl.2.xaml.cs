@@ -7,6 +7,9 @@ namespace cyrolin.Core.Controls.Elements
 {
     public partial class ScheduleControl : StackLayout
     {
+        private Label _monthLabel;
+        private SfSchedule _scheduleView;
+
         /// <summary>
         /// Builds the schedule view in code; every setting binds to theme properties on the
         /// inherited BindingContext.

@@ -7,12 +7,13 @@ using cyrolin.Core.ViewModels.Elements;
 using NorneDex.Native.Application;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Resources;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration;
 using Syncfusion.SfSchedule.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ScheduleView = Syncfusion.SfSchedule.XForms.ScheduleView;
 
 namespace cyrolin.Core.Controls.Elements
 {
@@ -76,7 +77,7 @@ namespace cyrolin.Core.Controls.Elements
 
             // The view switches to day view first, then navigates, so the tapped date opens in the
             // new mode.
-            _castedBindingContext.ChangeScheduleViewModeCommand.TryExecute(ScheduleView.DayView);
+            _castedBindingContext.ChangeScheduleViewModeCommand.TryExecute(NorneDex.Shared.DAL.Configuration.ScheduleView.DayView);
             _scheduleView.NavigateTo(e.Datetime);
         }
 
@@ -114,7 +115,7 @@ namespace cyrolin.Core.Controls.Elements
             }
             
             // Tapping a header toggles between day and week view, then moves to the tapped date.
-            _castedBindingContext.ChangeScheduleViewModeCommand.TryExecute(_scheduleView.ScheduleView == ScheduleView.DayView ? ScheduleView.WeekView : ScheduleView.DayView);
+            _castedBindingContext.ChangeScheduleViewModeCommand.TryExecute(_scheduleView.ScheduleView == ScheduleView.DayView ? NorneDex.Shared.DAL.Configuration.ScheduleView.WeekView : NorneDex.Shared.DAL.Configuration.ScheduleView.DayView);
             _scheduleView.NavigateTo(e.DateTime);
         }
 
@@ -156,9 +157,9 @@ namespace cyrolin.Core.Controls.Elements
         {
             // Keys are the localized labels shown in the action sheet, so the chosen label maps
             // straight back to a view; duplicate labels would make Add throw.
-            var dict = new Dictionary<string, ScheduleView>();
+            var dict = new Dictionary<string, NorneDex.Shared.DAL.Configuration.ScheduleView>();
             foreach (var (scheduleView, @string) in _castedBindingContext.LocalizeScheduleViewTuples)
-                dict.Add(@string, scheduleView.ToFormsScheduleView());
+                dict.Add(@string, scheduleView);
 
             // ReSharper disable once PossibleNullReferenceException
             var result = await Application.Current.MainPage.DisplayActionSheet(Strings.ScheduleSwitchView, Strings.Cancel, null, dict.Select(x => x.Key).ToArray());

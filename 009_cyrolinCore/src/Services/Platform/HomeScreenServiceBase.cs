@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using NorneDex.Native.Application.Constants;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Shared.DTO;
 
 namespace cyrolin.Core.Services.Platform

@@ -4,7 +4,7 @@ using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.TextEditor;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.AppEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Native.Domain.Telemetry.Primitives;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Elements;

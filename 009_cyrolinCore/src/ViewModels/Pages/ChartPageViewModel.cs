@@ -6,7 +6,7 @@ using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using cyrolin.Core.ViewModels.Elements;
 
 namespace cyrolin.Core.ViewModels.Pages

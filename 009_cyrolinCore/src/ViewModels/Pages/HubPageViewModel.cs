@@ -115,7 +115,7 @@ namespace cyrolin.Core.ViewModels.Pages
             CanRefresh = true;
 
             TitleBarBackgroundColor = HubPageTheme.DefaultTheme.TitleBarBackgroundColor;
-            TitleBarForegroundColor = HubPageTheme.DefaultTheme.TitleBarForegroundColor;
+            TitleBarForegroundColor = HubPageTheme.DefaultTheme.TitleBarTextColor;
 
             // Throttle emits only after 0.5 s of quiet, so several change messages in a row
             // trigger a single reload, marshalled back to the context captured here.
@@ -209,13 +209,13 @@ namespace cyrolin.Core.ViewModels.Pages
 
             page.CheckUpdateCommand = new AsyncCommand(async () =>
             {
-                ServiceLocator.NavigationService.HideMenu(animated: false);
+                ServiceLocator.NavigationService.HideMenu(false);
                 await RefreshAsync();
             });
 
             if (await ServiceLocator.ResourceSharingService.CanShareResourceAsync(_hub))
             {
-                page.Items.Add(ServiceLocator.ResourceSharingService.CreateShareMenuButton(_hub, ResourceType.hub));
+                page.Items.Add(ServiceLocator.ResourceSharingService.CreateShareMenuButton(_hub, ResourceType.Hub));
             }
 
             // The menu offers either remove or add, depending on the favourite state when the menu
@@ -224,14 +224,14 @@ namespace cyrolin.Core.ViewModels.Pages
             {
                 page.Items.Add(new DefaultFunctionActionViewModel(Strings.RemoveFromFavorites, "\ue61d", ElementColor.FromHex("#ffd118"), () =>
                 {
-                    ServiceLocatorCore.ProfileManager.RemoveFavoriteAsync(ReferenceUtil.CreateResourceReference(_id, ResourceType.hub));
+                    ServiceLocatorCore.ProfileManager.RemoveFavoriteAsync(ReferenceUtil.CreateResourceReference(_id, ResourceType.Hub));
                 }));
             }
             else
             {
                 page.Items.Add(new DefaultFunctionActionViewModel(Strings.AddToFavorites, "\ue61b", ElementColor.FromHex("#ffd118"), () =>
                 {
-                    ServiceLocatorCore.ProfileManager.AddFavoriteAsync(ReferenceUtil.CreateResourceReference(_id, ResourceType.hub));
+                    ServiceLocatorCore.ProfileManager.AddFavoriteAsync(ReferenceUtil.CreateResourceReference(_id, ResourceType.Hub));
                 }));
             }
 

@@ -6,18 +6,18 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Accounts.SignUp;
 using NorneDex.Native.Domain.Activity;
+using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.Resources;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Native.Domain.Telemetry.Primitives;
-using NorneDex.Native.Domain.Util;
 using NorneDex.Native.Application;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Model;
-using NorneDex.Native.Application.Util;
 using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;
+using NorneDex.Shared.DTO.Enums;
 using NorneDex.Shared.DTO.Util;
 
 namespace cyrolin.Core.ViewModels.Pages
@@ -148,7 +148,7 @@ namespace cyrolin.Core.ViewModels.Pages
                                     Strings.InvitationDifferentEmail,
                                     _invitation.InviteeEmail,
                                     account.Email
-                                ), Strings.Yes, Strings.No) != MessageDialog.MessageDialogResult.Positive)
+                                ), Strings.Yes, Strings.No) != MessageDialogResult.Button1)
                             {
                                 return;
                             }
@@ -166,7 +166,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     var tcs = new TaskCompletionSource<Account>();
 
                     ServiceLocator.NavigationService.ContentPush(
-                        new LoginPageViewModel(LoginMode.Login)
+                        new LoginPageViewModel(LoginMode.Default)
                         {
                             Email = Email,
                             CompletionHandler = (r) => { tcs.TrySetResult(r); }

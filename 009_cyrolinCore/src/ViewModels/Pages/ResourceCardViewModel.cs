@@ -8,11 +8,10 @@ using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.AppResource;
+using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Util;
-using NorneDex.Native.Application.Util;
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Shared.DTO;
 
@@ -77,7 +76,7 @@ namespace cyrolin.Core.ViewModels.Pages
             }
             catch(Exception ex)
             {
-                 ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
+                 ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
             }
         }
 
@@ -101,7 +100,7 @@ namespace cyrolin.Core.ViewModels.Pages
                 catch (Exception ex)
                 {
                     await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
-                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
+                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
                 }
             }
         }
@@ -132,7 +131,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     }
                     catch (Exception ex)
                     {
-                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
+                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
                     }
                 }
             });
@@ -166,7 +165,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     page.Items.Add(new DefaultFunctionActionViewModel(Strings.DeleteApp, "\uE63A", ElementColor.FromHex("#FF937B"), async () =>
                     {
                         if(await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.DeleteApp, string.Format(Strings.DeleteAppXConfirmation, _resource.Name), Strings.Yes, Strings.No)
-                            != MessageDialog.MessageDialogResult.Positive)
+                            != MessageDialogResult.Button1)
                         {
                             return;
                         }
@@ -178,7 +177,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     page.Items.Add(new DefaultFunctionActionViewModel(Strings.DeleteHub, "\uE63A", ElementColor.FromHex("#FF937B"), async () =>
                     {
                         if (await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.DeleteHub, string.Format(Strings.DeleteHubXConfirmation, _resource.Name), Strings.Yes, Strings.No)
-                            != MessageDialog.MessageDialogResult.Positive)
+                            != MessageDialogResult.Button1)
                         {
                             return;
                         }

@@ -8,9 +8,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using NorneDex.Native.Application;
 using NorneDex.Native.Application.Messages;
+using cyrolin.Core.Messages;
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 
 namespace cyrolin.Core.Views.App
 {

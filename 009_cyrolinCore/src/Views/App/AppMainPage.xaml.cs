@@ -9,6 +9,7 @@ using cyrolin.Core.Messages;
 using cyrolin.Core.Pages;
 using cyrolin.Core.Views.Base;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using NorneDex.Native.Application;
 using NorneDex.Native.Application.Messages;
 using NorneDex.Native.Application.Model;
@@ -19,6 +20,8 @@ using cyrolin.Core.Animations;
 
 namespace cyrolin.Core.Views.App
 {
+    // Compiled: ExtendedFrame's own CornerRadius hides Frame's, which the run-time XAML reader can't tell apart.
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppMainPage : ContentView, IBackButtonAwareView, IViewLifecycle
     {
         public static readonly BindableProperty IsFullScreenProperty = BindableProperty.Create(
@@ -170,7 +173,7 @@ namespace cyrolin.Core.Views.App
 
             if (navigationContainer.BackStack.Any())
             {
-                navigationContainer.Pop(animated: false);
+                navigationContainer.Pop(false);
                 return true;
             }
             return false;

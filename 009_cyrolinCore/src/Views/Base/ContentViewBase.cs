@@ -1,4 +1,3 @@
-using NorneDex.Core.Application.Mobile.Lifecycle;
 using Plugin.DeviceOrientation;
 
 namespace cyrolin.Core.Views.Base

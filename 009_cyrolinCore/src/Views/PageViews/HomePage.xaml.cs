@@ -1,6 +1,4 @@
 using cyrolin.Core.Controls;
-using NorneDex.Shared.DTO.Model.CardElements;
-using NorneDex.Shared.DTO.Model.Enums;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

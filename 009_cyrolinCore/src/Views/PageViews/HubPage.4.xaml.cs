@@ -44,7 +44,7 @@ namespace cyrolin.Core.Views.PageViews {
             // HeightRequest binds to the same flag as IsVisible, so the placeholder takes up
             // height only when shown; the converter comes from the application resources and the
             // cast fails if that key is missing or holds another type.
-            ViewEmpty.SetBinding(HeightRequestProperty, new Binding("ShouldShowEmptyView", converter: (FooterHeightConverter)Application.Current.Resources["FooterHeightConverter"]));
+            ViewEmpty.SetBinding(HeightRequestProperty, new Binding("ShouldShowEmptyView", converter: (IValueConverter)FindResource("FooterHeightConverter")));
             ViewEmpty.Children.Add(gridViewEmpty);
 
             return ViewEmpty;

@@ -1,4 +1,3 @@
-using cyrolin.Core.Models.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -7,14 +6,9 @@ namespace cyrolin.Core.Views.PageViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HubPage : ContentView
     {
-        public HubPage ()
+        private ControlTemplate CreateTitleTemplate()
         {
-            InitializeComponent();
-        }
-
-        private DataTemplate CreateTitleTemplate()
-        {
-            return new DataTemplate(() =>
+            return new ControlTemplate(() =>
             {
                 var label = new Label();
                 // Both bindings read from titleBar, so the label follows changes to its title and
@@ -30,17 +24,6 @@ namespace cyrolin.Core.Views.PageViews
                 label.LineBreakMode = LineBreakMode.TailTruncation;
                 return label;
             });
-        }
-
-        /// <summary>
-        /// Looks in this view's own resources first, then falls back to the application-wide
-        /// dictionary, so a local entry with the same key overrides the shared one.
-        /// </summary>
-        private object FindResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value;
-            return Application.Current.Resources[key];
         }
     }
 }

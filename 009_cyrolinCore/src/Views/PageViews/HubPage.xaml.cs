@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using cyrolin.Core.Views.PageViews;
-using NorneDex.Shared.Views.Forms;
 using System.Threading.Tasks;
 
 namespace cyrolin.Core.Views.PageViews
@@ -13,6 +12,10 @@ namespace cyrolin.Core.Views.PageViews
         public HubPage()
         {
             InitializeComponent();
+
+            collectionView.HeaderTemplate = new DataTemplate(CreateHeaderTemplate);
+            collectionView.EmptyView = PrapareEmptyContentView();
+            titleBar.TitleTemplate = CreateTitleTemplate();
         }
 
         private async void CollectionView_SizeChanged(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace cyrolin.Core.Views.PageViews
             base.LayoutChildren(x, y, width, height);
 
             // Manually force a layout pass on the content.
-            Content.ForceLayout();
+            ((Layout)Content).ForceLayout();
         }
 
         private async void CollectionView_SizeChanged(object sender, EventArgs e)

@@ -16,14 +16,12 @@ namespace cyrolin.Core.Views.PageViews
 		private CarouselView carouselView;
 		private TitleBar titleBar;
 
-		public LoginPage()
-		{
-			InitializeComponent();
-		}
-
 		private void InitializeComponent()
 		{
 			self = this;
+			var nameScope = new Xamarin.Forms.Internals.NameScope();
+			Xamarin.Forms.Internals.NameScope.SetNameScope(this, nameScope);
+			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("self", self);
 
 			var resources = new ResourceDictionary();
 
@@ -70,11 +68,11 @@ namespace cyrolin.Core.Views.PageViews
 			loginSecondaryButtonStyle.Setters.Add(new Setter { Property = Button.TextColorProperty, Value = Color.White });
 			resources.Add("LoginSecondaryButtonStyle", loginSecondaryButtonStyle);
 
-			var loginPageTemplate = new DataTemplate(LoadLoginPageTemplate);
+			var loginPageTemplate = new DataTemplate(LoadLoginTemplate);
 			resources.Add("LoginPageTemplate", loginPageTemplate);
 			var createAccountTemplate = new DataTemplate(LoadCreateAccountTemplate);
 			resources.Add("CreateAccountTemplate", createAccountTemplate);
-			var resetPasswordTemplate = new DataTemplate(LoadResetPasswordTemplate);
+			var resetPasswordTemplate = new DataTemplate(new db { root = this }.LoadDataTemplate);
 			resources.Add("ResetPasswordTemplate", resetPasswordTemplate);
 
 			var templateSelector = new LoginPageTemplateSelector
@@ -104,7 +102,7 @@ namespace cyrolin.Core.Views.PageViews
 				BackgroundColor = Color.FromHex("#80000000"),
 				RowSpacing = 0
 			};
-			contentGrid.SetDynamicResource(Layout.PaddingProperty, "SafeAreaHorizontalMargin");
+			contentGrid.SetDynamicResource(Xamarin.Forms.Layout.PaddingProperty, "SafeAreaHorizontalMargin");
 
 			var statusBarRow = new RowDefinition();
 			statusBarRow.SetBinding(RowDefinition.HeightProperty, new Binding("StatusBarHeight", source: ServiceLocatorCore.StatusBarService));
@@ -174,12 +172,6 @@ namespace cyrolin.Core.Views.PageViews
 			// The key is looked up once in the application-level dictionary, so later changes
 			// there do not reach these styles.
 			return Application.Current.Resources[key];
-		}
-
-		private static string Translate(string name)
-		{
-			// No service provider is passed, so the extension must resolve its value without one.
-			return ((IMarkupExtension<string>)new TranslateExtension { Name = name }).ProvideValue(null);
 		}
 
 		private static ImageSource LoadImage(string name)

@@ -17,11 +17,5 @@ namespace cyrolin.Core.Views.PageViews
 			BindableProperty.Create("LogoVisibility",
 				typeof(bool), typeof(LoginPage), true,
 				defaultBindingMode: BindingMode.TwoWay);
-
-
-		public LoginPage()
-		{
-			InitializeComponent();
-		}
 	}
 }

@@ -163,10 +163,15 @@ namespace cyrolin.Core.Views.PageViews
             var outerGrid = new Grid();
             outerGrid.Children.Add(centerGrid);
 
-            return new ScrollView
+            var scrollView = new ScrollView
             {
                 Content = outerGrid,
             };
+            var nameScope = new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(scrollView, nameScope);
+            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("EmailField", emailField);
+            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("PasswordField", passwordField);
+            return scrollView;
         }
 
         /// <summary>

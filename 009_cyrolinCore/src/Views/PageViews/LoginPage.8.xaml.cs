@@ -1,20 +1,7 @@
 using Newtonsoft.Json;
-using cyrolin.Core.ApiModels.Responses;
-using cyrolin.Core.Configuration.AccessAuthentcation.AccessService;
-using cyrolin.Core.Configuration.API;
-using cyrolin.Core.Configuration.Environment;
-using cyrolin.Core.Configuration.Selections.FilterSelections;
-using cyrolin.Core.Configuration.Selections.SortSelections;
-using cyrolin.Core.Configuration.Settings;
 using cyrolin.Core.Controls;
 using cyrolin.Core.Effects;
-using cyrolin.Core.Handlers.Localization;
 using cyrolin.Core.MarkupExtensions;
-using cyrolin.Core.Providers.Login;
-using cyrolin.Core.Repositories.Base.Request;
-using cyrolin.Core.Repositories.Operation;
-using cyrolin.Core.Services.Storage.Options;
-using cyrolin.Core.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -87,7 +74,7 @@ namespace cyrolin.Core.Views.PageViews
                 var entryStack = new StackLayout { Spacing = 20d };
 
                 var emailField = new FlatEntry();
-                nameScope.RegisterName("EmailField", emailField);
+                ((INameScope)nameScope).RegisterName("EmailField", emailField);
                 // Assigns StyleId only when none is set, so an id given earlier is kept.
                 if (emailField.StyleId == null)
                 {

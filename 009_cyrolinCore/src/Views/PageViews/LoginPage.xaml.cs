@@ -37,7 +37,7 @@ namespace cyrolin.Core.Views.PageViews
         
         readonly List<LoginPageViewType> _viewTypes = new List<LoginPageViewType>()
         {
-            LoginPageViewType.Login, LoginPageViewType.CreateAccount, LoginPageViewType.ResetPassword
+            LoginPageViewType.Login, LoginPageViewType.CreateAccount, LoginPageViewType.PasswordForgotten
         };
         
 
@@ -97,7 +97,7 @@ namespace cyrolin.Core.Views.PageViews
         
         private void ResetPassword_Clicked(object sender, EventArgs e)
         {
-            carouselView.Position = _viewTypes.IndexOf(LoginPageViewType.ResetPassword);
+            carouselView.Position = _viewTypes.IndexOf(LoginPageViewType.PasswordForgotten);
         }
         
         private void Back_Clicked(object sender, EventArgs e)

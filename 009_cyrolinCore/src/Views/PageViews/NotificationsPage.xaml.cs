@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using NorneDex.Shared.DTO;
-using cyrolin.Core.Nav;
 
 namespace cyrolin.Core.Views.PageViews
 {

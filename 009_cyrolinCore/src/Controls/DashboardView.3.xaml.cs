@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace cyrolin.Core.Controls
-{
-    public partial class DashboardView : ContentView
-    {
-    }
-}

@@ -1,0 +1,28 @@
+using System;
+using System.Globalization;
+using NorneDex.Native.Application.Model;
+using Xamarin.Forms;
+
+namespace cyrolin.Core.Converters
+{
+  /// <summary>
+  /// Gives the picture of the evaluation popup's counter, the shipped image named after the count
+  /// (e.g. 3 gives robot_evaluation_3.svg); other values give no picture.
+  /// </summary>
+  public class EvaluationPopupCounterConverter : IValueConverter
+  {
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      if (value is int)
+      {
+        return ImageSource.FromFile(ImageNames.GetImage($"robot_evaluation_{(int)value}.svg"));
+      }
+      return null;
+    }
+
+    public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      throw new NotImplementedException();
+    }
+  }
+}

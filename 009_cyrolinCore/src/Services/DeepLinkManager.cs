@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.FileSystem;
+using NorneDex.Native.Domain.Telemetry;
+using NorneDex.Shared.Util.DeepLinks;
+
+namespace cyrolin.Core.Services
+{
+    /// <summary>
+    /// Handles the links the app is opened with: app links open their app, and the callback of a
+    /// browser sign-in completes the waiting sign-in. Each handled link completes the app's deep
+    /// link completion source with whether the link was processed, which start-up waits on.
+    /// </summary>
+    class DeepLinkManager : IDeepLinkManager
+    {
+        public TaskCompletionSource<Uri> OAuthTcs { get; set; }
+
+        public bool IsDeepLink(Uri uri)
+        {
+            return uri != null && (AppDeepLink.TryParse(uri, out _) || IsOAuthCallback(uri));
+        }
+
+        public bool IsDeepLink(string uri)
+        {
+            return Uri.TryCreate(uri, UriKind.Absolute, out var parsed) && IsDeepLink(parsed);
+        }
+
+        public Task ProcessDeepLinkAsync(string uri)
+        {
+            if (!Uri.TryCreate(uri, UriKind.Absolute, out var parsed))
+            {
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, "Invalid deep link: " + uri);
+                App.DeepLinkCompletionSource.TrySetResult(false);
+                return Task.CompletedTask;
+            }
+
+            return ProcessDeepLinkAsync(parsed);
+        }
+
+        public async Task ProcessDeepLinkAsync(Uri uri)
+        {
+            if (uri == null)
+            {
+                throw new ArgumentNullException(nameof(uri));
+            }
+
+            var isProcessed = false;
+            try
+            {
+                // A sign-in waiting for its callback takes the link first.
+                var oAuthTcs = OAuthTcs;
+                if (oAuthTcs != null && IsOAuthCallback(uri))
+                {
+                    OAuthTcs = null;
+                    isProcessed = oAuthTcs.TrySetResult(ServiceLocatorCore.AuthenticationManager.ResolveHttpUri(uri));
+                }
+                else if (AppDeepLink.TryParse(uri, out var appDeepLink))
+                {
+                    await ServiceLocatorCore.InstallationService.LanreRaAsync(appDeepLink.AppId);
+                    isProcessed = true;
+                }
+                else
+                {
+                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, "Unknown deep link: " + uri);
+                }
+            }
+            catch (Exception ex)
+            {
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(ProcessDeepLinkAsync), ex);
+            }
+            finally
+            {
+                App.DeepLinkCompletionSource.TrySetResult(isProcessed);
+            }
+        }
+
+        /// <summary>
+        /// A spreadsheet becomes a new app, any other file is installed as an app package; the app
+        /// is opened afterwards.
+        /// </summary>
+        public async Task ProcessFileActivationAsync(IFile file)
+        {
+            if (file == null)
+            {
+                throw new ArgumentNullException(nameof(file));
+            }
+
+            var isProcessed = false;
+            try
+            {
+                var extension = Path.GetExtension(file.Name)?.ToLowerInvariant();
+                var app = extension == ".xlsx" || extension == ".xls" || extension == ".xlsm"
+                    ? await ServiceLocatorCore.InstallationService.InstallAppFileAsync(file)
+                    : await ServiceLocatorCore.InstallationService.InstallAppPackageAsync(file);
+                await ServiceLocatorCore.InstallationService.LanreRaAsync(app.Id);
+                isProcessed = true;
+            }
+            catch (Exception ex)
+            {
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(ProcessFileActivationAsync), ex);
+            }
+            finally
+            {
+                App.DeepLinkCompletionSource.TrySetResult(isProcessed);
+            }
+        }
+
+        /// <summary>
+        /// The sign-in callback of the app, in its own scheme or its web form, or, while a sign-in
+        /// waits, a link of a sign-in provider's own scheme, which the platform hands over only as
+        /// a sign-in callback.
+        /// </summary>
+        private bool IsOAuthCallback(Uri uri)
+        {
+            var authenticationManager = ServiceLocatorCore.AuthenticationManager;
+            if (authenticationManager.MatchesCallbackUri(uri, authenticationManager.DefaultCallbackUri))
+            {
+                return true;
+            }
+
+            return OAuthTcs != null && uri.Scheme != AppDeepLink.Scheme && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps;
+        }
+    }
+}
