@@ -1,0 +1,140 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using NorneDex.Native.Domain;
+using Xamarin.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NorneDex.Tests.Host
+{
+    /// <summary>
+    /// Plays the phone for the tests, as the app's start does it: a device data folder of its own, SQLCipher, the
+    /// Android stand-in's main thread running its loop, the container initialised by the App, and the API and
+    /// identity servers' stand-in on a free loopback port that the app's ApiUrl and LoginUrl settings point at.
+    /// </summary>
+    public sealed class AppHost
+    {
+        public const string SeedUserEmail = "demo@example.com";
+        public const string SeedUserPassword = "Demo-Passw0rd";
+        public const string BudgetAppId = "b0fa2b5d-0c9b-401b-adf4-3bd46fd24277";
+
+        private static readonly Lazy<AppHost> Instance = new Lazy<AppHost>(() => new AppHost());
+        private readonly Process _server;
+        private readonly Thread _mainThread;
+
+        private AppHost()
+        {
+            var dataFolder = Path.Combine(Path.GetTempPath(), "nornedex-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("NORNEDEX_DATA_DIR", dataFolder);
+            SQLCipher.SQLCipherLibrary.Init();
+
+            ServerUrl = StartServer(TokenLifetimeSeconds, out _server);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => _server.Kill(true);
+
+            var ready = new ManualResetEventSlim();
+            _mainThread = new Thread(() =>
+            {
+                Forms.Init(Android.App.Application.Context, null);
+                ready.Set();
+                Forms.RunMainLoop();
+            }) { IsBackground = true, Name = "main" };
+            _mainThread.Start();
+            ready.Wait();
+
+            RunAsync(() =>
+            {
+                cyrolin.Core.App.InitIocContainer();
+                ServiceLocatorCore.SettingsService.ApiUrl = ServerUrl;
+                ServiceLocatorCore.SettingsService.LoginUrl = ServerUrl;
+                return Task.CompletedTask;
+            }).GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// Seconds an access token of the server stand-in lives; short, so a test can see one expire.
+        /// </summary>
+        public const int TokenLifetimeSeconds = 5;
+
+        public static AppHost Current => Instance.Value;
+
+        public string ServerUrl { get; }
+
+        /// <summary>
+        /// Runs the work on the app's main thread, as a tap would, and waits for it.
+        /// </summary>
+        public Task RunAsync(Func<Task> work) => RunAsync(async () =>
+        {
+            await work();
+            return true;
+        });
+
+        public Task<T> RunAsync<T>(Func<Task<T>> work)
+        {
+            var result = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                try
+                {
+                    result.SetResult(await work());
+                }
+                catch (Exception ex)
+                {
+                    result.SetException(ex);
+                }
+            });
+            return result.Task.WaitAsync(TimeSpan.FromSeconds(60));
+        }
+
+        private static string StartServer(int tokenLifetimeSeconds, out Process process)
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "NorneDex.sln")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            }
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var url = "http://127.0.0.1:" + port;
+
+            var serverDll = Path.Combine(root, "stubs", "Server", "bin", new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name, "net10.0", "Server.dll");
+            process = Process.Start(new ProcessStartInfo("dotnet")
+            {
+                ArgumentList = { serverDll, "--urls", url, "--seed", Path.Combine(root, "stubs", "Server", "seed"), "--token-lifetime", tokenLifetimeSeconds.ToString() },
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+
+            using var client = new HttpClient();
+            var started = Stopwatch.StartNew();
+            while (true)
+            {
+                try
+                {
+                    if (client.GetAsync(url + "/.well-known/openid-configuration").Result.IsSuccessStatusCode)
+                    {
+                        return url;
+                    }
+                }
+                catch (AggregateException) when (started.Elapsed < TimeSpan.FromSeconds(30) && !process.HasExited)
+                {
+                    Thread.Sleep(200);
+                }
+            }
+        }
+    }
+}
