@@ -22,6 +22,8 @@ using Xamarin.Forms.Platform.Android;
 
 using Color = Android.Graphics.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(AppCardView), typeof(cyrolin.Droid.AppCardViewRenderer))]
+
 namespace cyrolin.Droid
 {
     /// <summary>

@@ -1,11 +1,16 @@
 // Stands in for FFImageLoading's ImageService: it loads images by URL through the configured
-// HttpClient into an in-memory cache (preloading). Nothing is decoded or shown.
+// HttpClient into an in-memory cache (preloading), or from a stream. Nothing is decoded or shown.
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Threading.Tasks;
 using FFImageLoading.Config;
 using FFImageLoading.Work;
+
+[assembly: InternalsVisibleTo("FFImageLoading.Platform")]
 
 namespace FFImageLoading
 {
@@ -35,6 +40,15 @@ namespace FFImageLoading
         }
 
         /// <summary>
+        /// Describes a load of the image the stream gives; the stream is opened when the load is
+        /// run.
+        /// </summary>
+        public TaskParameter LoadStream(Func<CancellationToken, Task<Stream>> stream)
+        {
+            return new TaskParameter(this, stream ?? throw new ArgumentNullException(nameof(stream)));
+        }
+
+        /// <summary>
         /// Fetches the image at <paramref name="url"/> unless the cache holds it. A failed request
         /// throws and caches nothing.
         /// </summary>
@@ -50,6 +64,15 @@ namespace FFImageLoading
 
             var bytes = await _configuration.HttpClient.GetByteArrayAsync(url).ConfigureAwait(false);
             _cache[url] = bytes;
+        }
+
+        /// <summary>
+        /// The image at <paramref name="url"/>, from the cache or fetched into it.
+        /// </summary>
+        internal async Task<byte[]> GetBytesAsync(string url)
+        {
+            await LoadIntoCacheAsync(url).ConfigureAwait(false);
+            return _cache[url];
         }
     }
 }

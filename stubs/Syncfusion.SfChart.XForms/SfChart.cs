@@ -1,11 +1,15 @@
 // Stands in for Syncfusion.SfChart.XForms' SfChart: a view that holds its axes, series, legend,
 // behaviours and annotations and hands its binding context on to them. Nothing is drawn; a tap on a
 // data point is played by SelectDataPoint, which raises the selection events as the chart would.
+// SaveAsImage saves a blank image, written by ImageSharp.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
 using Xamarin.Forms;
 
 namespace Syncfusion.SfChart.XForms
@@ -92,6 +96,27 @@ namespace Syncfusion.SfChart.XForms
 
             SelectionChanged?.Invoke(this, new ChartSelectionEventArgs(series, dataPointIndex));
             return true;
+        }
+
+        /// <summary>
+        /// Saves the chart as a JPEG image in the phone's Pictures folder: "storage/Pictures" under
+        /// the stand-in device's data folder (NORNEDEX_DATA_DIR, else "NorneDex" under the local
+        /// application data). Nothing is drawn on this host, so the image is white, of the chart's
+        /// size (one pixel when it is not laid out).
+        /// </summary>
+        public void SaveAsImage(string fileName)
+        {
+            string dataFolder = Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
+            if (string.IsNullOrEmpty(dataFolder))
+            {
+                dataFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NorneDex");
+            }
+
+            var pictures = Directory.CreateDirectory(System.IO.Path.Combine(dataFolder, "storage", "Pictures"));
+            using (var image = new Image<Rgb24>(Math.Max(1, (int)Width), Math.Max(1, (int)Height), new Rgb24(255, 255, 255)))
+            {
+                image.SaveAsJpeg(System.IO.Path.Combine(pictures.FullName, fileName));
+            }
         }
 
         protected override void OnBindingContextChanged()

@@ -3,6 +3,9 @@ using cyrolin.Core.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ResolutionGroupName(Effects.ResolutionGroup)]
+[assembly: ExportEffect(typeof(cyrolin.Droid.Effects.CornerRadiusEffect), ViewEffects.CornerRadiusEffect)]
+
 namespace cyrolin.Droid.Effects
 {
     class CornerRadiusEffect : PlatformEffect

@@ -2,6 +2,8 @@ using Android.OS;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportEffect(typeof(cyrolin.Droid.Effects.DropShadowEffect), cyrolin.Core.Effects.ViewEffects.DropShadowEffect)]
+
 namespace cyrolin.Droid.Effects
 {
     class DropShadowEffect : PlatformEffect

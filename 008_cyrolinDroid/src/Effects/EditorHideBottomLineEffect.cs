@@ -1,6 +1,8 @@
 using cyrolin.Droid.Renderers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(cyrolin.Droid.Effects.EditorHideBottomLineEffect), cyrolin.Core.PlatformConfiguration.AndroidSpecific.Editor.HideBottomLineEffectName)]
+
 namespace cyrolin.Droid.Effects
 {
     class EditorHideBottomLineEffect : PlatformEffect

@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using NorneDex.Native.Domain.Resources;
 using cyrolin.Core.Controls;
 
+[assembly: ExportRenderer(typeof(DatePickerExt), typeof(cyrolin.Droid.Renderers.DatePickerExtRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     internal class DatePickerExtRenderer : DatePickerRenderer

@@ -1,6 +1,8 @@
 using Android.Content;
 using cyrolin.Core.Layouts;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ExtendedContentView), typeof(cyrolin.Droid.Renderers.ExtendedContentViewRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     /// <summary>

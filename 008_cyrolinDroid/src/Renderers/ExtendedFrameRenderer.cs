@@ -4,6 +4,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using FrameRenderer = Xamarin.Forms.Platform.Android.AppCompat.FrameRenderer;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ExtendedFrame), typeof(cyrolin.Droid.Renderers.ExtendedFrameRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     class ExtendedFrameRenderer : FrameRenderer

@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android.AppCompat;
 using cyrolin.Core.Controls;
 using ButtonRenderer = Xamarin.Forms.Platform.Android.AppCompat.ButtonRenderer;
 
+[assembly: ExportRenderer(typeof(FlatButton), typeof(cyrolin.Droid.Renderers.FlatButtonRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
 	class FlatButtonRenderer : ButtonRenderer

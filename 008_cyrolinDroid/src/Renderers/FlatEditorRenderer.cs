@@ -6,6 +6,8 @@ using Android.Views;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(FlatEditor), typeof(cyrolin.Droid.Renderers.FlatEditorRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     internal class FlatEditorRenderer : EditorRenderer

@@ -10,6 +10,8 @@ using Android.Views;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(FlatEntry), typeof(cyrolin.Droid.Renderers.FlatEntryRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
 	internal class FlatEntryRenderer : EntryRenderer

@@ -5,6 +5,8 @@ using cyrolin.Core.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Gradient), typeof(cyrolin.Droid.Renderers.GradientRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
 	/// <summary>

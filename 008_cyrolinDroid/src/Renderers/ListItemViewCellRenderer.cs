@@ -10,6 +10,8 @@ using View = Android.Views.View;
 using ListView = Android.Widget.ListView;
 using Color = Android.Graphics.Color;
 
+[assembly: ExportRenderer(typeof(ListItemViewCell), typeof(cyrolin.Droid.Renderers.ListItemViewCellRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     class ListItemViewCellRenderer : ViewCellRenderer

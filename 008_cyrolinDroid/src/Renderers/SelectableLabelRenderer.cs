@@ -4,6 +4,8 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(cyrolin.Core.Controls.SelectableLabel), typeof(cyrolin.Droid.Renderers.SelectableLabelRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     /// <summary>

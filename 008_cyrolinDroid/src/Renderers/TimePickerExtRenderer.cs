@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using NorneDex.Native.Domain.Resources;
 using cyrolin.Core.Controls;
 
+[assembly: ExportRenderer(typeof(TimePickerExt), typeof(cyrolin.Droid.Renderers.TimePickerExtRenderer))]
+
 namespace cyrolin.Droid.Renderers
 {
     public class TimePickerExtRenderer : TimePickerRenderer

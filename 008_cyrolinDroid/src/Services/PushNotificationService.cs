@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 using NorneDex.Native.Application;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Telemetry;
-using NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
+using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Native.Infrastructure;
 using NorneDex.Shared.DTO.Client;
 using Xamarin.Forms;

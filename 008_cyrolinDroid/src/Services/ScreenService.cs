@@ -8,6 +8,7 @@ using Xamarin.Forms.Platform.Android;
 using cyrolin.Core.Services.Platform;
 using View = Android.Views.View;
 using Point = Xamarin.Forms.Point;
+using Rect = Android.Graphics.Rect;
 
 namespace cyrolin.Droid.Services
 {

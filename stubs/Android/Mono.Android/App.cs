@@ -4,6 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -25,6 +27,15 @@ namespace Android.App
         public string Label { get; set; }
 
         public string Icon { get; set; }
+    }
+
+    /// <summary>
+    /// Marks the app's own application class, which the phone creates before the app's first
+    /// activity.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -65,13 +76,52 @@ namespace Android.App
 
         public static Android.Content.Context Context => _current ?? new Application();
 
+        private readonly List<IActivityLifecycleCallbacks> _lifecycleCallbacks = new List<IActivityLifecycleCallbacks>();
+
         public virtual void OnCreate()
         {
+        }
+
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
+        {
+            _lifecycleCallbacks.Add(callback ?? throw new ArgumentNullException(nameof(callback)));
+        }
+
+        /// <summary>
+        /// Tells the current application's lifecycle callbacks of an activity's event.
+        /// </summary>
+        internal static void Dispatch(Action<IActivityLifecycleCallbacks> notify)
+        {
+            foreach (var callback in _current?._lifecycleCallbacks.ToArray() ?? Array.Empty<IActivityLifecycleCallbacks>())
+            {
+                notify(callback);
+            }
+        }
+
+        /// <summary>
+        /// Told of every lifecycle event of the app's activities.
+        /// </summary>
+        public interface IActivityLifecycleCallbacks : IJavaObject
+        {
+            void OnActivityCreated(Activity activity, Bundle savedInstanceState);
+
+            void OnActivityStarted(Activity activity);
+
+            void OnActivityResumed(Activity activity);
+
+            void OnActivityPaused(Activity activity);
+
+            void OnActivityStopped(Activity activity);
+
+            void OnActivitySaveInstanceState(Activity activity, Bundle outState);
+
+            void OnActivityDestroyed(Activity activity);
         }
     }
 
     /// <summary>
-    /// A screen. StandInPhone.Launch creates it and runs OnCreate, OnStart and OnResume.
+    /// A screen. StandInPhone.Launch creates it and runs OnCreate, OnStart and OnResume, which tell
+    /// the application's lifecycle callbacks; Finish closes it.
     /// </summary>
     public class Activity : ContextWrapper
     {
@@ -94,14 +144,26 @@ namespace Android.App
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
+            Application.Dispatch(callbacks => callbacks.OnActivityCreated(this, savedInstanceState));
         }
 
         protected virtual void OnStart()
         {
+            Application.Dispatch(callbacks => callbacks.OnActivityStarted(this));
         }
 
         protected virtual void OnResume()
         {
+            Application.Dispatch(callbacks => callbacks.OnActivityResumed(this));
+        }
+
+        /// <summary>
+        /// Closes the activity: it is paused, stopped and destroyed, and the activity under it, if
+        /// any, comes back (resumed).
+        /// </summary>
+        public void Finish()
+        {
+            StandInPhone.Finished(this);
         }
 
         internal void Launch(Intent intent)
@@ -109,6 +171,18 @@ namespace Android.App
             Intent = intent;
             OnCreate(null);
             OnStart();
+            OnResume();
+        }
+
+        internal void Close()
+        {
+            Application.Dispatch(callbacks => callbacks.OnActivityPaused(this));
+            Application.Dispatch(callbacks => callbacks.OnActivityStopped(this));
+            Application.Dispatch(callbacks => callbacks.OnActivityDestroyed(this));
+        }
+
+        internal void Resume()
+        {
             OnResume();
         }
     }
@@ -430,6 +504,8 @@ namespace Android.App
         private static readonly List<(int Id, Notification Notification)> Posted = new List<(int, Notification)>();
         private static readonly List<Dialog> Shown = new List<Dialog>();
         private static readonly List<AndroidX.Core.Content.PM.ShortcutInfoCompat> Shortcuts = new List<AndroidX.Core.Content.PM.ShortcutInfoCompat>();
+        private static readonly List<Activity> Activities = new List<Activity>();
+        private static bool _applicationCreated;
 
         /// <summary>
         /// The referrer the Play Store recorded when the app was installed.
@@ -437,7 +513,7 @@ namespace Android.App
         public static string InstallReferrer { get; set; } = "utm_source=google-play&utm_medium=organic";
 
         /// <summary>
-        /// The activity launched last.
+        /// The activity on top: the one launched last that is not finished.
         /// </summary>
         public static Activity CurrentActivity { get; private set; }
 
@@ -500,14 +576,49 @@ namespace Android.App
 
         /// <summary>
         /// Creates the activity and runs its OnCreate, OnStart and OnResume on the calling thread,
-        /// which should be the main thread.
+        /// which becomes the main thread (awaits in them come back to it). Before the app's first
+        /// activity, the app's application class (marked [Application]), if it has one, is created
+        /// and its OnCreate run.
         /// </summary>
         public static Activity Launch(Type activityType, Intent intent = null)
         {
             var activity = (Activity)Activator.CreateInstance(activityType, nonPublic: true);
-            CurrentActivity = activity;
-            activity.Launch(intent ?? new Intent(activity, activityType));
+            MainLooper.RunOnMainThread(() =>
+            {
+                if (!_applicationCreated)
+                {
+                    _applicationCreated = true;
+                    var applicationType = activityType.Assembly.GetTypes().FirstOrDefault(type => typeof(Application).IsAssignableFrom(type) && type.IsDefined(typeof(ApplicationAttribute)));
+                    if (applicationType != null)
+                    {
+                        var application = (Application)Activator.CreateInstance(applicationType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }, null);
+                        application.OnCreate();
+                    }
+                }
+
+                CurrentActivity = activity;
+                Activities.Add(activity);
+                activity.Launch(intent ?? new Intent(activity, activityType));
+            });
             return activity;
+        }
+
+        /// <summary>
+        /// The activity is closed; if it was on top, the one under it comes back.
+        /// </summary>
+        internal static void Finished(Activity activity)
+        {
+            if (!Activities.Remove(activity))
+            {
+                return;
+            }
+
+            activity.Close();
+            if (CurrentActivity == activity)
+            {
+                CurrentActivity = Activities.LastOrDefault();
+                CurrentActivity?.Resume();
+            }
         }
 
         /// <summary>

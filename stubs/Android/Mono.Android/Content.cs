@@ -1,11 +1,14 @@
 // Stands in for Mono.Android's Android.Content (Context, ContextWrapper, Intent, RestrictionsManager,
 // ContentResolver), Android.Content.Res (Resources, AssetManager), Android.Content.PM, Android.Util,
 // Android.Database, Android.Net.Uri and Android.Provider. Every context is a view of the one stand-in
-// phone (Android.App.StandInPhone): its package, screen, files and the intents sent out of the app.
+// phone (Android.App.StandInPhone): its package, screen, files and the intents sent out of the app;
+// the app's own resources are its resource files beside the program.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -318,8 +321,8 @@ namespace Android.Content.PM
 namespace Android.Content.Res
 {
     /// <summary>
-    /// The phone's resources: its screen, its locale and the framework's status bar height. The app
-    /// has no compiled resources here, so its strings and layouts are not found.
+    /// The phone's resources: its screen, its locale and the framework's status bar height; and the
+    /// app's own resources (AppResources).
     /// </summary>
     public sealed class Resources : Java.Lang.Object
     {
@@ -336,6 +339,11 @@ namespace Android.Content.Res
         /// </summary>
         public int GetIdentifier(string name, string defType, string defPackage)
         {
+            if (defPackage == StandInPhone.PackageName)
+            {
+                return AppResources.GetId(defType, name);
+            }
+
             return name == "status_bar_height" && defType == "dimen" && defPackage == "android" ? StatusBarHeightId : 0;
         }
 
@@ -347,9 +355,12 @@ namespace Android.Content.Res
             return id == StatusBarHeightId ? (int)(24 * DisplayMetrics.Density) : throw new NotFoundException("Resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
         }
 
+        /// <summary>
+        /// One of the app's strings.
+        /// </summary>
         public string GetString(int id)
         {
-            throw new NotFoundException("String resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
+            return AppResources.GetString(id) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
         }
 
         public class NotFoundException : Java.Lang.Exception
@@ -358,6 +369,78 @@ namespace Android.Content.Res
                 : base(message)
             {
             }
+        }
+    }
+
+    /// <summary>
+    /// The app's compiled resources as the build leaves them beside the program: "Resources/R.txt",
+    /// the list of resource ids aapt made ("int layout appcardview 0x7f040000"), and the resource
+    /// files under "Resources" (layout/*.xml, values/*.xml). Without them the app has no resources.
+    /// </summary>
+    internal static class AppResources
+    {
+        private static readonly Lazy<List<(string Type, string Name, int Id)>> Symbols = new Lazy<List<(string, string, int)>>(LoadSymbols);
+
+        internal static string Folder => System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+
+        /// <summary>
+        /// The id of the resource, or 0 when the app has none of that type and name.
+        /// </summary>
+        internal static int GetId(string type, string name)
+        {
+            return Symbols.Value.FirstOrDefault(symbol => symbol.Type == type && symbol.Name == name).Id;
+        }
+
+        /// <summary>
+        /// The name of the resource of that type and id, or null.
+        /// </summary>
+        internal static string GetName(int id, string type)
+        {
+            return Symbols.Value.FirstOrDefault(symbol => symbol.Id == id && symbol.Type == type).Name;
+        }
+
+        /// <summary>
+        /// The file of a file resource (a layout...) in its folder, or null. The names aapt gives
+        /// are lower case; the file may keep its own case.
+        /// </summary>
+        internal static string GetFile(string type, string name)
+        {
+            string folder = System.IO.Path.Combine(Folder, type);
+            return Directory.Exists(folder)
+                ? Directory.GetFiles(folder).FirstOrDefault(file => string.Equals(System.IO.Path.GetFileNameWithoutExtension(file), name, StringComparison.OrdinalIgnoreCase))
+                : null;
+        }
+
+        /// <summary>
+        /// The text of the string resource, from the string elements of values/*.xml, or null.
+        /// </summary>
+        internal static string GetString(int id)
+        {
+            string name = GetName(id, "string");
+            string values = System.IO.Path.Combine(Folder, "values");
+            if (name == null || !Directory.Exists(values))
+            {
+                return null;
+            }
+
+            return Directory.GetFiles(values, "*.xml")
+                .SelectMany(file => XDocument.Load(file).Root.Elements("string"))
+                .FirstOrDefault(element => (string)element.Attribute("name") == name)?.Value;
+        }
+
+        private static List<(string Type, string Name, int Id)> LoadSymbols()
+        {
+            string file = System.IO.Path.Combine(Folder, "R.txt");
+            if (!File.Exists(file))
+            {
+                return new List<(string, string, int)>();
+            }
+
+            return File.ReadAllLines(file)
+                .Select(line => line.Split(' '))
+                .Where(parts => parts.Length == 4 && parts[0] == "int" && parts[3].StartsWith("0x", StringComparison.Ordinal))
+                .Select(parts => (parts[1], parts[2], int.Parse(parts[3].Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture)))
+                .ToList();
         }
     }
 

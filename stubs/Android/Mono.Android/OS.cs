@@ -173,6 +173,26 @@ namespace Android.OS
         }
 
         /// <summary>
+        /// Runs the action on the calling thread, which becomes the main thread, as the main
+        /// thread's work: with its synchronization context, so that awaits in it come back to the
+        /// main thread.
+        /// </summary>
+        internal static void RunOnMainThread(Action action)
+        {
+            Bind();
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(Context);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        /// <summary>
         /// Runs on the calling thread, which becomes the main thread, every piece of work that is
         /// ready, including work that the run itself posts, until none is left. An exception thrown
         /// by the work ends the run and reaches the caller, as a crash on the main thread would.

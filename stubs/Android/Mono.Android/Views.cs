@@ -1,9 +1,10 @@
 // Stands in for Mono.Android's Android.Views, Android.Views.InputMethods, Android.Widget and
 // Android.Resource: views as a tree of plain objects with the properties the app sets. Nothing is
-// laid out or drawn on this host, and layouts cannot be inflated (the app ships no compiled
-// resources here).
+// laid out or drawn on this host; layouts are inflated from the app's layout files (the views and
+// their ids, not their other attributes).
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -193,17 +194,58 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// Builds views from layout resources, which the app does not have on this host.
+    /// Builds views from the app's layout resources (Resources/layout/*.xml beside the program):
+    /// each element becomes the stand-in view of its name (Android.Widget or Android.Views) with its
+    /// android:id; children of a RelativeLayout get RelativeLayout.LayoutParams.
     /// </summary>
     public sealed class LayoutInflater : Java.Lang.Object
     {
+        private static readonly XNamespace AndroidNamespace = "http://schemas.android.com/apk/res/android";
+
+        private readonly Context _context;
+
         internal LayoutInflater(Context context)
         {
+            _context = context;
         }
 
+        /// <summary>
+        /// The layout's views; with a root, they are added to it and the root is returned.
+        /// </summary>
         public View Inflate(int resource, ViewGroup root)
         {
-            throw new Resources.NotFoundException("Layout resource ID #0x" + resource.ToString("x") + " (no layout resources on this host)");
+            string name = AppResources.GetName(resource, "layout");
+            string file = (name != null ? AppResources.GetFile("layout", name) : null)
+                ?? throw new Resources.NotFoundException("Layout resource ID #0x" + resource.ToString("x"));
+            var view = Create(XDocument.Load(file).Root, root);
+            return root ?? view;
+        }
+
+        private View Create(XElement element, ViewGroup parent)
+        {
+            string typeName = element.Name.LocalName;
+            var type = typeof(View).Assembly.GetType("Android.Widget." + typeName) ?? typeof(View).Assembly.GetType("Android.Views." + typeName)
+                ?? throw new NotSupportedException("The stand-in has no view " + typeName + ".");
+            var view = (View)Activator.CreateInstance(type, _context);
+
+            string id = (string)element.Attribute(AndroidNamespace + "id");
+            if (id != null)
+            {
+                view.Id = AppResources.GetId("id", id.Substring(id.IndexOf('/') + 1));
+            }
+
+            if (parent != null)
+            {
+                view.LayoutParameters = parent is Android.Widget.RelativeLayout ? new Android.Widget.RelativeLayout.LayoutParams() : new ViewGroup.LayoutParams();
+                parent.AddView(view);
+            }
+
+            foreach (var child in element.Elements())
+            {
+                Create(child, (ViewGroup)view);
+            }
+
+            return view;
         }
     }
 
@@ -341,9 +383,13 @@ namespace Android.Widget
 
     public class Button : TextView
     {
+        /// <summary>
+        /// A button has its style's background, as on Android.
+        /// </summary>
         public Button(Context context)
             : base(context)
         {
+            Background = new Drawable();
         }
     }
 

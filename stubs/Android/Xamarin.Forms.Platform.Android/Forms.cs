@@ -2,6 +2,7 @@
 // platform services in place, so that Xamarin.Forms runs on the stand-in phone's main thread; and the
 // host runs that main thread with PumpMainThread or RunMainLoop.
 using System;
+using System.Globalization;
 using System.Threading;
 using Android.Content;
 using Android.OS;
@@ -15,7 +16,8 @@ namespace Xamarin.Forms
 
         /// <summary>
         /// Makes the calling thread the main thread and sets Device's platform services, device
-        /// information and idiom (a phone), and the system resources Application asks for.
+        /// information and idiom (a phone), the system resources Application asks for, and the
+        /// phone's locale.
         /// </summary>
         public static void Init(Context activity, Bundle bundle)
         {
@@ -27,6 +29,14 @@ namespace Xamarin.Forms
             MainLooper.Bind();
             if (!IsInitialized)
             {
+                // The stand-in phone's locale: a process without one (the invariant culture) gets en-US, as a
+                // phone always has a language and region.
+                if (string.IsNullOrEmpty(CultureInfo.CurrentCulture.Name))
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
+                    CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
+                }
+
                 Device.PlatformServices = new AndroidPlatformServices();
                 DependencyService.Register<Internals.ISystemResourcesProvider, SystemResourcesProvider>();
                 Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);

@@ -1,7 +1,7 @@
 // Stands in for Xamarin.Forms.Platform.Android's renderers and effects: the base classes 008's
-// renderers and effects derive from. A renderer given an element (SetElement) follows its property
-// changes and may create its native view; nothing is measured or drawn, and nothing creates
-// renderers for pages on this host.
+// renderers and effects derive from, and the attribute that registers a renderer. A renderer given
+// an element (SetElement) follows its property changes and may create its native view; nothing is
+// measured or drawn, and nothing creates renderers for pages on this host.
 using System;
 using System.ComponentModel;
 using Android.App;
@@ -246,6 +246,21 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
     {
         public FrameRenderer(Context context)
             : base(context)
+        {
+        }
+    }
+}
+
+namespace Xamarin.Forms
+{
+    /// <summary>
+    /// Registers the renderer of a kind of element with Xamarin.Forms' registrar.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target)
+            : base(handler, target)
         {
         }
     }

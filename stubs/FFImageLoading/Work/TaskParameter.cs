@@ -1,5 +1,8 @@
 // Stands in for FFImageLoading.Work's TaskParameter, a described image load, and ITransformation,
 // the kind of the transformations an image view applies.
+using System;
+using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace FFImageLoading.Work
@@ -8,11 +11,59 @@ namespace FFImageLoading.Work
     {
         private readonly ImageService _imageService;
         private readonly string _url;
+        private readonly Func<CancellationToken, Task<Stream>> _stream;
 
         internal TaskParameter(ImageService imageService, string url)
         {
             _imageService = imageService;
             _url = url;
+        }
+
+        internal TaskParameter(ImageService imageService, Func<CancellationToken, Task<Stream>> stream)
+        {
+            _imageService = imageService;
+            _stream = stream;
+        }
+
+        /// <summary>
+        /// The image shown while this one loads.
+        /// </summary>
+        public string LoadingPlaceholderPath { get; private set; }
+
+        /// <summary>
+        /// Run once the image has been given to its target.
+        /// </summary>
+        internal Action OnSuccess { get; private set; }
+
+        public TaskParameter LoadingPlaceholder(string path)
+        {
+            LoadingPlaceholderPath = path;
+            return this;
+        }
+
+        public TaskParameter Success(Action action)
+        {
+            OnSuccess = action;
+            return this;
+        }
+
+        /// <summary>
+        /// The image's bytes: a URL's through the service's cache, a stream's as read. Throws when
+        /// the image cannot be had.
+        /// </summary>
+        internal async Task<byte[]> LoadAsync(CancellationToken cancellationToken)
+        {
+            if (_stream == null)
+            {
+                return await _imageService.GetBytesAsync(_url).ConfigureAwait(false);
+            }
+
+            using (var stream = await _stream(cancellationToken).ConfigureAwait(false))
+            using (var memory = new MemoryStream())
+            {
+                await stream.CopyToAsync(memory, cancellationToken).ConfigureAwait(false);
+                return memory.ToArray();
+            }
         }
 
         /// <summary>

@@ -1,12 +1,11 @@
 using System;
 using NorneDex.Native.Configuration.Ioc;
-using NorneDex.Shared.DAL.FlexCel.Spreadsheets;
-using NorneDex.Shared.DAL.Spreadsheets;
+using NorneDex.Native.Domain;
+using NorneDex.Tests.Host;
 using Xunit;
 
 namespace NorneDex.Tests.Domain
 {
-    [Collection(nameof(ContainerTests))]
     public class ContainerTests
     {
         /// <summary>Implemented only here, in the tests, which are no part of the product.</summary>
@@ -19,20 +18,21 @@ namespace NorneDex.Tests.Domain
         }
 
         [Fact]
-        public void ResolvesTheProductsImplementationOnce()
+        public void ResolvesTheProductsImplementationOnceAndTheAndroidHeadsFirst()
         {
-            IoC.Init(Platform.Android);
+            _ = AppHost.Current;
 
-            var first = IoC.Resolve<IWorkbookService>();
-
-            Assert.IsType<XlsFileWorkbookService>(first);
-            Assert.Same(first, IoC.Resolve<IWorkbookService>());
+            var settings = ServiceLocatorCore.SettingsService;
+            Assert.Equal("NorneDex.Native.Infrastructure", settings.GetType().Assembly.GetName().Name);
+            Assert.Same(settings, ServiceLocatorCore.SettingsService);
+            // 009 holds a cross-platform display metrics service too; on Android the head's own one is taken.
+            Assert.Equal("cyrolin.Droid", ServiceLocatorCore.DisplayMetricsService.GetType().Assembly.GetName().Name);
         }
 
         [Fact]
         public void DoesNotResolveToATestsClass()
         {
-            IoC.Init(Platform.Android);
+            _ = AppHost.Current;
 
             Assert.Throws<InvalidOperationException>(() => IoC.Resolve<ITestOnlyService>());
         }

@@ -15,9 +15,9 @@ using Xunit;
 namespace NorneDex.Tests.Host
 {
     /// <summary>
-    /// Plays the phone for the tests, as the app's start does it: a device data folder of its own, SQLCipher, the
-    /// Android stand-in's main thread running its loop, the container initialised by the App, and the API and
-    /// identity servers' stand-in on a free loopback port that the app's ApiUrl and LoginUrl settings point at.
+    /// Plays the phone for the tests: a device data folder of its own, SQLCipher, and the API and identity servers'
+    /// stand-in on a free loopback port that the app's ApiUrl and LoginUrl settings point at; then it launches the app
+    /// from its launcher activity and runs the Android stand-in's main thread.
     /// </summary>
     public sealed class AppHost
     {
@@ -37,24 +37,21 @@ namespace NorneDex.Tests.Host
 
             ServerUrl = StartServer(TokenLifetimeSeconds, out _server);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => _server.Kill(true);
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => _server.Kill(true);
 
             var ready = new ManualResetEventSlim();
             _mainThread = new Thread(() =>
             {
                 Forms.Init(Android.App.Application.Context, null);
+                cyrolin.Core.App.InitIocContainer();
+                ServiceLocatorCore.SettingsService.ApiUrl = ServerUrl;
+                ServiceLocatorCore.SettingsService.LoginUrl = ServerUrl;
+                Android.App.StandInPhone.Launch(typeof(cyrolin.Droid.SplashActivity));
                 ready.Set();
                 Forms.RunMainLoop();
             }) { IsBackground = true, Name = "main" };
             _mainThread.Start();
             ready.Wait();
-
-            RunAsync(() =>
-            {
-                cyrolin.Core.App.InitIocContainer();
-                ServiceLocatorCore.SettingsService.ApiUrl = ServerUrl;
-                ServiceLocatorCore.SettingsService.LoginUrl = ServerUrl;
-                return Task.CompletedTask;
-            }).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -92,6 +89,18 @@ namespace NorneDex.Tests.Host
             return result.Task.WaitAsync(TimeSpan.FromSeconds(60));
         }
 
+        /// <summary>
+        /// A loopback port that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         private static string StartServer(int tokenLifetimeSeconds, out Process process)
         {
             var root = AppContext.BaseDirectory;
@@ -100,11 +109,7 @@ namespace NorneDex.Tests.Host
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var url = "http://127.0.0.1:" + port;
+            var url = "http://127.0.0.1:" + FreePort();
 
             var serverDll = Path.Combine(root, "stubs", "Server", "bin", new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name, "net10.0", "Server.dll");
             process = Process.Start(new ProcessStartInfo("dotnet")
