@@ -24,6 +24,7 @@ namespace NorneDex.Tests.Host
         public const string SeedUserEmail = "demo@example.com";
         public const string SeedUserPassword = "Demo-Passw0rd";
         public const string BudgetAppId = "b0fa2b5d-0c9b-401b-adf4-3bd46fd24277";
+        public const string HouseholdHubId = "1cc2e57a-5310-4624-b5bc-c1532285b93f";
 
         private static readonly Lazy<AppHost> Instance = new Lazy<AppHost>(() => new AppHost());
         private readonly Process _server;
@@ -88,6 +89,13 @@ namespace NorneDex.Tests.Host
             });
             return result.Task.WaitAsync(TimeSpan.FromSeconds(60));
         }
+
+        /// <summary>
+        /// Signs the seeded user in, as the login page does.
+        /// </summary>
+        public static Task<Native.Domain.Accounts.Account> SignInAsync() =>
+            ServiceLocatorCore.AccountService.SignInAsync(new Native.Domain.Accounts.SignIn.SignInRequest(
+                new Native.Domain.Accounts.Email(SeedUserEmail), new Native.Domain.Accounts.Password(SeedUserPassword)));
 
         /// <summary>
         /// A loopback port that nothing listens on.
