@@ -6,12 +6,10 @@ namespace NorneDex.Shared.DAL.Configuration
     /// </summary>
     public enum ElementAlignment
     {
-        Start,
         Left,
         Center,
         Right,
         Stretch,
-        FillAndExpand,
         LeftCenter,
         CenterCenter,
         RightCenter,

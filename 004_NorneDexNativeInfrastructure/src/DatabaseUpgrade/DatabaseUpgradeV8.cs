@@ -24,7 +24,7 @@ namespace NorneDex.Native.Infrastructure.DatabaseUpgrade
                 // The key must be set before cipher_migrate, which needs it to read and rewrite
                 // the file.
                 connection.Execute($"PRAGMA key = \"x'{key.AsString}'\"");
-                connection.Query<object>("PRAGMA cipher_migrate");
+                connection.ExecuteScalar<string>("PRAGMA cipher_migrate");
             }
         }
     }

@@ -17,7 +17,6 @@ namespace cyrolin.Core.Converters
         ElementAlignment alignment = (ElementAlignment)value;
         switch (alignment)
         {
-          case ElementAlignment.Start:
           case ElementAlignment.Left:
           case ElementAlignment.LeftCenter:
             return TextAlignment.Start;

@@ -17,6 +17,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             _application = application ?? throw new System.ArgumentNullException(nameof(application));
             Application.SetCurrentApplication(application);
+            application.SetAppIndexingProvider(StandInAppLinks.Phone);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
@@ -96,6 +97,64 @@ namespace NorneDex.Tests.Host
         public static Task<Native.Domain.Accounts.Account> SignInAsync() =>
             ServiceLocatorCore.AccountService.SignInAsync(new Native.Domain.Accounts.SignIn.SignInRequest(
                 new Native.Domain.Accounts.Email(SeedUserEmail), new Native.Domain.Accounts.Password(SeedUserPassword)));
+
+        /// <summary>
+        /// The page the app's screen shows: the current page of the root page's navigation.
+        /// </summary>
+        public static Native.Application.ViewModels.Pages.PageViewModel CurrentPage =>
+            ((Xamarin.Forms.Application.Current.MainPage as cyrolin.Core.Pages.RootPage)?
+                .FindByName<cyrolin.Core.Layouts.NavigationContainer>("navigationContainer"))?.CurrentPage;
+
+        /// <summary>
+        /// Opens an app as a tap on its card does, and waits for its first page to show its content.
+        /// </summary>
+        public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
+        {
+            await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
+            cyrolin.Core.Legacy.FormMainPageViewModel app = null;
+            await WaitUntilAsync(() => (app = CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel) != null
+                && app.Context.App.Id == appId && app.Children[0].ExcelContent != null && app.Children[0].ExcelContent.GetElements<object>().Length > 0);
+            return app;
+        }
+
+        /// <summary>
+        /// Lets the main thread run until the condition holds; call it on the main thread.
+        /// </summary>
+        public static async Task WaitUntilAsync(Func<bool> condition)
+        {
+            var waited = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(waited.Elapsed < TimeSpan.FromSeconds(20), "Waited too long.");
+                await Task.Delay(20);
+            }
+        }
+
+        /// <summary>
+        /// How many dialogs the app has shown so far.
+        /// </summary>
+        public static int DialogCount => Android.App.StandInPhone.Dialogs.Count;
+
+        /// <summary>
+        /// Waits for a dialog shown after the first <paramref name="shownBefore"/> ones and taps one of its buttons, or
+        /// without one dismisses it, as the user would; gives the dialog.
+        /// </summary>
+        public static async Task<Android.App.AlertDialog> AnswerDialogAsync(int shownBefore, Android.Content.DialogButtonType? button)
+        {
+            Android.App.AlertDialog dialog = null;
+            await WaitUntilAsync(() => (dialog = System.Linq.Enumerable.Skip(Android.App.StandInPhone.Dialogs, shownBefore)
+                .OfType<Android.App.AlertDialog>().FirstOrDefault(x => x.IsShowing)) != null);
+            if (button == null)
+            {
+                dialog.Cancel();
+            }
+            else
+            {
+                dialog.GetButton((int)button).PerformClick();
+            }
+
+            return dialog;
+        }
 
         /// <summary>
         /// A loopback port that nothing listens on.

@@ -5,8 +5,6 @@ using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
-using NorneDex.Native.Domain.Accounts;
-using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -17,7 +15,9 @@ namespace NorneDex.Tests.Infrastructure
         [Fact]
         public Task AuthorizedCallsCarryTheAppsHeadersAndRefreshOnceOnABearerChallenge() => AppHost.Current.RunAsync(async () =>
         {
-            await ServiceLocatorCore.AccountService.SignInAsync(new SignInRequest(new Email(AppHost.SeedUserEmail), new Password(AppHost.SeedUserPassword)));
+            await AppHost.SignInAsync();
+            // The sync the sign-in starts has done its calls before the API moves to the local listener.
+            await ServiceLocatorCore.ProfileManager.Sync(true);
             var seen = new List<WebHeaderCollection>();
             var port = AppHost.FreePort();
             using var listener = new HttpListener();
@@ -25,8 +25,8 @@ namespace NorneDex.Tests.Infrastructure
             listener.Start();
             var serving = Task.Run(async () =>
             {
-                // Plays the API: the first call is refused with a Bearer challenge, the second is answered. The app's
-                // own background calls (its sync after the sign-in) get an empty answer.
+                // Plays the API: the first call is refused with a Bearer challenge, the second is answered; any other
+                // call of the app gets an empty answer.
                 while (seen.Count < 2)
                 {
                     var context = await listener.GetContextAsync();

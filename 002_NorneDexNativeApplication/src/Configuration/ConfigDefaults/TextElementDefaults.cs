@@ -21,11 +21,11 @@ namespace NorneDex.Native.Application.Configuration.ConfigDefaults
 
         public virtual ElementLineBreakMode LineBreakMode => ElementLineBreakMode.WordWrap;
 
-        public virtual ElementAlignment HorizontalAlignment => ElementAlignment.FillAndExpand;
+        public virtual ElementAlignment HorizontalAlignment => ElementAlignment.Stretch;
 
         public virtual ElementAlignment VerticalAlignment => ElementAlignment.Center;
 
-        public virtual ElementAlignment HorizontalTextAlignment => ElementAlignment.Start;
+        public virtual ElementAlignment HorizontalTextAlignment => ElementAlignment.Left;
 
         public virtual ElementAlignment VerticalTextAlignment => ElementAlignment.Center;
     }

@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Content;
+using NorneDex.Native.Application.Command;
+using NorneDex.Native.Application.ViewModels.FunctionMenu;
+using NorneDex.Native.Application.ViewModels.Pages;
+using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Resources;
+using NorneDex.Shared.DTO;
+using NorneDex.Tests.Host;
+using Xunit;
+
+namespace NorneDex.Tests.Application
+{
+    public class FunctionPageTests
+    {
+        [Fact]
+        public Task TheCommentsPageListsTheAppsCommentsAndASubmittedOneIsAdded() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            var comments = new CommentsFunctionPageViewModel(AppHost.BudgetAppId);
+            await AppHost.WaitUntilAsync(() => comments.Items?.Count == 1);
+
+            var submit = new SubmitCommentFunctionPageViewModel(AppHost.BudgetAppId) { Text = "Costs look fine." };
+            await ((IAsyncCommand)submit.SaveCommand).ExecuteAsync();
+
+            await AppHost.WaitUntilAsync(() => comments.Items.Count == 2);
+            Assert.Contains(comments.Items.OfType<CommentFunctionItemViewModel>(), x => x.Caption == "Costs look fine.");
+        });
+
+        [Fact]
+        public Task TheCalculationsPageListsTheSavedOnesAndDeleteRemovesOne() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            var list = new LoadCalculationFunctionPageViewModel(AppHost.BudgetAppId, x => { });
+            await AppHost.WaitUntilAsync(() => list.Items?.Count == 1);
+            AppCalculationPublic january;
+            using (var client = ServiceLocatorCore.ApiClientFactory.Create())
+            {
+                january = (await client.Apps[AppHost.BudgetAppId].Calculations.GetAsync()).Single();
+            }
+            Assert.Equal("January", january.Title);
+
+            var item = new LoadCalculationItemFunctionPageViewModel(AppHost.BudgetAppId, january, x => { });
+            var shownBefore = AppHost.DialogCount;
+            var delete = ((IAsyncCommand)item.DeleteCommand).ExecuteAsync();
+            var confirm = await AppHost.AnswerDialogAsync(shownBefore, DialogButtonType.Positive);
+            await delete;
+
+            Assert.Equal(Strings.CalculationDelete, confirm.Title);
+            await AppHost.WaitUntilAsync(() => list.Items.Count == 0);
+        });
+
+        [Fact]
+        public Task NotificationsAreGroupedUnreadAndReadAndMarkedReadOnTheServer() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            await ServiceLocatorCore.ProfileManager.RefreshNotificationsAsync();
+
+            var page = new NotificationsPageViewModel();
+            await AppHost.WaitUntilAsync(() => page.Notifications?.Count == 1 && page.Notifications[0].Header.Title == Strings.ReadNotifications);
+
+            Assert.Equal("Welcome", page.Notifications[0].Single().Title);
+            using var client = ServiceLocatorCore.ApiClientFactory.Create();
+            Assert.All(await client.Notifications.GetAsync(), x => Assert.True(x.IsRead));
+        });
+    }
+}
