@@ -111,6 +111,14 @@ namespace NorneDex.Tests.Host
         public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
         {
             await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
+            return await WaitForAppAsync(appId);
+        }
+
+        /// <summary>
+        /// Waits for the app's screen to show the app's first page with its content.
+        /// </summary>
+        public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> WaitForAppAsync(string appId)
+        {
             cyrolin.Core.Legacy.FormMainPageViewModel app = null;
             await WaitUntilAsync(() => (app = CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel) != null
                 && app.Context.App.Id == appId && app.Children[0].ExcelContent != null && app.Children[0].ExcelContent.GetElements<object>().Length > 0);
