@@ -63,6 +63,7 @@ namespace Server
         public List<CommentPublic> Comments { get; private set; }
         public List<AppCalculationPublic> Calculations { get; private set; }
         public Dictionary<string, List<AppSharingMember>> Sharing { get; private set; }
+        public Dictionary<string, AppSharingShareLink> ShareLinks { get; } = new Dictionary<string, AppSharingShareLink>();
 
         /// <summary>
         /// Spreadsheet file of each app that came with one: file name, bytes and ETag.

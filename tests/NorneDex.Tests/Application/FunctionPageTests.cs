@@ -64,5 +64,33 @@ namespace NorneDex.Tests.Application
             using var client = ServiceLocatorCore.ApiClientFactory.Create();
             Assert.All(await client.Notifications.GetAsync(), x => Assert.True(x.IsRead));
         });
+
+        [Fact]
+        public Task TheShareLinkGoesToTheMailAppAndStaysTheSameLink() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            AppPublic app;
+            using (var client = ServiceLocatorCore.ApiClientFactory.Create())
+            {
+                app = await client.Resources[AppHost.BudgetAppId].GetAsync<AppPublic>();
+            }
+            var page = new ShareFunctionPageViewModel(app, ResourceType.App);
+            await AppHost.WaitUntilAsync(() => page.Items?.FirstOrDefault() is ShareLinkItemViewModel);
+
+            async Task<string> ShareLinkAsync()
+            {
+                var sentBefore = Android.App.StandInPhone.StartedIntents.Count;
+                await ((IAsyncCommand<ShareItemViewModel>)page.ItemSelectedCommand).ExecuteAsync(page.Items[0]);
+                await AppHost.WaitUntilAsync(() => Android.App.StandInPhone.StartedIntents.Count > sentBefore);
+                var mail = (Intent)Android.App.StandInPhone.StartedIntents[sentBefore].GetParcelableExtra(Intent.ExtraIntent);
+                Assert.Equal("Budget Planner", mail.GetStringExtra(Intent.ExtraSubject));
+                return mail.GetStringExtra(Intent.ExtraText);
+            }
+
+            var link = await ShareLinkAsync();
+
+            Assert.StartsWith("https://nornedex.net/app/" + AppHost.BudgetAppId, link);
+            Assert.Equal(link, await ShareLinkAsync());
+        });
     }
 }
