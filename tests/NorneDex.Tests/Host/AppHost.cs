@@ -54,6 +54,10 @@ namespace NorneDex.Tests.Host
             }) { IsBackground = true, Name = "main" };
             _mainThread.Start();
             ready.Wait();
+
+            // The root page's start-up ends after waiting up to five seconds for a link to open: with one app installed
+            // by then it would open that app on top of a test's page. On this fresh phone it ends on the welcome page.
+            RunAsync(() => WaitUntilAsync(() => CurrentPage is Native.Application.ViewModels.Pages.WelcomePageViewModel)).GetAwaiter().GetResult();
         }
 
         /// <summary>

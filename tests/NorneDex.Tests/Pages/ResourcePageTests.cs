@@ -26,8 +26,20 @@ namespace NorneDex.Tests.Pages
         public Task OpeningAHubShowsItsAppsAsCards() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
+            // Not on the phone yet (the demo data installs it, and a deleted app would since have left its cards):
+            // opening installs it with its apps.
+            await ServiceLocatorCore.InstallationService.GetHubInstaller(AppHost.HouseholdHubId).DeleteAsync();
 
+            var shown = AppHost.DialogCount;
             await ServiceLocatorCore.InstallationService.OpenHubAsync(AppHost.HouseholdHubId);
+
+            // Leaving an app whose values an earlier test changed asks, once, whether to keep them.
+            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is HubPageViewModel || AppHost.DialogCount > shown);
+            if (AppHost.DialogCount > shown)
+            {
+                await AppHost.AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
+            }
+
             HubPageViewModel hub = null;
             await AppHost.WaitUntilAsync(() => (hub = AppHost.CurrentPage as HubPageViewModel) != null && hub.Cards.Count == 2);
 

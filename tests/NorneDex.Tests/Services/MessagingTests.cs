@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Tests.Host;
@@ -28,18 +29,17 @@ namespace NorneDex.Tests.Services
         }
 
         [Fact]
-        public void SignInAndSignOutReachTheLoginChangeSubscribers()
+        public Task SignInAndSignOutReachTheLoginChangeSubscribers() => AppHost.Current.RunAsync(async () =>
         {
-            _ = AppHost.Current;
             var bus = ServiceLocatorCore.MessagingManager;
             var count = 0;
             var token = bus.Subscribe<LoginChangedMessage>(this, m => count++);
 
-            bus.Send(new LoggedInMessage());
-            bus.Send(new LoggedOutMessage());
+            await AppHost.SignInAsync();
+            await ServiceLocatorCore.AccountService.LogOutAsync();
             bus.Unsubscribe<LoginChangedMessage>(token);
 
             Assert.Equal(2, count);
-        }
+        });
     }
 }
