@@ -28,17 +28,12 @@ namespace NorneDex.Host
                 Environment.Exit(0);
             }) { IsBackground = true }.Start();
 
-            Forms.Init(Android.App.Application.Context, null);
-            cyrolin.Core.App.InitIocContainer();
-            ServiceLocatorCore.SettingsService.ApiUrl = args[0];
-            ServiceLocatorCore.SettingsService.LoginUrl = args[0];
-            Android.App.StandInPhone.Launch(typeof(cyrolin.Droid.SplashActivity));
+            Start(args[0]);
 
             string shown = null;
             Device.StartTimer(TimeSpan.FromMilliseconds(200), () =>
             {
-                var page = (Xamarin.Forms.Application.Current?.MainPage as cyrolin.Core.Pages.RootPage)?
-                    .FindByName<cyrolin.Core.Layouts.NavigationContainer>("navigationContainer")?.CurrentPage;
+                var page = CurrentPage;
                 var title = page == null ? null : page.GetType().Name + ": " + page.Title;
                 if (title != null && title != shown)
                 {
@@ -50,6 +45,26 @@ namespace NorneDex.Host
             });
             Forms.RunMainLoop();
             return 0;
+        }
+
+        /// <summary>
+        /// The page the app's screen shows: the current page of the root page's navigation.
+        /// </summary>
+        public static Native.Application.ViewModels.Pages.PageViewModel CurrentPage =>
+            (Xamarin.Forms.Application.Current?.MainPage as cyrolin.Core.Pages.RootPage)?
+                .FindByName<cyrolin.Core.Layouts.NavigationContainer>("navigationContainer")?.CurrentPage;
+
+        /// <summary>
+        /// Points the app's ApiUrl and LoginUrl settings at the server and launches the app from its launcher
+        /// activity; the calling thread becomes the app's main thread.
+        /// </summary>
+        public static void Start(string serverUrl)
+        {
+            Forms.Init(Android.App.Application.Context, null);
+            cyrolin.Core.App.InitIocContainer();
+            ServiceLocatorCore.SettingsService.ApiUrl = serverUrl;
+            ServiceLocatorCore.SettingsService.LoginUrl = serverUrl;
+            Android.App.StandInPhone.Launch(typeof(cyrolin.Droid.SplashActivity));
         }
     }
 }

@@ -72,24 +72,7 @@ namespace FlexCel.Core
                 var to = existing ?? target.CreateCell(c + colOffset);
                 to.SetBlank();
                 to.CellStyle = from.CellStyle;
-                switch (from.CellType)
-                {
-                    case CellType.Formula:
-                        to.SetCellFormula(MoveFormula(from.CellFormula, ActiveSheet, toRow - fromRow, colOffset));
-                        break;
-                    case CellType.Numeric:
-                        to.SetCellValue(from.NumericCellValue);
-                        break;
-                    case CellType.String:
-                        to.SetCellValue(from.StringCellValue);
-                        break;
-                    case CellType.Boolean:
-                        to.SetCellValue(from.BooleanCellValue);
-                        break;
-                    case CellType.Error:
-                        to.SetCellErrorValue(from.ErrorCellValue);
-                        break;
-                }
+                XlsToXlsxConverter.CopyValue(from, to, formula => MoveFormula(formula, ActiveSheet, toRow - fromRow, colOffset));
             }
         }
 

@@ -95,12 +95,15 @@ namespace FlexCel.Core
             return target;
         }
 
-        private static void CopyValue(ICell from, ICell to)
+        /// <summary>
+        /// Copies the cell's value or formula; a formula goes through moveFormula where one is given.
+        /// </summary>
+        internal static void CopyValue(ICell from, ICell to, Func<string, string> moveFormula = null)
         {
             switch (from.CellType)
             {
                 case CellType.Formula:
-                    to.SetCellFormula(from.CellFormula);
+                    to.SetCellFormula(moveFormula == null ? from.CellFormula : moveFormula(from.CellFormula));
                     break;
                 case CellType.Numeric:
                     to.SetCellValue(from.NumericCellValue);

@@ -17,8 +17,8 @@ namespace NorneDex.Tests.Host
 {
     /// <summary>
     /// Plays the phone for the tests: a device data folder of its own, SQLCipher, and the API and identity servers'
-    /// stand-in on a free loopback port that the app's ApiUrl and LoginUrl settings point at; then it launches the app
-    /// from its launcher activity and runs the Android stand-in's main thread.
+    /// stand-in on a free loopback port; then it starts the app as the host example does, pointed at that server, and
+    /// runs the Android stand-in's main thread.
     /// </summary>
     public sealed class AppHost
     {
@@ -44,11 +44,7 @@ namespace NorneDex.Tests.Host
             var ready = new ManualResetEventSlim();
             _mainThread = new Thread(() =>
             {
-                Forms.Init(Android.App.Application.Context, null);
-                cyrolin.Core.App.InitIocContainer();
-                ServiceLocatorCore.SettingsService.ApiUrl = ServerUrl;
-                ServiceLocatorCore.SettingsService.LoginUrl = ServerUrl;
-                Android.App.StandInPhone.Launch(typeof(cyrolin.Droid.SplashActivity));
+                NorneDex.Host.Program.Start(ServerUrl);
                 ready.Set();
                 Forms.RunMainLoop();
             }) { IsBackground = true, Name = "main" };
@@ -105,9 +101,7 @@ namespace NorneDex.Tests.Host
         /// <summary>
         /// The page the app's screen shows: the current page of the root page's navigation.
         /// </summary>
-        public static Native.Application.ViewModels.Pages.PageViewModel CurrentPage =>
-            ((Xamarin.Forms.Application.Current.MainPage as cyrolin.Core.Pages.RootPage)?
-                .FindByName<cyrolin.Core.Layouts.NavigationContainer>("navigationContainer"))?.CurrentPage;
+        public static Native.Application.ViewModels.Pages.PageViewModel CurrentPage => NorneDex.Host.Program.CurrentPage;
 
         /// <summary>
         /// Opens an app as a tap on its card does, and waits for its first page to show its content.
