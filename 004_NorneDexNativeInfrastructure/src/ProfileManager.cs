@@ -13,6 +13,7 @@ using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.Telemetry;
 using NorneDex.Native.Infrastructure.Sync;
 using NorneDex.Shared.DTO;
+using NorneDex.Shared.DTO.Client.Users;
 using NorneDex.Shared.DTO.Clients.Sync;
 using NorneDex.Shared.DTO.Notifications;
 using NorneDex.Shared.DTO.Users.TermsOfUse;
@@ -43,6 +44,7 @@ namespace NorneDex.Native.Infrastructure
         private readonly DatabaseListManager<ResourceReference> _recents = new DatabaseListManager<ResourceReference>(RecentsKey);
         private readonly SemaphoreSlim _syncLock = new SemaphoreSlim(1, 1);
         private readonly SemaphoreSlim _refreshTokenLock = new SemaphoreSlim(1, 1);
+        private readonly SemaphoreSlim _favoritesSyncLock = new SemaphoreSlim(1, 1);
         private bool _teamsLoaded;
 
         public ProfileManager(
@@ -90,7 +92,7 @@ namespace NorneDex.Native.Infrastructure
                     await SyncInstallationsAsync();
                     using (var client = _apiClientFactory.Create())
                     {
-                        await _favoritesManager.SyncAsync(client.User.Favorites);
+                        await SyncFavoritesAsync(client.User.Favorites);
                         await _termsOfUseConsentsService.SetAllAsync(await client.User.TermsOfUse.GetConsentsAsync() ?? new List<TermsOfUseConsent>());
                     }
 
@@ -292,6 +294,23 @@ namespace NorneDex.Native.Infrastructure
             return true;
         }
 
+        /// <summary>
+        /// One favourites sync at a time: the server list that one saves would otherwise drop a change that the other
+        /// has just sent.
+        /// </summary>
+        private async Task SyncFavoritesAsync(SyncRouteBase route)
+        {
+            await _favoritesSyncLock.WaitAsync();
+            try
+            {
+                await _favoritesManager.SyncAsync(route);
+            }
+            finally
+            {
+                _favoritesSyncLock.Release();
+            }
+        }
+
         private async Task SyncFavoritesAsync()
         {
             try
@@ -303,7 +322,7 @@ namespace NorneDex.Native.Infrastructure
 
                 using (var client = _apiClientFactory.Create())
                 {
-                    await _favoritesManager.SyncAsync(client.User.Favorites);
+                    await SyncFavoritesAsync(client.User.Favorites);
                 }
             }
             catch (Exception ex)
