@@ -13,7 +13,6 @@ using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.Telemetry;
 using NorneDex.Native.Infrastructure.Sync;
 using NorneDex.Shared.DTO;
-using NorneDex.Shared.DTO.Client.Users;
 using NorneDex.Shared.DTO.Clients.Sync;
 using NorneDex.Shared.DTO.Notifications;
 using NorneDex.Shared.DTO.Users.TermsOfUse;
@@ -44,7 +43,6 @@ namespace NorneDex.Native.Infrastructure
         private readonly DatabaseListManager<ResourceReference> _recents = new DatabaseListManager<ResourceReference>(RecentsKey);
         private readonly SemaphoreSlim _syncLock = new SemaphoreSlim(1, 1);
         private readonly SemaphoreSlim _refreshTokenLock = new SemaphoreSlim(1, 1);
-        private readonly SemaphoreSlim _favoritesSyncLock = new SemaphoreSlim(1, 1);
         private bool _teamsLoaded;
 
         public ProfileManager(
@@ -65,7 +63,7 @@ namespace NorneDex.Native.Infrastructure
             _messagingManager.Subscribe<LoggedOutMessage>(this, m => ClearUserDataAsync());
         }
 
-        public bool SyncInProgress { get; private set; }
+        public bool SyncInProgress => _syncLock.CurrentCount == 0;
 
         /// <summary>
         /// Tells the server which resources are installed and updates or removes them as it answers, then, for a
@@ -79,7 +77,6 @@ namespace NorneDex.Native.Infrastructure
                 return;
             }
 
-            SyncInProgress = true;
             try
             {
                 using (ServiceLocatorCore.ActivityTrackerManager.Sync.TrackActivity())
@@ -92,7 +89,7 @@ namespace NorneDex.Native.Infrastructure
                     await SyncInstallationsAsync();
                     using (var client = _apiClientFactory.Create())
                     {
-                        await SyncFavoritesAsync(client.User.Favorites);
+                        await _favoritesManager.SyncAsync(client.User.Favorites);
                         await _termsOfUseConsentsService.SetAllAsync(await client.User.TermsOfUse.GetConsentsAsync() ?? new List<TermsOfUseConsent>());
                     }
 
@@ -107,7 +104,6 @@ namespace NorneDex.Native.Infrastructure
             }
             finally
             {
-                SyncInProgress = false;
                 _syncLock.Release();
             }
         }
@@ -294,23 +290,6 @@ namespace NorneDex.Native.Infrastructure
             return true;
         }
 
-        /// <summary>
-        /// One favourites sync at a time: the server list that one saves would otherwise drop a change that the other
-        /// has just sent.
-        /// </summary>
-        private async Task SyncFavoritesAsync(SyncRouteBase route)
-        {
-            await _favoritesSyncLock.WaitAsync();
-            try
-            {
-                await _favoritesManager.SyncAsync(route);
-            }
-            finally
-            {
-                _favoritesSyncLock.Release();
-            }
-        }
-
         private async Task SyncFavoritesAsync()
         {
             try
@@ -322,7 +301,7 @@ namespace NorneDex.Native.Infrastructure
 
                 using (var client = _apiClientFactory.Create())
                 {
-                    await SyncFavoritesAsync(client.User.Favorites);
+                    await _favoritesManager.SyncAsync(client.User.Favorites);
                 }
             }
             catch (Exception ex)
@@ -381,7 +360,7 @@ namespace NorneDex.Native.Infrastructure
             try
             {
                 await _favoritesManager.ClearAsync();
-                await _recents.SetAllAsync(new List<ResourceReference>());
+                await _recents.ClearAsync();
                 await _termsOfUseConsentsService.ClearAsync();
                 await _recentQueriesService.ClearAsync();
                 await ServiceLocatorCore.CacheService.SecureCache.Invalidate(new[] { MyResourcesKey, TeamsKey, NotificationsKey });

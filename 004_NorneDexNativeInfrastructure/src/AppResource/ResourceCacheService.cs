@@ -44,26 +44,26 @@ namespace NorneDex.Native.Infrastructure.AppResource
         public async Task<List<ResourceCacheEntry>> DownloadAsync(IEnumerable<string> ids, ResourceCacheDownloadMode downloadMode)
         {
             var idList = ids.ToList();
-            var toDownload = downloadMode == ResourceCacheDownloadMode.DownloadAll
-                ? idList
-                : idList.Except((await GetCachedAsync(idList)).Select(x => x.Dto.Id)).ToList();
-
-            if (toDownload.Any())
+            var cached = downloadMode == ResourceCacheDownloadMode.DownloadAll ? null : await GetCachedAsync(idList);
+            var toDownload = cached == null ? idList : idList.Except(cached.Select(x => x.Dto.Id)).ToList();
+            if (!toDownload.Any())
             {
-                List<TypedResourcePublic> resources;
-                using (var client = ServiceLocatorCore.ApiClientFactory.Create())
-                {
-                    resources = (await client.Resources.GetResourcesBatch2Async(toDownload)).Resources ?? new List<TypedResourcePublic>();
-                }
-
-                var downloaded = resources.Select(x => new ResourceCacheEntry { Dto = x, Type = x.Type }).ToList();
-                foreach (var entry in downloaded)
-                {
-                    await ServiceLocatorCore.CacheService.SecureCache.InsertObject(KeyPrefix + entry.Dto.Id, entry);
-                }
-
-                ServiceLocatorCore.MessagingManager.Send(new ResourceCacheChangedMessage(downloaded));
+                return cached ?? new List<ResourceCacheEntry>();
             }
+
+            List<TypedResourcePublic> resources;
+            using (var client = ServiceLocatorCore.ApiClientFactory.Create())
+            {
+                resources = (await client.Resources.GetResourcesBatch2Async(toDownload)).Resources ?? new List<TypedResourcePublic>();
+            }
+
+            var downloaded = resources.Select(x => new ResourceCacheEntry { Dto = x, Type = x.Type }).ToList();
+            foreach (var entry in downloaded)
+            {
+                await ServiceLocatorCore.CacheService.SecureCache.InsertObject(KeyPrefix + entry.Dto.Id, entry);
+            }
+
+            ServiceLocatorCore.MessagingManager.Send(new ResourceCacheChangedMessage(downloaded));
 
             return await GetCachedAsync(idList);
         }

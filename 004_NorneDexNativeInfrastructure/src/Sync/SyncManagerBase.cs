@@ -2,6 +2,7 @@ namespace NorneDex.Native.Infrastructure.Sync
 {
     using System;
     using System.Linq;
+    using System.Threading;
     using System.Threading.Tasks;
     using NorneDex.Shared.DTO;
     using NorneDex.Shared.DTO.Client.Users;
@@ -13,6 +14,8 @@ namespace NorneDex.Native.Infrastructure.Sync
     public abstract class SyncManagerBase
     {
         private SyncEntryDatabase Database { get; }
+
+        private readonly SemaphoreSlim _syncLock = new SemaphoreSlim(1, 1);
 
         protected SyncManagerBase(string databaseKey)
         {
@@ -58,14 +61,26 @@ namespace NorneDex.Native.Infrastructure.Sync
         /// </summary>
         public Task ClearAsync() => Database.ClearAsync();
 
-        public Task<bool> SyncAsync(SyncRouteBase route)
+        /// <summary>
+        /// One sync at a time: the server list that one saves would otherwise drop a change that the other has just
+        /// sent.
+        /// </summary>
+        public async Task<bool> SyncAsync(SyncRouteBase route)
         {
             if (route == null)
             {
                 throw new ArgumentNullException(nameof(route));
             }
 
-            return SyncExecutor.SyncAllAsync(Database, route);
+            await _syncLock.WaitAsync();
+            try
+            {
+                return await SyncExecutor.SyncAllAsync(Database, route);
+            }
+            finally
+            {
+                _syncLock.Release();
+            }
         }
     }
 }
