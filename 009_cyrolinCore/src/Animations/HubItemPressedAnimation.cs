@@ -1,5 +1,3 @@
-using Xamarin.Forms;
-
 namespace cyrolin.Core.Animations
 {
     /// <summary>
@@ -8,13 +6,7 @@ namespace cyrolin.Core.Animations
     public class HubItemPressedAnimation : ViewAnimation
     {
         public HubItemPressedAnimation()
-            : base(
-                null,
-                async view =>
-                {
-                    await view.ScaleTo(0.95, 100, Easing.CubicOut);
-                    await view.ScaleTo(1, 100, Easing.CubicIn);
-                })
+            : base(null, Pulse(0.95, 100))
         {
         }
     }

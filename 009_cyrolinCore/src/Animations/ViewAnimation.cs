@@ -41,22 +41,14 @@ namespace cyrolin.Core.Animations
         /// </summary>
         public static readonly ViewAnimation EditorChanged = new ViewAnimation(
             null,
-            async view =>
-            {
-                await view.ScaleTo(1.05, 150, Easing.CubicOut);
-                await view.ScaleTo(1, 150, Easing.CubicIn);
-            });
+            Pulse(1.05, 150));
 
         /// <summary>
         /// A function button is pressed: it shrinks and springs back.
         /// </summary>
         public static readonly ViewAnimation FunctionButtonPressed = new ViewAnimation(
             null,
-            async view =>
-            {
-                await view.ScaleTo(0.9, 100, Easing.CubicOut);
-                await view.ScaleTo(1, 100, Easing.CubicIn);
-            });
+            Pulse(0.9, 100));
 
         /// <summary>
         /// A function button grows from nothing to its full size.
@@ -160,6 +152,18 @@ namespace cyrolin.Core.Animations
             new Animation(setLength, from, to, Easing.CubicInOut)
                 .Commit(view, name, length: 250, finished: (value, cancelled) => completion.SetResult(cancelled));
             return completion.Task;
+        }
+
+        /// <summary>
+        /// The view scales to the given size and springs back, each way in the given milliseconds.
+        /// </summary>
+        protected static Func<View, Task> Pulse(double scale, uint length)
+        {
+            return async view =>
+            {
+                await view.ScaleTo(scale, length, Easing.CubicOut);
+                await view.ScaleTo(1, length, Easing.CubicIn);
+            };
         }
     }
 }

@@ -12,10 +12,9 @@ namespace cyrolin.Core.Converters
   {
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      if (value is ElementThickness)
+      if (value is ElementThickness thickness)
       {
-        ElementThickness thickness = (ElementThickness)value;
-        return new Thickness(thickness.Left, thickness.Top, thickness.Right, thickness.Bottom);
+        return thickness.ToThickness();
       }
       return value;
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using NorneDex.Native.Application.Model;
+using cyrolin.Core.Extensions;
 using Xamarin.Forms;
 
 namespace cyrolin.Core.Converters
@@ -15,7 +15,7 @@ namespace cyrolin.Core.Converters
     {
       if (value is int)
       {
-        return ImageSource.FromFile(ImageNames.GetImage($"robot_evaluation_{(int)value}.svg"));
+        return $"robot_evaluation_{(int)value}.svg".Image();
       }
       return null;
     }

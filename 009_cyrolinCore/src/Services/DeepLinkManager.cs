@@ -120,7 +120,7 @@ namespace cyrolin.Core.Services
                 return true;
             }
 
-            return OAuthTcs != null && uri.Scheme != AppDeepLink.Scheme && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps;
+            return OAuthTcs != null && uri.Scheme != AppDeepLink.Scheme && !uri.CanBeOpenedInBrowser();
         }
     }
 }

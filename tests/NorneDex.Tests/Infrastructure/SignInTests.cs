@@ -16,7 +16,7 @@ namespace NorneDex.Tests.Infrastructure
         [Fact]
         public Task SignedInUserReadsAnAppWithTheBearerToken() => Host.RunAsync(async () =>
         {
-            var account = await ServiceLocatorCore.AccountService.SignInAsync(new SignInRequest(new Email(AppHost.SeedUserEmail), new Password(AppHost.SeedUserPassword)));
+            var account = await AppHost.SignInAsync();
 
             Assert.Equal(AppHost.SeedUserEmail, account.Email.Value);
             using var client = ServiceLocatorCore.ApiClientFactory.Create();
@@ -34,7 +34,7 @@ namespace NorneDex.Tests.Infrastructure
         [Fact]
         public Task ExpiredAccessTokenIsRefreshedAndTheCallGoesThrough() => Host.RunAsync(async () =>
         {
-            await ServiceLocatorCore.AccountService.SignInAsync(new SignInRequest(new Email(AppHost.SeedUserEmail), new Password(AppHost.SeedUserPassword)));
+            await AppHost.SignInAsync();
             var tokenBefore = (await ServiceLocatorCore.AccountService.GetCurrentAccountAsync()).GetAccessToken();
 
             await Task.Delay(TimeSpan.FromSeconds(AppHost.TokenLifetimeSeconds + 1));

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using NorneDex.Native.Application.AppContext;
@@ -8,7 +7,6 @@ using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Editors;
 using NorneDex.Shared.DAL.Spreadsheets;
-using Xamarin.Essentials;
 
 namespace NorneDex.Native.Application.ViewModels.Editors
 {
@@ -71,26 +69,11 @@ namespace NorneDex.Native.Application.ViewModels.Editors
         }
 
         /// <summary>
-        /// Without camera permission nothing is opened. Each barcode the scanner detects replaces the
-        /// text.
+        /// Each barcode the scanner detects replaces the text.
         /// </summary>
-        private async Task ScanBarcodeAsync()
+        private Task ScanBarcodeAsync()
         {
-            if (!await ServiceLocator.PermissionsService.RequestPermissionAsync<Permissions.Camera>())
-                return;
-
-            void OnDetectedBarcodeChanged(object s, PropertyChangedEventArgs e)
-            {
-                if (s is BarcodeScannerPageViewModel vm && e.PropertyName == nameof(BarcodeScannerPageViewModel.DetectedBarcode))
-                {
-                    Value = vm.DetectedBarcode;
-                }
-            }
-
-            var pageVM = new BarcodeScannerPageViewModel();
-            pageVM.PropertyChanged += OnDetectedBarcodeChanged;
-
-            ServiceLocator.NavigationService.ContentPushModal(pageVM);
+            return BarcodeScannerPageViewModel.ScanAsync(barcode => Value = barcode);
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Threading.Tasks;
 using NorneDex.Native.Domain.Resources;
+using Xamarin.Essentials;
 
 namespace NorneDex.Native.Application.ViewModels.Pages
 {
@@ -16,6 +19,28 @@ namespace NorneDex.Native.Application.ViewModels.Pages
 
         public BarcodeScannerPageViewModel() : base(Strings.ScanBarcode)
         {
+        }
+
+        /// <summary>
+        /// Opens the scanner page; each barcode it detects is handed to onDetected. Without camera permission nothing
+        /// is opened.
+        /// </summary>
+        public static async Task ScanAsync(Action<string> onDetected)
+        {
+            if (!await ServiceLocator.PermissionsService.RequestPermissionAsync<Permissions.Camera>())
+                return;
+
+            // The handler stays attached to the scanner view model.
+            var pageVM = new BarcodeScannerPageViewModel();
+            pageVM.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(DetectedBarcode))
+                {
+                    onDetected(pageVM.DetectedBarcode);
+                }
+            };
+
+            ServiceLocator.NavigationService.ContentPushModal(pageVM);
         }
     }
 }

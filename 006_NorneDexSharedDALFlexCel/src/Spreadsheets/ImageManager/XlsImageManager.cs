@@ -25,7 +25,7 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.ImageManager
         {
             var data = new MemoryStream();
             image.CopyTo(data);
-            OnSheet(range, () =>
+            using (new XlsFileWorkbook.XlsSheetSwitch(_xls, range.Location.Sheet + 1))
             {
                 DeleteImages(name);
                 var end = range.GetEnd();
@@ -34,7 +34,7 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.ImageManager
                     Anchor = new TClientAnchor(range.Location.Row + 1, range.Location.Column + 1, end.Row + 1, end.Column + 1),
                     ShapeName = name
                 });
-            });
+            }
         }
 
         /// <summary>
@@ -42,7 +42,10 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.ImageManager
         /// </summary>
         public void DeleteImage(string name, SheetRange range)
         {
-            OnSheet(range, () => DeleteImages(name));
+            using (new XlsFileWorkbook.XlsSheetSwitch(_xls, range.Location.Sheet + 1))
+            {
+                DeleteImages(name);
+            }
         }
 
         private void DeleteImages(string name)
@@ -50,20 +53,6 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.ImageManager
             for (int i = _xls.ObjectCount; i >= 1; i--)
             {
                 if (_xls.GetObjectName(i) == name) _xls.DeleteObject(i);
-            }
-        }
-
-        private void OnSheet(SheetRange range, Action action)
-        {
-            int activeSheet = _xls.ActiveSheet;
-            _xls.ActiveSheet = range.Location.Sheet + 1;
-            try
-            {
-                action();
-            }
-            finally
-            {
-                _xls.ActiveSheet = activeSheet;
             }
         }
     }

@@ -32,7 +32,8 @@ namespace cyrolin.Core.Model.List
             }
 
             var column = _column;
-            var textColor = _config.GridRowForegroundColor;
+            var textColor = _config.GridRowForegroundColor?.ToColor();
+            var backgroundColorConverter = new ElementColorConverter();
             return new GridTemplateColumn
             {
                 MappingName = column.MappingName,
@@ -46,11 +47,11 @@ namespace cyrolin.Core.Model.List
                     };
                     if (textColor != null)
                     {
-                        label.TextColor = textColor.Value.ToColor();
+                        label.TextColor = textColor.Value;
                     }
 
                     label.SetBinding(Label.TextProperty, column.DisplayTextBinding);
-                    label.SetBinding(VisualElement.BackgroundColorProperty, new Binding(column.BackgroundColorBinding, converter: new ElementColorConverter()));
+                    label.SetBinding(VisualElement.BackgroundColorProperty, new Binding(column.BackgroundColorBinding, converter: backgroundColorConverter));
                     return label;
                 }),
             };

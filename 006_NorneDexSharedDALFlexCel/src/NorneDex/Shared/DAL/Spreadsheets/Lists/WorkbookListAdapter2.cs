@@ -70,20 +70,7 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists
             if (appConfig == null) throw new ArgumentNullException(nameof(appConfig));
             if (workbook == null) throw new ArgumentNullException(nameof(workbook));
 
-            SheetRange range;
-            try
-            {
-                range = workbook.ParseRange(WorkbookListAdapter.GetListAddress(list, appConfig, workbook));
-            }
-            catch (ArgumentException)
-            {
-                throw new NotSupportedException("List does not contain valid address");
-            }
-
-            if (range.IsCell)
-            {
-                range = WorkbookListAdapter.ExpandBlock(workbook, range, true, true, 0, list.MaxEmptyRows);
-            }
+            var range = WorkbookListAdapter.GetListRange(list, appConfig, workbook);
 
             SheetRange? headerBlock = null;
             var dataBlock = range;
