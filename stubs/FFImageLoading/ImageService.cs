@@ -65,14 +65,5 @@ namespace FFImageLoading
             var bytes = await _configuration.HttpClient.GetByteArrayAsync(url).ConfigureAwait(false);
             _cache[url] = bytes;
         }
-
-        /// <summary>
-        /// The image at <paramref name="url"/>, from the cache or fetched into it.
-        /// </summary>
-        internal async Task<byte[]> GetBytesAsync(string url)
-        {
-            await LoadIntoCacheAsync(url).ConfigureAwait(false);
-            return _cache[url];
-        }
     }
 }

@@ -22,16 +22,7 @@ namespace MetroLog.Targets
         /// </summary>
         public bool KeepLogFilesOpenForWrite { get; set; }
 
-        public string PathUnderAppData
-        {
-            get
-            {
-                string folder = Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
-                return string.IsNullOrEmpty(folder)
-                    ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NorneDex")
-                    : folder;
-            }
-        }
+        public string PathUnderAppData => StandIns.StandInDataFolder.Root;
 
         internal override void Write(DateTime time, LogLevel level, string loggerName, string message, Exception exception)
         {

@@ -14,13 +14,7 @@ namespace PCLStorage
         {
             get
             {
-                string dataFolder = Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
-                if (string.IsNullOrEmpty(dataFolder))
-                {
-                    dataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NorneDex");
-                }
-
-                string path = Path.Combine(dataFolder, "LocalStorage");
+                string path = Path.Combine(StandIns.StandInDataFolder.Root, "LocalStorage");
                 Directory.CreateDirectory(path);
                 return new FileSystemFolder(path);
             }

@@ -106,13 +106,7 @@ namespace Syncfusion.SfChart.XForms
         /// </summary>
         public void SaveAsImage(string fileName)
         {
-            string dataFolder = Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
-            if (string.IsNullOrEmpty(dataFolder))
-            {
-                dataFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NorneDex");
-            }
-
-            var pictures = Directory.CreateDirectory(System.IO.Path.Combine(dataFolder, "storage", "Pictures"));
+            var pictures = Directory.CreateDirectory(System.IO.Path.Combine(StandIns.StandInDataFolder.Root, "storage", "Pictures"));
             using (var image = new Image<Rgb24>(Math.Max(1, (int)Width), Math.Max(1, (int)Height), new Rgb24(255, 255, 255)))
             {
                 image.SaveAsJpeg(System.IO.Path.Combine(pictures.FullName, fileName));

@@ -32,12 +32,7 @@ namespace Xamarin.Essentials
         {
             get
             {
-                string folder = Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
-                if (string.IsNullOrEmpty(folder))
-                {
-                    folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NorneDex");
-                }
-
+                string folder = StandIns.StandInDataFolder.Root;
                 Directory.CreateDirectory(folder);
                 return folder;
             }

@@ -692,13 +692,7 @@ namespace Android.App
         /// </summary>
         internal static string Folder(string name)
         {
-            string root = System.Environment.GetEnvironmentVariable("NORNEDEX_DATA_DIR");
-            if (string.IsNullOrEmpty(root))
-            {
-                root = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "NorneDex");
-            }
-
-            return Directory.CreateDirectory(Path.Combine(root, name)).FullName;
+            return Directory.CreateDirectory(Path.Combine(StandIns.StandInDataFolder.Root, name)).FullName;
         }
     }
 }

@@ -199,25 +199,17 @@ namespace Android.OS
         /// </summary>
         internal static int RunReady()
         {
-            Bind();
-            var previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(Context);
-            try
+            int count = 0;
+            RunOnMainThread(() =>
             {
-                int count = 0;
                 Action next;
                 while ((next = TakeReady()) != null)
                 {
                     next();
                     count++;
                 }
-
-                return count;
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
-            }
+            });
+            return count;
         }
 
         /// <summary>

@@ -38,7 +38,9 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>
         /// Runs the callback on the main thread every interval for as long as it returns true.
         /// </summary>
-        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        public void StartTimer(TimeSpan interval, Func<bool> callback) => Repeat(interval, callback);
+
+        internal static void Repeat(TimeSpan interval, Func<bool> callback)
         {
             void Tick()
             {
@@ -230,16 +232,16 @@ namespace Xamarin.Forms.Platform.Android
         {
             int generation = ++_generation;
 
-            void Tick()
+            AndroidPlatformServices.Repeat(Frame, () =>
             {
-                if (generation == _generation)
+                if (generation != _generation)
                 {
-                    SendSignals();
-                    MainLooper.PostDelayed(Tick, Frame);
+                    return false;
                 }
-            }
 
-            MainLooper.PostDelayed(Tick, Frame);
+                SendSignals();
+                return true;
+            });
         }
 
         protected override void DisableTimer()

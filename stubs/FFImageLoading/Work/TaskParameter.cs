@@ -48,21 +48,20 @@ namespace FFImageLoading.Work
         }
 
         /// <summary>
-        /// The image's bytes: a URL's through the service's cache, a stream's as read. Throws when
-        /// the image cannot be had.
+        /// Loads the image: a URL's into the service's cache, a stream's by reading it to its end. Throws when the
+        /// image cannot be had.
         /// </summary>
-        internal async Task<byte[]> LoadAsync(CancellationToken cancellationToken)
+        internal async Task LoadAsync(CancellationToken cancellationToken)
         {
             if (_stream == null)
             {
-                return await _imageService.GetBytesAsync(_url).ConfigureAwait(false);
+                await _imageService.LoadIntoCacheAsync(_url).ConfigureAwait(false);
+                return;
             }
 
             using (var stream = await _stream(cancellationToken).ConfigureAwait(false))
-            using (var memory = new MemoryStream())
             {
-                await stream.CopyToAsync(memory, cancellationToken).ConfigureAwait(false);
-                return memory.ToArray();
+                await stream.CopyToAsync(Stream.Null, cancellationToken).ConfigureAwait(false);
             }
         }
 

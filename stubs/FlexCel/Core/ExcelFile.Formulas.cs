@@ -47,16 +47,7 @@ namespace FlexCel.Core
         {
             if (Workbook == null || (!forced && !_changed)) return;
             Evaluator.ClearAllCachedResultValues();
-            foreach (ISheet sheet in Workbook)
-            {
-                foreach (IRow row in sheet)
-                {
-                    foreach (ICell cell in row)
-                    {
-                        if (cell.CellType == CellType.Formula) EvaluateFormulaCell(cell);
-                    }
-                }
-            }
+            EvaluateAll(Workbook, Evaluator);
             _changed = false;
         }
 
@@ -68,7 +59,7 @@ namespace FlexCel.Core
             var cell = GetCell(sheet, row, col, false);
             if (cell == null || cell.CellType != CellType.Formula) return;
             Evaluator.ClearAllCachedResultValues();
-            EvaluateFormulaCell(cell);
+            EvaluateFormulaCell(Evaluator, cell);
         }
 
         /// <summary>
@@ -185,11 +176,28 @@ namespace FlexCel.Core
             }
         }
 
-        private void EvaluateFormulaCell(ICell cell)
+        /// <summary>
+        /// Calculates every formula of the workbook and stores the results.
+        /// </summary>
+        internal static void EvaluateAll(IWorkbook workbook, IFormulaEvaluator evaluator)
+        {
+            foreach (ISheet sheet in workbook)
+            {
+                foreach (IRow row in sheet)
+                {
+                    foreach (ICell cell in row)
+                    {
+                        if (cell.CellType == CellType.Formula) EvaluateFormulaCell(evaluator, cell);
+                    }
+                }
+            }
+        }
+
+        private static void EvaluateFormulaCell(IFormulaEvaluator evaluator, ICell cell)
         {
             try
             {
-                Evaluator.EvaluateFormulaCell(cell);
+                evaluator.EvaluateFormulaCell(cell);
             }
             catch (Exception)
             {

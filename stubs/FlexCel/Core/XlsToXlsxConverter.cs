@@ -73,24 +73,7 @@ namespace FlexCel.Core
 
             var evaluator = target.GetCreationHelper().CreateFormulaEvaluator();
             evaluator.IgnoreMissingWorkbooks = true;
-            foreach (ISheet sheet in target)
-            {
-                foreach (IRow row in sheet)
-                {
-                    foreach (ICell cell in row)
-                    {
-                        if (cell.CellType != CellType.Formula) continue;
-                        try
-                        {
-                            evaluator.EvaluateFormulaCell(cell);
-                        }
-                        catch (Exception)
-                        {
-                            // As in Recalc: a formula NPOI can't calculate is written without a result.
-                        }
-                    }
-                }
-            }
+            ExcelFile.EvaluateAll(target, evaluator);
             target.SetActiveSheet(source.ActiveSheetIndex);
             return target;
         }

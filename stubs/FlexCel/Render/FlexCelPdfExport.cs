@@ -74,7 +74,6 @@ namespace FlexCel.Render
             foreach (var columns in ColumnGroups(area, printableWidth))
             {
                 XGraphics graphics = null;
-                PdfWriter writer = null;
                 double y = double.MaxValue;
                 for (int row = area.Top; row <= area.Bottom; row++)
                 {
@@ -82,15 +81,11 @@ namespace FlexCel.Render
                     if (graphics == null || y + height > pageSize.Height - Margin)
                     {
                         graphics?.Dispose();
-                        var page = document.AddPage();
-                        page.Size = PageSize.A4;
-                        graphics = XGraphics.FromPdfPage(page);
-                        writer = new PdfWriter(page, graphics);
-                        BeforeGeneratePage?.Invoke(this, new PageEventArgs(writer));
+                        graphics = StartPage(document);
                         y = Margin;
                     }
                     double x = Margin;
-                    var texts = columns.ConvertAll(c => TextFor(sheet, row, c.Item1));
+                    var texts = columns.ConvertAll(c => _file.GetStringFromCell(row, c.Item1).Value);
                     for (int i = 0; i < columns.Count; i++)
                     {
                         var text = texts[i];
@@ -112,10 +107,7 @@ namespace FlexCel.Render
             }
             if (document.PageCount == 0)
             {
-                var page = document.AddPage();
-                page.Size = PageSize.A4;
-                using (var graphics = XGraphics.FromPdfPage(page))
-                    BeforeGeneratePage?.Invoke(this, new PageEventArgs(new PdfWriter(page, graphics)));
+                StartPage(document).Dispose();
             }
             document.Save(stream, false);
         }
@@ -124,18 +116,16 @@ namespace FlexCel.Render
         {
         }
 
-        private string TextFor(int sheet, int row, int col)
+        /// <summary>
+        /// Adds an A4 page and lets BeforeGeneratePage draw on it first; gives the page's graphics.
+        /// </summary>
+        private XGraphics StartPage(PdfDocument document)
         {
-            int active = _file.ActiveSheet;
-            _file.ActiveSheet = sheet;
-            try
-            {
-                return _file.GetStringFromCell(row, col).Value;
-            }
-            finally
-            {
-                _file.ActiveSheet = active;
-            }
+            var page = document.AddPage();
+            page.Size = PageSize.A4;
+            var graphics = XGraphics.FromPdfPage(page);
+            BeforeGeneratePage?.Invoke(this, new PageEventArgs(new PdfWriter(page, graphics)));
+            return graphics;
         }
 
         /// <summary>
