@@ -1,10 +1,12 @@
 // Stands in for AndroidX (AppCompat, Core): the app-compat activity, colour lookup, the file provider
 // that shares the app's files as content URIs, and pinned home-screen shortcuts, which the stand-in
-// phone's launcher keeps (Android.App.StandInPhone.PinnedShortcuts).
+// phone's launcher pins at once (Android.App.StandInPhone.Pinned).
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Content.Res;
 using Android.Graphics;
 
 namespace AndroidX.AppCompat.App
@@ -19,11 +21,13 @@ namespace AndroidX.Core.Content
     public static class ContextCompat
     {
         /// <summary>
-        /// The app's colour resources are not on this host: every colour is black.
+        /// One of the app's colours ("#RRGGBB" or "#AARRGGBB"), as ARGB.
         /// </summary>
         public static int GetColor(Context context, int id)
         {
-            return Color.Black;
+            string value = AppResources.GetValue(id, "color") ?? throw new Resources.NotFoundException("Color resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
+            uint argb = uint.Parse(value.TrimStart('#'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            return unchecked((int)(value.Length == 7 ? argb | 0xFF000000 : argb));
         }
     }
 
@@ -67,12 +71,9 @@ namespace AndroidX.Core.Content.PM
     /// </summary>
     public sealed class ShortcutInfoCompat : Java.Lang.Object
     {
-        private ShortcutInfoCompat(string id)
+        private ShortcutInfoCompat()
         {
-            Id = id;
         }
-
-        public string Id { get; }
 
         public string ShortLabel { get; private set; }
 
@@ -84,7 +85,7 @@ namespace AndroidX.Core.Content.PM
 
             public Builder(Context context, string id)
             {
-                _info = new ShortcutInfoCompat(id);
+                _info = new ShortcutInfoCompat();
             }
 
             public Builder SetIntent(Intent intent)

@@ -1,6 +1,6 @@
 // Stands in for Firebase (Messaging, Analytics), Google Play services (Android.Gms.Common,
 // Android.Gms.Tasks, Android.Gms.Extensions) and the Play Install Referrer library. The stand-in
-// phone has Play services; Firebase gives it a token, analytics events are recorded, push messages
+// phone has Play services; Firebase gives it a token, analytics events go nowhere, push messages
 // come from the host (StandInFirebase.Deliver), and the install referrer is StandInPhone's.
 using System;
 using System.Collections.Generic;
@@ -93,9 +93,11 @@ namespace Firebase.Analytics
             return Phone;
         }
 
+        /// <summary>
+        /// There is no analytics server: the event goes nowhere.
+        /// </summary>
         public void LogEvent(string name, Bundle parameters)
         {
-            Firebase.StandInFirebase.Logged(name, parameters);
         }
     }
 }
@@ -103,28 +105,11 @@ namespace Firebase.Analytics
 namespace Firebase
 {
     /// <summary>
-    /// The host's side of Firebase: it sends push messages to the app and reads the analytics
-    /// events the app logged.
+    /// The host's side of Firebase: it sends push messages to the app.
     /// </summary>
     public static class StandInFirebase
     {
         private const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
-
-        private static readonly List<(string Name, Bundle Parameters)> Events = new List<(string, Bundle)>();
-
-        /// <summary>
-        /// Analytics events the app logged, oldest first.
-        /// </summary>
-        public static IReadOnlyList<(string Name, Bundle Parameters)> AnalyticsEvents
-        {
-            get
-            {
-                lock (Events)
-                {
-                    return Events.ToArray();
-                }
-            }
-        }
 
         /// <summary>
         /// Hands the message to the app's messaging service (the service with an intent filter for
@@ -152,14 +137,6 @@ namespace Firebase
             catch (ReflectionTypeLoadException e)
             {
                 return e.Types.Where(type => type != null);
-            }
-        }
-
-        internal static void Logged(string name, Bundle parameters)
-        {
-            lock (Events)
-            {
-                Events.Add((name, parameters));
             }
         }
     }

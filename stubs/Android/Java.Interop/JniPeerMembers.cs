@@ -1,6 +1,6 @@
 // Stands in for Java.Interop (JniPeerMembers, JniType, JniObjectReference, JniArgumentValue, IJavaPeerable):
-// the JNI layer that binding code such as 001's calls Java through. There is no Java VM on this host,
-// so every call that would reach Java throws JavaVM.Missing; null references pass through.
+// the JNI layer that binding code such as 001's calls Java through, here into the stand-in Java VM
+// (StandInJavaVM), which records each call and answers it with null, zero or false.
 using System;
 
 namespace Java.Interop
@@ -57,6 +57,8 @@ namespace Java.Interop
         {
             _value = value == null ? 0 : (long)value.PeerReference.Handle;
         }
+
+        internal long Value => _value;
     }
 
     /// <summary>
@@ -71,10 +73,7 @@ namespace Java.Interop
 
         public string Name { get; }
 
-        /// <summary>
-        /// The class reference; null here, since no class is loaded without a Java VM.
-        /// </summary>
-        public JniObjectReference PeerReference => default(JniObjectReference);
+        public JniObjectReference PeerReference => new JniObjectReference(StandInJavaVM.Class(Name));
     }
 
     /// <summary>
@@ -104,11 +103,14 @@ namespace Java.Interop
 
         public JniStaticFields StaticFields { get; }
 
-        private Exception Missing(string encodedMember)
+        private unsafe void Record(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
         {
-            return JavaVM.Missing(JniPeerType.Name + "." + encodedMember);
+            StandInJavaVM.Record(JniPeerType.Name, encodedMember, self, parameters);
         }
 
+        /// <summary>
+        /// Constructors make a Java peer; calls are recorded and answered with null, zero or false.
+        /// </summary>
         public sealed unsafe class JniInstanceMethods
         {
             private readonly JniPeerMembers _members;
@@ -118,25 +120,51 @@ namespace Java.Interop
                 _members = members;
             }
 
-            public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => throw _members.Missing("<init>" + constructorSignature);
+            /// <summary>
+            /// A new Java object of this class, or of the managed subclass's own class.
+            /// </summary>
+            public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+            {
+                return new JniObjectReference(StandInJavaVM.NewPeer(declaringType == _members.ManagedPeerType ? _members.JniPeerType.Name : StandInJavaVM.JavaName(declaringType)));
+            }
 
-            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing("<init>" + constructorSignature);
+            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => _members.Record("<init>." + constructorSignature, self, parameters);
 
-            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, self, parameters);
+                return default(JniObjectReference);
+            }
 
-            public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => InvokeVirtualObjectMethod(encodedMember, self, parameters);
 
-            public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => InvokeVirtualObjectMethod(encodedMember, self, parameters);
 
-            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => _members.Record(encodedMember, self, parameters);
 
-            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, self, parameters);
+                return false;
+            }
 
-            public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, self, parameters);
+                return 0;
+            }
 
-            public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, self, parameters);
+                return 0;
+            }
 
-            public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, self, parameters);
+                return 0;
+            }
         }
 
         public sealed unsafe class JniStaticMethods
@@ -148,9 +176,16 @@ namespace Java.Interop
                 _members = members;
             }
 
-            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => throw _members.Missing(encodedMember);
+            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
+            {
+                _members.Record(encodedMember, null, parameters);
+                return default(JniObjectReference);
+            }
         }
 
+        /// <summary>
+        /// Field reads and writes are recorded; a read is answered with null or false.
+        /// </summary>
         public sealed class JniInstanceFields
         {
             private readonly JniPeerMembers _members;
@@ -160,13 +195,21 @@ namespace Java.Interop
                 _members = members;
             }
 
-            public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self) => throw _members.Missing(encodedMember);
+            public JniObjectReference GetObjectValue(string encodedMember, IJavaPeerable self)
+            {
+                _members.RecordField(encodedMember, self);
+                return default(JniObjectReference);
+            }
 
-            public bool GetBooleanValue(string encodedMember, IJavaPeerable self) => throw _members.Missing(encodedMember);
+            public bool GetBooleanValue(string encodedMember, IJavaPeerable self)
+            {
+                _members.RecordField(encodedMember, self);
+                return false;
+            }
 
-            public void SetValue(string encodedMember, IJavaPeerable self, bool value) => throw _members.Missing(encodedMember);
+            public void SetValue(string encodedMember, IJavaPeerable self, bool value) => _members.RecordField(encodedMember, self, value);
 
-            public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value) => throw _members.Missing(encodedMember);
+            public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value) => _members.RecordField(encodedMember, self, StandInJavaVM.Value(value.Handle));
         }
 
         public sealed class JniStaticFields
@@ -178,18 +221,17 @@ namespace Java.Interop
                 _members = members;
             }
 
-            public JniObjectReference GetObjectValue(string encodedMember) => throw _members.Missing(encodedMember);
+            public JniObjectReference GetObjectValue(string encodedMember)
+            {
+                _members.RecordField(encodedMember, null);
+                return default(JniObjectReference);
+            }
         }
-    }
 
-    /// <summary>
-    /// The Java VM this host does not have.
-    /// </summary>
-    internal static class JavaVM
-    {
-        internal static NotSupportedException Missing(string member)
+        private void RecordField(string encodedMember, IJavaPeerable self, params object[] value)
         {
-            return new NotSupportedException("There is no Java VM on this host: " + member + " cannot be called.");
+            int dot = encodedMember.IndexOf('.');
+            StandInJavaVM.Record(JniPeerType.Name, encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), self, value);
         }
     }
 }

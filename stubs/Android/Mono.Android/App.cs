@@ -503,7 +503,6 @@ namespace Android.App
         private static readonly List<Intent> SentIntents = new List<Intent>();
         private static readonly List<(int Id, Notification Notification)> Posted = new List<(int, Notification)>();
         private static readonly List<Dialog> Shown = new List<Dialog>();
-        private static readonly List<AndroidX.Core.Content.PM.ShortcutInfoCompat> Shortcuts = new List<AndroidX.Core.Content.PM.ShortcutInfoCompat>();
         private static readonly List<Activity> Activities = new List<Activity>();
         private static bool _applicationCreated;
 
@@ -556,20 +555,6 @@ namespace Android.App
                 lock (Shown)
                 {
                     return Shown.ToArray();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Shortcuts the launcher pinned to the home screen, oldest first.
-        /// </summary>
-        public static IReadOnlyList<AndroidX.Core.Content.PM.ShortcutInfoCompat> PinnedShortcuts
-        {
-            get
-            {
-                lock (Shortcuts)
-                {
-                    return Shortcuts.ToArray();
                 }
             }
         }
@@ -654,11 +639,6 @@ namespace Android.App
 
         internal static void Pinned(AndroidX.Core.Content.PM.ShortcutInfoCompat shortcut)
         {
-            lock (Shortcuts)
-            {
-                Shortcuts.Add(shortcut);
-            }
-
             Console.WriteLine("[phone] shortcut pinned: " + shortcut.ShortLabel);
         }
 

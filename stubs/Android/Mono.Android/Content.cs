@@ -73,13 +73,7 @@ namespace Android.Content
     {
         public DialogClickEventArgs(int which)
         {
-            Which = which;
         }
-
-        /// <summary>
-        /// The button: one of DialogButtonType's values.
-        /// </summary>
-        public int Which { get; }
     }
 
     public enum DialogButtonType
@@ -215,24 +209,9 @@ namespace Android.Content
             return Extras.Get(name) as string;
         }
 
-        public string[] GetStringArrayExtra(string name)
-        {
-            return Extras.Get(name) as string[];
-        }
-
         public Java.Lang.Object GetParcelableExtra(string name)
         {
             return Extras.Get(name) as Java.Lang.Object;
-        }
-
-        public int DescribeContents()
-        {
-            return 0;
-        }
-
-        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags)
-        {
-            throw new NotSupportedException("Intents are not written to parcels on this host.");
         }
 
         public override string ToString()
@@ -360,7 +339,7 @@ namespace Android.Content.Res
         /// </summary>
         public string GetString(int id)
         {
-            return AppResources.GetString(id) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
+            return AppResources.GetValue(id, "string") ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x", CultureInfo.InvariantCulture));
         }
 
         public class NotFoundException : Java.Lang.Exception
@@ -412,11 +391,12 @@ namespace Android.Content.Res
         }
 
         /// <summary>
-        /// The text of the string resource, from the string elements of values/*.xml, or null.
+        /// The text of the value resource of that type (string, color), from its elements in
+        /// values/*.xml, or null.
         /// </summary>
-        internal static string GetString(int id)
+        internal static string GetValue(int id, string type)
         {
-            string name = GetName(id, "string");
+            string name = GetName(id, type);
             string values = System.IO.Path.Combine(Folder, "values");
             if (name == null || !Directory.Exists(values))
             {
@@ -424,7 +404,7 @@ namespace Android.Content.Res
             }
 
             return Directory.GetFiles(values, "*.xml")
-                .SelectMany(file => XDocument.Load(file).Root.Elements("string"))
+                .SelectMany(file => XDocument.Load(file).Root.Elements(type))
                 .FirstOrDefault(element => (string)element.Attribute("name") == name)?.Value;
         }
 
@@ -577,16 +557,6 @@ namespace Android.Net
         public static Uri Parse(string uriString)
         {
             return new Uri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
-        }
-
-        public int DescribeContents()
-        {
-            return 0;
-        }
-
-        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags)
-        {
-            throw new NotSupportedException("URIs are not written to parcels on this host.");
         }
 
         public override string ToString()

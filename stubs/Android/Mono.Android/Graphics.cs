@@ -24,8 +24,6 @@ namespace Android.Graphics
 
         public static Color Transparent => new Color(0);
 
-        public byte A => (byte)(_argb >> 24);
-
         public static Color Argb(int alpha, int red, int green, int blue)
         {
             return new Color((alpha & 0xFF) << 24 | (red & 0xFF) << 16 | (green & 0xFF) << 8 | (blue & 0xFF));
@@ -127,19 +125,7 @@ namespace Android.Graphics
     {
         public RectF(float left, float top, float right, float bottom)
         {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
         }
-
-        public float Left { get; }
-
-        public float Top { get; }
-
-        public float Right { get; }
-
-        public float Bottom { get; }
     }
 
     /// <summary>

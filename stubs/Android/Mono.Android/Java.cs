@@ -1,6 +1,7 @@
 // Stands in for Mono.Android's Java.Lang, Java.Util, Java.IO and Org.Json types: the base class of
 // every Java-side object, the boxed values and collections bindings pass around, and java.io.File.
-// Objects made here are plain managed objects without a Java peer (Handle stays IntPtr.Zero).
+// Java peers live in the stand-in Java VM (Java.Interop.StandInJavaVM); an object made in managed code
+// gets its peer when it is first handed to Java.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -14,8 +15,12 @@ namespace Java.Lang
     {
         private static readonly JniPeerMembers ObjectMembers = new XAPeerMembers("java/lang/Object", typeof(Object));
 
+        private IntPtr _handle;
+        private bool _peerOnFirstUse;
+
         public Object()
         {
+            _peerOnFirstUse = true;
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
@@ -23,7 +28,19 @@ namespace Java.Lang
             SetHandle(handle, transfer);
         }
 
-        public IntPtr Handle { get; private set; }
+        public IntPtr Handle
+        {
+            get
+            {
+                if (_peerOnFirstUse)
+                {
+                    _peerOnFirstUse = false;
+                    SetHandle(StandInJavaVM.NewPeer(StandInJavaVM.JavaName(GetType())), JniHandleOwnership.TransferLocalRef);
+                }
+
+                return _handle;
+            }
+        }
 
         public JniObjectReference PeerReference => new JniObjectReference(Handle);
 
@@ -35,15 +52,16 @@ namespace Java.Lang
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
-            Handle = value;
+            _handle = value;
+            StandInJavaVM.Bind(value, this);
         }
 
         /// <summary>
-        /// The managed wrapper of a Java reference; a null reference gives null.
+        /// The managed peer of a Java reference; a null reference gives null.
         /// </summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
-            return handle == IntPtr.Zero ? null : throw JavaVM.Missing("Object.GetObject<" + typeof(T).Name + ">");
+            return (T)StandInJavaVM.Value(handle);
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
@@ -51,9 +69,15 @@ namespace Java.Lang
             return GetObject<T>(handle, transfer);
         }
 
+        /// <summary>
+        /// Frees the Java peer with the managed one.
+        /// </summary>
         public void Dispose()
         {
             Dispose(true);
+            StandInJavaVM.Release(_handle);
+            _handle = IntPtr.Zero;
+            _peerOnFirstUse = false;
             GC.SuppressFinalize(this);
         }
 
@@ -96,6 +120,7 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             Handle = value;
+            StandInJavaVM.Bind(value, this);
         }
 
         public void Dispose()

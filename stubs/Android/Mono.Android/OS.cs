@@ -1,7 +1,6 @@
 // Stands in for Mono.Android's Android.OS: Bundle, Build, Environment, the parcel types bindings
 // name, AsyncTask as a base of bound tasks, and the main thread's looper. The looper is a queue of
-// work and delayed work that the host runs on its main thread (Xamarin.Forms.Forms.PumpMainThread /
-// RunMainLoop).
+// work and delayed work that the host runs on its main thread (Xamarin.Forms.Forms.RunMainLoop).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -73,11 +72,11 @@ namespace Android.OS
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Android.App.StandInPhone.Folder("storage"));
     }
 
+    /// <summary>
+    /// An object Android can write to a parcel; nothing is written to parcels on this host.
+    /// </summary>
     public interface IParcelable : IJavaObject
     {
-        int DescribeContents();
-
-        void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags);
     }
 
     public interface IParcelableCreator : IJavaObject

@@ -1,6 +1,6 @@
 // Stands in for Mono.Android's Android.Runtime: the attributes, handle helpers and JNIEnv calls that
-// binding code (001) and generated resource designers (008) use. There is no Java VM on this host:
-// null handles pass through, and anything that would need Java throws NotSupportedException.
+// binding code (001) and generated resource designers (008) use. The references and calls go to the
+// stand-in Java VM (Java.Interop.StandInJavaVM), which records the calls and answers null, zero or false.
 using System;
 using System.Collections.Generic;
 using Java.Interop;
@@ -16,15 +16,11 @@ namespace Android.Runtime
     {
         public RegisterAttribute(string name)
         {
-            Name = name;
         }
 
         public RegisterAttribute(string name, string signature, string connector)
         {
-            Name = name;
         }
-
-        public string Name { get; }
 
         public bool DoNotGenerateAcw { get; set; }
     }
@@ -81,6 +77,8 @@ namespace Android.Runtime
         {
             _value = (long)value;
         }
+
+        internal long Value => _value;
     }
 
     /// <summary>
@@ -95,81 +93,93 @@ namespace Android.Runtime
     }
 
     /// <summary>
-    /// Raw JNI calls. Null references convert to and from IntPtr.Zero; the rest needs a Java VM.
+    /// Raw JNI calls, into the stand-in Java VM. Null references convert to and from IntPtr.Zero.
     /// </summary>
     public static class JNIEnv
     {
-        public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : throw JavaVM.Missing("JNIEnv.NewString");
+        public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : StandInJavaVM.New("java/lang/String", text, true);
 
-        public static string GetString(IntPtr value, JniHandleOwnership transfer) => value == IntPtr.Zero ? null : throw JavaVM.Missing("JNIEnv.GetString");
+        public static string GetString(IntPtr value, JniHandleOwnership transfer) => (string)StandInJavaVM.Take(value, transfer);
 
-        public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null || value.Handle == IntPtr.Zero ? IntPtr.Zero : throw JavaVM.Missing("JNIEnv.ToLocalJniHandle");
+        public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
         public static void DeleteLocalRef(IntPtr handle)
         {
+            StandInJavaVM.DeleteLocal(handle);
         }
 
         public static void DeleteGlobalRef(IntPtr handle)
         {
         }
 
-        public static IntPtr NewGlobalRef(IntPtr handle) => handle == IntPtr.Zero ? IntPtr.Zero : throw JavaVM.Missing("JNIEnv.NewGlobalRef");
+        public static IntPtr NewGlobalRef(IntPtr handle) => handle;
 
-        public static IntPtr NewArray<T>(T[] array) => array == null ? IntPtr.Zero : throw JavaVM.Missing("JNIEnv.NewArray");
+        public static IntPtr NewArray<T>(T[] array) => array == null ? IntPtr.Zero : StandInJavaVM.New("[" + typeof(T).Name, array.Clone(), true);
 
-        public static Array GetArray(IntPtr arrayPtr, JniHandleOwnership transfer, Type elementType) => arrayPtr == IntPtr.Zero ? null : throw JavaVM.Missing("JNIEnv.GetArray");
+        public static Array GetArray(IntPtr arrayPtr, JniHandleOwnership transfer, Type elementType) => (Array)((Array)StandInJavaVM.Take(arrayPtr, transfer))?.Clone();
 
-        public static void CopyArray<T>(IntPtr src, T[] dest) => throw JavaVM.Missing("JNIEnv.CopyArray");
+        public static void CopyArray<T>(IntPtr src, T[] dest) => Array.Copy((T[])StandInJavaVM.Value(src), dest, dest.Length);
 
-        public static void CopyArray<T>(T[] src, IntPtr dest) => throw JavaVM.Missing("JNIEnv.CopyArray");
+        public static void CopyArray<T>(T[] src, IntPtr dest) => Array.Copy(src, (T[])StandInJavaVM.Value(dest), src.Length);
 
-        public static IntPtr GetStaticFieldID(IntPtr jclass, string name, string sig) => throw JavaVM.Missing("JNIEnv.GetStaticFieldID " + name);
+        public static IntPtr GetStaticFieldID(IntPtr jclass, string name, string sig) => StandInJavaVM.MemberId(jclass, name, sig);
 
-        public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => throw JavaVM.Missing("JNIEnv.GetStaticObjectField");
+        /// <summary>
+        /// Records the read; the field holds null.
+        /// </summary>
+        public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID)
+        {
+            var field = (string[])StandInJavaVM.Value(jfieldID);
+            StandInJavaVM.Record(field[0], field[1], field[2], null, Array.Empty<object>());
+            return IntPtr.Zero;
+        }
 
-        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => throw JavaVM.Missing("JNIEnv.GetMethodID " + name);
+        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => StandInJavaVM.MemberId(kls, name, signature);
 
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => throw JavaVM.Missing("JNIEnv.CallVoidMethod");
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => StandInJavaVM.Record(jmethod, StandInJavaVM.Value(jobject), parms);
 
-        public static IntPtr GetObjectClass(IntPtr jobject) => throw JavaVM.Missing("JNIEnv.GetObjectClass");
+        public static IntPtr GetObjectClass(IntPtr jobject) => StandInJavaVM.Class(StandInJavaVM.ClassOf(jobject));
 
-        public static bool IsInstanceOf(IntPtr obj, IntPtr clazz) => throw JavaVM.Missing("JNIEnv.IsInstanceOf");
+        public static bool IsInstanceOf(IntPtr obj, IntPtr clazz) => StandInJavaVM.ClassOf(obj) == (string)StandInJavaVM.Value(clazz);
 
-        public static string GetClassNameFromInstance(IntPtr jobject) => throw JavaVM.Missing("JNIEnv.GetClassNameFromInstance");
+        public static string GetClassNameFromInstance(IntPtr jobject) => StandInJavaVM.ClassOf(jobject)?.Replace('/', '.');
 
-        public static IntPtr StartCreateInstance(string jniClassName, string constructorSignature) => throw JavaVM.Missing("JNIEnv.StartCreateInstance " + jniClassName);
+        public static IntPtr StartCreateInstance(string jniClassName, string constructorSignature) => StandInJavaVM.NewPeer(jniClassName);
 
-        public static void FinishCreateInstance(IntPtr instance, string constructorSignature) => throw JavaVM.Missing("JNIEnv.FinishCreateInstance");
+        public static void FinishCreateInstance(IntPtr instance, string constructorSignature)
+        {
+            StandInJavaVM.Record(StandInJavaVM.ClassOf(instance), "<init>", constructorSignature, StandInJavaVM.Value(instance), Array.Empty<object>());
+        }
     }
 
     /// <summary>
-    /// A java.util.List seen as an IList.
+    /// A java.util.List seen as an IList: Java gets a copy of the items.
     /// </summary>
     public static class JavaList<T>
     {
-        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => handle == IntPtr.Zero ? null : throw JavaVM.Missing("JavaList.FromJniHandle");
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (IList<T>)StandInJavaVM.Take(handle, transfer);
 
-        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : throw JavaVM.Missing("JavaList.ToLocalJniHandle");
+        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : StandInJavaVM.New("java/util/ArrayList", new List<T>(items), true);
     }
 
     /// <summary>
-    /// A java.util.Map seen as an IDictionary.
+    /// A java.util.Map seen as an IDictionary: Java gets a copy of the entries.
     /// </summary>
     public static class JavaDictionary<TKey, TValue>
     {
-        public static IDictionary<TKey, TValue> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => handle == IntPtr.Zero ? null : throw JavaVM.Missing("JavaDictionary.FromJniHandle");
+        public static IDictionary<TKey, TValue> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (IDictionary<TKey, TValue>)StandInJavaVM.Take(handle, transfer);
 
-        public static IntPtr ToLocalJniHandle(IDictionary<TKey, TValue> dictionary) => dictionary == null ? IntPtr.Zero : throw JavaVM.Missing("JavaDictionary.ToLocalJniHandle");
+        public static IntPtr ToLocalJniHandle(IDictionary<TKey, TValue> dictionary) => dictionary == null ? IntPtr.Zero : StandInJavaVM.New("java/util/HashMap", new Dictionary<TKey, TValue>(dictionary), true);
     }
 
     /// <summary>
-    /// A java.util.Collection seen as an ICollection.
+    /// A java.util.Collection seen as an ICollection: Java gets a copy of the items.
     /// </summary>
     public static class JavaCollection<T>
     {
-        public static ICollection<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => handle == IntPtr.Zero ? null : throw JavaVM.Missing("JavaCollection.FromJniHandle");
+        public static ICollection<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (ICollection<T>)StandInJavaVM.Take(handle, transfer);
 
-        public static IntPtr ToLocalJniHandle(ICollection<T> items) => items == null ? IntPtr.Zero : throw JavaVM.Missing("JavaCollection.ToLocalJniHandle");
+        public static IntPtr ToLocalJniHandle(ICollection<T> items) => items == null ? IntPtr.Zero : StandInJavaVM.New("java/util/ArrayList", new List<T>(items), true);
     }
 
     /// <summary>

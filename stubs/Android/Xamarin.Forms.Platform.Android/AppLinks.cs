@@ -1,50 +1,28 @@
-// Stands in for Xamarin.Forms.Platform.Android's app indexing: the links the app registers for its content stay in
-// the stand-in phone's index, which a host can read.
+// Stands in for Xamarin.Forms.Platform.Android's app indexing: the stand-in phone has no search index, so the
+// links the app registers for its content go nowhere.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace Xamarin.Forms.Platform.Android
 {
     /// <summary>
-    /// The phone's index of the app's links, handed to the application as LoadApplication does.
+    /// The phone's index of the app's links, handed to the application as LoadApplication does; it keeps nothing.
     /// </summary>
     public sealed class StandInAppLinks : IAppIndexingProvider, IAppLinks
     {
-        private readonly List<IAppLinkEntry> _links = new List<IAppLinkEntry>();
-
         public static StandInAppLinks Phone { get; } = new StandInAppLinks();
 
         public IAppLinks AppLinks => this;
 
-        public IReadOnlyList<IAppLinkEntry> Links
-        {
-            get
-            {
-                lock (_links)
-                {
-                    return _links.ToArray();
-                }
-            }
-        }
-
         public void RegisterLink(IAppLinkEntry appLink)
         {
-            lock (_links)
-            {
-                _links.RemoveAll(x => x.AppLinkUri == appLink.AppLinkUri);
-                _links.Add(appLink);
-            }
         }
 
-        public void DeregisterLink(IAppLinkEntry appLink) => DeregisterLink(appLink.AppLinkUri);
+        public void DeregisterLink(IAppLinkEntry appLink)
+        {
+        }
 
         public void DeregisterLink(Uri appLinkUri)
         {
-            lock (_links)
-            {
-                _links.RemoveAll(x => x.AppLinkUri == appLinkUri);
-            }
         }
     }
 }

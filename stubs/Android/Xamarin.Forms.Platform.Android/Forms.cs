@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's Forms class: Init puts the Android stand-in's
 // platform services in place, so that Xamarin.Forms runs on the stand-in phone's main thread; and the
-// host runs that main thread with PumpMainThread or RunMainLoop.
+// host runs that main thread with RunMainLoop.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -43,26 +43,6 @@ namespace Xamarin.Forms
                 Device.SetIdiom(TargetIdiom.Phone);
                 IsInitialized = true;
             }
-        }
-
-        /// <summary>
-        /// Runs on the calling thread, which becomes the main thread, everything posted to the main
-        /// thread (BeginInvokeOnMainThread, await continuations there) and every timer that is
-        /// due, until nothing is ready; returns how many pieces of work ran. An exception thrown by
-        /// the work reaches the caller, as a crash would on the phone.
-        /// </summary>
-        public static int PumpMainThread()
-        {
-            return MainLooper.RunReady();
-        }
-
-        /// <summary>
-        /// Runs the main thread on the calling thread until the condition holds (true) or the
-        /// timeout passes (false), waiting for work and timers in between.
-        /// </summary>
-        public static bool RunMainLoop(Func<bool> until, TimeSpan timeout)
-        {
-            return MainLooper.Run(until ?? throw new ArgumentNullException(nameof(until)), timeout);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's renderers and effects: the base classes 008's
-// renderers and effects derive from, and the attribute that registers a renderer. A renderer given
-// an element (SetElement) follows its property changes and may create its native view; nothing is
-// measured or drawn, and nothing creates renderers for pages on this host.
+// renderers and effects derive from, and the attribute that registers a renderer. Nothing creates
+// renderers or gives them elements on this host, and nothing is measured or drawn.
 using System;
 using System.ComponentModel;
 using Android.App;
@@ -21,11 +20,8 @@ namespace Xamarin.Forms.Platform.Android
     {
         public ElementChangedEventArgs(TElement oldElement, TElement newElement)
         {
-            OldElement = oldElement;
             NewElement = newElement;
         }
-
-        public TElement OldElement { get; }
 
         public TElement NewElement { get; }
     }
@@ -43,26 +39,6 @@ namespace Xamarin.Forms.Platform.Android
         public TElement Element { get; private set; }
 
         VisualElement IVisualElementRenderer.Element => Element;
-
-        /// <summary>
-        /// Shows the element: follows its property changes and raises OnElementChanged.
-        /// </summary>
-        public void SetElement(TElement element)
-        {
-            var oldElement = Element;
-            if (oldElement != null)
-            {
-                oldElement.PropertyChanged -= OnElementPropertyChanged;
-            }
-
-            Element = element;
-            if (element != null)
-            {
-                element.PropertyChanged += OnElementPropertyChanged;
-            }
-
-            OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
-        }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
         {
