@@ -1,7 +1,9 @@
-// Stands in for Plugin.Media's CrossMedia: the camera of the device. The stand-in device has no
-// camera to take a photo with, so a photo request answers as if the user cancelled (null).
+// Stands in for Plugin.Media's CrossMedia: the camera of the device. As the plugin does on a phone, it hands the
+// photo request on to Xamarin.Essentials' media picker, whose stand-in gives the picture file that NORNEDEX_PICTURE
+// names, else none (the user cancelled).
 using System.Threading.Tasks;
 using Plugin.Media.Abstractions;
+using Xamarin.Essentials;
 
 namespace Plugin.Media
 {
@@ -16,9 +18,10 @@ namespace Plugin.Media
                 return Task.FromResult(true);
             }
 
-            public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
+            public async Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
             {
-                return Task.FromResult<MediaFile>(null);
+                FileResult photo = await MediaPicker.CapturePhotoAsync();
+                return photo == null ? null : new MediaFile(photo.FullPath);
             }
         }
     }

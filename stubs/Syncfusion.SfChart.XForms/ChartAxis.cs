@@ -96,11 +96,6 @@ namespace Syncfusion.SfChart.XForms
 
     public class ChartAxisLabelEventArgs : EventArgs
     {
-        public ChartAxisLabelEventArgs(string labelContent)
-        {
-            LabelContent = labelContent;
-        }
-
         public string LabelContent { get; set; }
     }
 

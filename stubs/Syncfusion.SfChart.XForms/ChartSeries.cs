@@ -215,21 +215,11 @@ namespace Syncfusion.SfChart.XForms
 
     public class ChartDataMarkerLabel
     {
-        public ChartDataMarkerLabel(string label)
-        {
-            Label = label;
-        }
-
         public string Label { get; set; }
     }
 
     public class ChartDataMarkerLabelCreatedEventArgs : EventArgs
     {
-        public ChartDataMarkerLabelCreatedEventArgs(ChartDataMarkerLabel dataMarkerLabel)
-        {
-            DataMarkerLabel = dataMarkerLabel;
-        }
-
         public ChartDataMarkerLabel DataMarkerLabel { get; }
     }
 

@@ -43,13 +43,7 @@ namespace Syncfusion.SfMaps.XForms
     public class ShapeFileLayer : BindableObject
     {
         public static readonly BindableProperty ItemsSourceProperty =
-            BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(ShapeFileLayer), null);
-
-        public IEnumerable ItemsSource
-        {
-            get => (IEnumerable)GetValue(ItemsSourceProperty);
-            set => SetValue(ItemsSourceProperty, value);
-        }
+            BindableProperty.Create("ItemsSource", typeof(IEnumerable), typeof(ShapeFileLayer), null);
 
         /// <summary>
         /// The shape file.

@@ -13,20 +13,29 @@ namespace Syncfusion.SfSchedule.XForms
 {
     public class SfSchedule : View
     {
+        /// <summary>
+        /// The appointments: items whose properties AppointmentMapping names.
+        /// </summary>
         public static readonly BindableProperty DataSourceProperty =
-            BindableProperty.Create(nameof(DataSource), typeof(IEnumerable), typeof(SfSchedule), null);
+            BindableProperty.Create("DataSource", typeof(IEnumerable), typeof(SfSchedule), null);
 
+        /// <summary>
+        /// Minutes per time slot in the day and week views.
+        /// </summary>
         public static readonly BindableProperty TimeIntervalProperty =
-            BindableProperty.Create(nameof(TimeInterval), typeof(double), typeof(SfSchedule), 60d);
+            BindableProperty.Create("TimeInterval", typeof(double), typeof(SfSchedule), 60d);
 
         public static readonly BindableProperty TimeIntervalHeightProperty =
-            BindableProperty.Create(nameof(TimeIntervalHeight), typeof(double), typeof(SfSchedule), 50d);
+            BindableProperty.Create("TimeIntervalHeight", typeof(double), typeof(SfSchedule), 50d);
 
         public static readonly BindableProperty ViewHeaderHeightProperty =
-            BindableProperty.Create(nameof(ViewHeaderHeight), typeof(double), typeof(SfSchedule), 50d);
+            BindableProperty.Create("ViewHeaderHeight", typeof(double), typeof(SfSchedule), 50d);
 
+        /// <summary>
+        /// 0 hides the schedule's own header.
+        /// </summary>
         public static readonly BindableProperty HeaderHeightProperty =
-            BindableProperty.Create(nameof(HeaderHeight), typeof(double), typeof(SfSchedule), 50d);
+            BindableProperty.Create("HeaderHeight", typeof(double), typeof(SfSchedule), 50d);
 
         public static readonly BindableProperty ScheduleViewProperty =
             BindableProperty.Create(nameof(ScheduleView), typeof(ScheduleView), typeof(SfSchedule), ScheduleView.DayView,
@@ -53,45 +62,6 @@ namespace Syncfusion.SfSchedule.XForms
         public event EventHandler<CellTappedEventArgs> CellTapped;
 
         public event EventHandler<CellTappedEventArgs> CellDoubleTapped;
-
-        /// <summary>
-        /// The appointments: items whose properties AppointmentMapping names.
-        /// </summary>
-        public IEnumerable DataSource
-        {
-            get => (IEnumerable)GetValue(DataSourceProperty);
-            set => SetValue(DataSourceProperty, value);
-        }
-
-        /// <summary>
-        /// Minutes per time slot in the day and week views.
-        /// </summary>
-        public double TimeInterval
-        {
-            get => (double)GetValue(TimeIntervalProperty);
-            set => SetValue(TimeIntervalProperty, value);
-        }
-
-        public double TimeIntervalHeight
-        {
-            get => (double)GetValue(TimeIntervalHeightProperty);
-            set => SetValue(TimeIntervalHeightProperty, value);
-        }
-
-        public double ViewHeaderHeight
-        {
-            get => (double)GetValue(ViewHeaderHeightProperty);
-            set => SetValue(ViewHeaderHeightProperty, value);
-        }
-
-        /// <summary>
-        /// 0 hides the schedule's own header.
-        /// </summary>
-        public double HeaderHeight
-        {
-            get => (double)GetValue(HeaderHeightProperty);
-            set => SetValue(HeaderHeightProperty, value);
-        }
 
         public ScheduleView ScheduleView
         {
@@ -259,12 +229,13 @@ namespace Syncfusion.SfSchedule.XForms
         /// </summary>
         private object FindAppointment(DateTime dateTime)
         {
-            if (DataSource == null || AppointmentMapping == null)
+            var dataSource = (IEnumerable)GetValue(DataSourceProperty);
+            if (dataSource == null || AppointmentMapping == null)
             {
                 return null;
             }
 
-            foreach (var appointment in DataSource)
+            foreach (var appointment in dataSource)
             {
                 var start = ReadDate(appointment, AppointmentMapping.StartTimeMapping);
                 var end = ReadDate(appointment, AppointmentMapping.EndTimeMapping) ?? start;

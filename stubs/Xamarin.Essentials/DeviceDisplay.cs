@@ -1,25 +1,22 @@
-// Stands in for Xamarin.Essentials.DeviceDisplay: the stand-in phone's screen, 720 x 1280 pixels at density 2, as
-// the Android stand-in reports it to Xamarin.Forms.
+// Stands in for Xamarin.Essentials.DeviceDisplay: the stand-in phone's screen, 720 x 1280 pixels, as the Android
+// stand-in reports it to Xamarin.Forms.
 namespace Xamarin.Essentials
 {
     public static class DeviceDisplay
     {
-        public static DisplayInfo MainDisplayInfo => new DisplayInfo(720, 1280, 2);
+        public static DisplayInfo MainDisplayInfo => new DisplayInfo(720, 1280);
     }
 
     public readonly struct DisplayInfo
     {
-        public DisplayInfo(double width, double height, double density)
+        public DisplayInfo(double width, double height)
         {
             Width = width;
             Height = height;
-            Density = density;
         }
 
         public double Width { get; }
 
         public double Height { get; }
-
-        public double Density { get; }
     }
 }

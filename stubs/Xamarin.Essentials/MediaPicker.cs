@@ -1,5 +1,7 @@
-// Stands in for Xamarin.Essentials.MediaPicker and FileResult: the stand-in device has no camera or
-// photo library, so each request is recorded and ends as if the user cancelled (null).
+// Stands in for Xamarin.Essentials.MediaPicker and FileResult: the stand-in device's camera and photo library
+// both give the picture file that the environment variable NORNEDEX_PICTURE names; when it is unset, each request
+// ends as if the user cancelled (null). Each request is recorded.
+using System;
 using System.IO;
 using System.Threading.Tasks;
 
@@ -8,20 +10,26 @@ namespace Xamarin.Essentials
     public static class MediaPicker
     {
         /// <summary>
-        /// The stand-in phone has a camera; taking a photo with it answers none, as if the user cancelled.
+        /// The stand-in phone has a camera.
         /// </summary>
         public static bool IsCaptureSupported => true;
 
         public static Task<FileResult> CapturePhotoAsync()
         {
             StandInDevice.Record("MediaPicker.CapturePhotoAsync");
-            return Task.FromResult<FileResult>(null);
+            return Task.FromResult(Picture());
         }
 
         public static Task<FileResult> PickPhotoAsync()
         {
             StandInDevice.Record("MediaPicker.PickPhotoAsync");
-            return Task.FromResult<FileResult>(null);
+            return Task.FromResult(Picture());
+        }
+
+        private static FileResult Picture()
+        {
+            string path = Environment.GetEnvironmentVariable("NORNEDEX_PICTURE");
+            return string.IsNullOrWhiteSpace(path) ? null : new FileResult(Path.GetFullPath(path));
         }
     }
 

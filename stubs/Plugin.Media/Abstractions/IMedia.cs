@@ -27,7 +27,7 @@ namespace Plugin.Media.Abstractions
     /// </summary>
     public class MediaFile
     {
-        public MediaFile(string path)
+        internal MediaFile(string path)
         {
             Path = path;
         }

@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using cyrolin.Core.Legacy;
+using cyrolin.Core.ViewModels.Elements;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.Editor;
 using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Application.ViewModels.Editors;
@@ -11,7 +15,8 @@ namespace NorneDex.Tests.Application
 {
     /// <summary>
     /// The Budget app of the server stand-in: Income (Calc!B1, 0 to 2000 in steps of 500), Costs (the sum of the Items
-    /// list's amounts, 500) and Balance (=B1-B2); its second page lists the items.
+    /// list's amounts, 500) and Balance (=B1-B2); its second page lists the items; its third takes a receipt's picture
+    /// and a signature, and its action button uploads them.
     /// </summary>
     public class FormAppTests
     {
@@ -72,5 +77,63 @@ namespace NorneDex.Tests.Application
             await AppHost.WaitUntilAsync(() => list.ItemsSource.Count == 1);
             Assert.Equal(new[] { "Travel" }, Items());
         });
+
+        [Fact]
+        public Task APickedPictureIsShownAndTheUploadActionSendsIt() => AppHost.Current.RunAsync(async () =>
+        {
+            var picture = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (var image = new SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgba32>(40, 30))
+            {
+                SixLabors.ImageSharp.ImageExtensions.SaveAsPng(image, picture);
+            }
+            Environment.SetEnvironmentVariable("NORNEDEX_PICTURE", picture);
+            var (app, page) = await OpenReceiptPageAsync();
+            var receipt = page.ExcelContent.GetElements<ImageUploadElementViewModel>().Single();
+
+            receipt.PickPhotoCommand.Execute(null);
+
+            await AppHost.WaitUntilAsync(() => receipt.Image != null);
+            await UploadAsync(app, page, "receipt");
+        });
+
+        [Fact]
+        public Task ASignatureDrawnOnThePadIsSetOnTheElementAndUploaded() => AppHost.Current.RunAsync(async () =>
+        {
+            var (app, page) = await OpenReceiptPageAsync();
+            var signature = page.ExcelContent.GetElements<SignatureElementViewModel>().Single();
+
+            signature.SignDocumentCommand.Execute(null);
+            Xamarin.Forms.ContentView padPage = null;
+            await AppHost.WaitUntilAsync(() => (padPage = (Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() as Xamarin.Forms.NavigationPage)?
+                .CurrentPage is Xamarin.Forms.ContentPage content ? content.Content as Xamarin.Forms.ContentView : null) != null);
+            ((SignaturePad.Forms.SignaturePadView)padPage.FindByName("SignatureView")).SendStroke(new Xamarin.Forms.Point(10, 20), new Xamarin.Forms.Point(80, 40));
+            ((Xamarin.Forms.IButtonController)((Xamarin.Forms.StackLayout)padPage.Content).Children.OfType<Xamarin.Forms.Button>().Single()).SendClicked();
+
+            await AppHost.WaitUntilAsync(() => signature.Image != null && Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.Count == 0);
+            await UploadAsync(app, page, "signature");
+        });
+
+        private static async Task<(FormMainPageViewModel App, FormAppPageViewModel Page)> OpenReceiptPageAsync()
+        {
+            await AppHost.SignInAsync();
+            var app = await AppHost.OpenAppAsync(AppHost.BudgetAppId);
+            // The Receipt tab is tapped.
+            app.ShowPageIndex(2);
+            var page = app.Children[2];
+            await AppHost.WaitUntilAsync(() => page.IsActionButtonVisible);
+            return (app, page);
+        }
+
+        /// <summary>
+        /// Taps the page's action button; the server's id of the uploaded file stands for the element in the values.
+        /// </summary>
+        private static async Task UploadAsync(FormMainPageViewModel app, FormAppPageViewModel page, string elementId)
+        {
+            var dialogs = AppHost.DialogCount;
+            page.ActionButtonCommand.Execute(null);
+            var dialog = await AppHost.AnswerDialogAsync(dialogs, null);
+            Assert.Equal(NorneDex.Native.Domain.Resources.Strings.CalculationUploadMessageSuccess, dialog.Message);
+            Assert.True(Guid.TryParse((await app.GetValuesForExportAsync())[elementId] as string, out _));
+        }
     }
 }
