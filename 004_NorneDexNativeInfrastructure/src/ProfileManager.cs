@@ -155,9 +155,17 @@ namespace NorneDex.Native.Infrastructure
                 : ServiceLocatorCore.CacheService.SecureCache.InsertObject(CredentialsKeyPrefix + host, credentials);
         }
 
-        public Task<string> GetAuthTokenAsync(string tokenId)
+        /// <summary>
+        /// A provider that keeps one token per file stores each under "provider/file"; asked for "provider/" with no file,
+        /// the first of its tokens is given.
+        /// </summary>
+        public async Task<string> GetAuthTokenAsync(string tokenId)
         {
-            return ServiceLocatorCore.CacheService.SecureCache.GetObject<string>(AuthTokenKeyPrefix + tokenId);
+            var cache = ServiceLocatorCore.CacheService.SecureCache;
+            var key = AuthTokenKeyPrefix + tokenId;
+            if (key.EndsWith("/", StringComparison.Ordinal))
+                key = (await cache.GetAllKeys()).FirstOrDefault(x => x.StartsWith(key, StringComparison.Ordinal));
+            return key == null ? null : await cache.GetObject<string>(key);
         }
 
         public Task SetAuthTokenAsync(string tokenId, string token)

@@ -8,7 +8,5 @@ namespace NorneDex.Native.Domain.DataProviders
         DataProvider GetDataProvider(string url);
 
         string GetDataProviderKey(IDataProvider dataProvider);
-
-        string GetFileId(string url);
     }
 }

@@ -63,8 +63,8 @@ namespace NorneDex.Native.Domain.List
             // Send third party token if required
             if (dataProvider is IOAuthDataProvider tokenDataProvider)
             {
-                // Get the auth token stored for this spreadsheet's file (providers may keep one per file)
-                var authTokenId = await _profileManager.GetAuthTokenAsync(tokenDataProvider.GetTokenId(_dataProviderFactory.GetFileId(spreadsheetUrl)));
+                // Get first auth token in OAuth provider scopes
+                var authTokenId = await _profileManager.GetAuthTokenAsync(tokenDataProvider.GetTokenId(null));
 
                 // Include auth token data in request
                 if (authTokenId != null)

@@ -33,9 +33,9 @@ namespace NorneDex.Native.Infrastructure.Sync
             }
 
             var entries = await ServiceLocatorCore.CacheService.SecureCache.GetOrCreateObject(ConsentsDatabaseLocationKey, () => new List<TermsOfUseConsent>());
-            // The newest consent goes first and any earlier one for the same app and terms URL is
-            // dropped. Unlike recent queries, the list has no size cap.
-            entries = new[] { entry }.Concat(entries.Where(x => !(x.AppId == entry.AppId && x.Url == entry.Url))).ToList();
+            // The newest consent goes first and any earlier one equal by TermsOfUseConsent.Equals
+            // is dropped. Unlike recent queries, the list has no size cap.
+            entries = new[] { entry }.Concat(entries.Where(x => !x.Equals(entry))).ToList();
 
             await ServiceLocatorCore.CacheService.SecureCache.InsertObject(ConsentsDatabaseLocationKey, entries);
         }

@@ -1,18 +1,17 @@
 // Stands in for FlexCel's address types: cell addresses in A1 notation, cell ranges, named ranges and the token
-// texts of formulas. Rows and columns are 1-based, as in FlexCel.
+// texts of formulas. Rows and columns are 1-based, as in FlexCel; NPOI reads and writes the A1 texts.
 using System;
-using System.Text;
-using System.Text.RegularExpressions;
+using NPOI.SS;
+using NPOI.SS.Util;
 
 namespace FlexCel.Core
 {
     /// <summary>
-    /// A cell address, optionally on a named sheet. CellRef reads and writes it in A1 notation.
+    /// A cell address, optionally on a named sheet. CellRef reads and writes it in A1 notation with NPOI's
+    /// CellReference.
     /// </summary>
     public class TCellAddress
     {
-        private static readonly Regex CellPattern = new Regex(@"^(\$?)([A-Za-z]{1,3})(\$?)([0-9]{1,7})$");
-
         public TCellAddress()
         {
             Row = 1;
@@ -45,107 +44,59 @@ namespace FlexCel.Core
         /// </summary>
         public string CellRef
         {
-            get
-            {
-                var local = (ColAbsolute ? "$" : "") + ColumnToLetters(Col) + (RowAbsolute ? "$" : "") + Row;
-                return string.IsNullOrEmpty(Sheet) ? local : QuoteSheetName(Sheet) + "!" + local;
-            }
+            get => new CellReference(string.IsNullOrEmpty(Sheet) ? null : Sheet, Row - 1, Col - 1, RowAbsolute, ColAbsolute).FormatAsString();
             set
             {
                 if (value == null) throw new ArgumentNullException(nameof(value));
-                if (!TryParseSheet(value, out string sheet, out string local))
-                    throw new ArgumentException("Invalid cell reference: " + value);
-                if (!TryParseCell(local, out int row, out int col, out bool rowAbsolute, out bool colAbsolute))
+                if (!TryParseSheet(value, out string sheet, out string local) || !TryParseCell(local, out CellReference cell))
                     throw new ArgumentException("Invalid cell reference: " + value);
                 Sheet = sheet;
-                Row = row;
-                Col = col;
-                RowAbsolute = rowAbsolute;
-                ColAbsolute = colAbsolute;
+                Row = cell.Row + 1;
+                Col = cell.Col + 1;
+                RowAbsolute = cell.IsRowAbsolute;
+                ColAbsolute = cell.IsColAbsolute;
             }
         }
 
         /// <summary>
-        /// Splits "Sheet!Ref" into the sheet name (unquoted; null when there is none) and the local reference. Returns
-        /// false when a quoted sheet name is not closed.
+        /// Splits "Sheet!Ref" into the sheet name (unquoted; null when there is none) and the local reference, which
+        /// holds no "!". Returns false when NPOI can't read the sheet name, such as a quoted one that is not closed.
         /// </summary>
         public static bool TryParseSheet(string address, out string sheet, out string local)
         {
             sheet = null;
             local = address;
             if (address == null) return false;
-            if (address.StartsWith("'"))
+            int bang = address.LastIndexOf('!');
+            if (bang < 0) return true;
+            local = address.Substring(bang + 1);
+            try
             {
-                var name = new StringBuilder();
-                int i = 1;
-                while (i < address.Length)
-                {
-                    if (address[i] == '\'')
-                    {
-                        if (i + 1 < address.Length && address[i + 1] == '\'')
-                        {
-                            name.Append('\'');
-                            i += 2;
-                            continue;
-                        }
-                        break;
-                    }
-                    name.Append(address[i]);
-                    i++;
-                }
-                if (i >= address.Length || i + 1 >= address.Length || address[i + 1] != '!') return false;
-                sheet = name.ToString();
-                local = address.Substring(i + 2);
+                sheet = new CellReference(address.Substring(0, bang) + "!A1").SheetName;
                 return true;
             }
-            int bang = address.LastIndexOf('!');
-            if (bang >= 0)
+            catch (ArgumentException)
             {
-                sheet = address.Substring(0, bang);
-                local = address.Substring(bang + 1);
+                return false;
             }
-            return true;
         }
 
-        internal static bool TryParseCell(string text, out int row, out int col, out bool rowAbsolute, out bool colAbsolute)
+        /// <summary>
+        /// Reads a cell such as "B3" or "$B$3" within the xlsx grid; names, whole rows and columns are not cells.
+        /// </summary>
+        internal static bool TryParseCell(string text, out CellReference cell)
         {
-            row = col = 0;
-            rowAbsolute = colAbsolute = false;
-            var match = CellPattern.Match(text ?? string.Empty);
-            if (!match.Success) return false;
-            col = LettersToColumn(match.Groups[2].Value);
-            row = int.Parse(match.Groups[4].Value);
-            colAbsolute = match.Groups[1].Value.Length > 0;
-            rowAbsolute = match.Groups[3].Value.Length > 0;
-            return row >= 1 && row <= 1048576 && col >= 1 && col <= 16384;
-        }
-
-        internal static string ColumnToLetters(int col)
-        {
-            var letters = new StringBuilder();
-            while (col > 0)
+            cell = null;
+            try
             {
-                int rest = (col - 1) % 26;
-                letters.Insert(0, (char)('A' + rest));
-                col = (col - 1) / 26;
+                if (!string.IsNullOrEmpty(text) && CellReference.ClassifyCellReference(text, SpreadsheetVersion.EXCEL2007) == NameType.Cell)
+                    cell = new CellReference(text);
             }
-            return letters.ToString();
+            catch (ArgumentException)
+            {
+            }
+            return cell != null;
         }
-
-        internal static int LettersToColumn(string letters)
-        {
-            int col = 0;
-            foreach (char c in letters.ToUpperInvariant()) col = col * 26 + (c - 'A' + 1);
-            return col;
-        }
-
-        internal static string QuoteSheetName(string sheet)
-        {
-            return Regex.IsMatch(sheet, @"^[A-Za-z_][A-Za-z0-9_.]*$") && !CellPattern.IsMatch(sheet)
-                ? sheet
-                : "'" + sheet.Replace("'", "''") + "'";
-        }
-
     }
 
     /// <summary>
@@ -179,17 +130,15 @@ namespace FlexCel.Core
         public TXlsCellRange(string range)
         {
             if (range == null) throw new ArgumentNullException(nameof(range));
-            var parts = range.Split(':');
-            if (parts.Length > 2
-                || !TCellAddress.TryParseCell(parts[0], out int top, out int left, out _, out _))
+            var ends = range.Split(':');
+            if (ends.Length > 2
+                || !TCellAddress.TryParseCell(ends[0], out CellReference first)
+                || !TCellAddress.TryParseCell(ends[ends.Length - 1], out CellReference last))
                 throw new ArgumentException("Invalid range: " + range);
-            int bottom = top, right = left;
-            if (parts.Length == 2 && !TCellAddress.TryParseCell(parts[1], out bottom, out right, out _, out _))
-                throw new ArgumentException("Invalid range: " + range);
-            Top = Math.Min(top, bottom);
-            Bottom = Math.Max(top, bottom);
-            Left = Math.Min(left, right);
-            Right = Math.Max(left, right);
+            Top = Math.Min(first.Row, last.Row) + 1;
+            Bottom = Math.Max(first.Row, last.Row) + 1;
+            Left = Math.Min(first.Col, last.Col) + 1;
+            Right = Math.Max(first.Col, last.Col) + 1;
         }
 
         public TXlsCellRange(int top, int left, int bottom, int right)
@@ -211,7 +160,7 @@ namespace FlexCel.Core
 
         internal string ToA1()
         {
-            return new TCellAddress(null, Top, Left, true, true).CellRef + ":" + new TCellAddress(null, Bottom, Right, true, true).CellRef;
+            return new CellRangeAddress(Top - 1, Bottom - 1, Left - 1, Right - 1).FormatAsString();
         }
     }
 

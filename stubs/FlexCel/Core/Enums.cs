@@ -29,11 +29,11 @@ namespace FlexCel.Core
     }
 
     /// <summary>
-    /// When the workbook is recalculated on its own. Manual leaves it to explicit Recalc calls.
+    /// When the workbook is recalculated on its own. Manual leaves it to explicit Recalc calls; a workbook whose mode
+    /// is not set recalculates before it is saved.
     /// </summary>
     public enum TRecalcMode
     {
-        Smart,
-        Manual
+        Manual = 1
     }
 }

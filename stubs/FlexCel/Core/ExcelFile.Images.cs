@@ -1,11 +1,15 @@
 // Stands in for FlexCel's ExcelFile image members: the images of the active sheet, found by their shape name,
-// added at a block of cells or deleted.
+// added at a block of cells or deleted. ImageSharp tells a picture's format from its bytes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.Formats.Bmp;
+using SixLabors.ImageSharp.Formats.Gif;
+using SixLabors.ImageSharp.Formats.Jpeg;
 
 namespace FlexCel.Core
 {
@@ -86,9 +90,10 @@ namespace FlexCel.Core
 
         private static PictureType PictureTypeOf(byte[] data)
         {
-            if (data.Length > 3 && data[0] == 0xFF && data[1] == 0xD8) return PictureType.JPEG;
-            if (data.Length > 3 && data[0] == 'G' && data[1] == 'I' && data[2] == 'F') return PictureType.GIF;
-            if (data.Length > 2 && data[0] == 'B' && data[1] == 'M') return PictureType.BMP;
+            var format = Image.DetectFormat(data);
+            if (format == JpegFormat.Instance) return PictureType.JPEG;
+            if (format == GifFormat.Instance) return PictureType.GIF;
+            if (format == BmpFormat.Instance) return PictureType.BMP;
             return PictureType.PNG;
         }
     }

@@ -146,7 +146,7 @@ namespace FlexCel.Core
             added.Name = table.Name;
             added.DisplayName = table.Name;
             var ct = added.GetCTTable();
-            ct.@ref = table.Range.ToA1().Replace("$", "");
+            ct.@ref = table.Range.ToA1();
             ct.headerRowCount = table.HasHeaderRow ? 1u : 0u;
             ct.tableColumns = new CT_TableColumns { tableColumn = new System.Collections.Generic.List<CT_TableColumn>() };
             for (int c = table.Range.Left; c <= table.Range.Right; c++)
@@ -172,7 +172,7 @@ namespace FlexCel.Core
         {
             var existing = Tables().FirstOrDefault(t => string.Equals(t.Name, table.Name, StringComparison.OrdinalIgnoreCase))
                 ?? throw new ArgumentException("Table not found: " + table.Name);
-            string reference = table.Range.ToA1().Replace("$", "");
+            string reference = table.Range.ToA1();
             existing.SetCellReferences(new AreaReference(reference, Workbook.SpreadsheetVersion));
             if (existing.GetCTTable().autoFilter != null) existing.GetCTTable().autoFilter.@ref = reference;
             MarkChanged();

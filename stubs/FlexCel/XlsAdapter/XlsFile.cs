@@ -1,23 +1,15 @@
 // Stands in for FlexCel's XlsFile: the workbook class that opens xls and xlsx files (format found from the bytes,
-// encrypted files with Protection.OpenPassword) and delimited text. NPOI reads the files.
+// encrypted files with Protection.OpenPassword). NPOI's WorkbookFactory reads and decrypts the files.
 using System;
 using System.IO;
-using System.Text;
 using FlexCel.Core;
 using NPOI;
-using NPOI.HSSF.Record.Crypto;
-using NPOI.HSSF.UserModel;
-using NPOI.POIFS.Crypt;
-using NPOI.POIFS.FileSystem;
-using NPOI.XSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace FlexCel.XlsAdapter
 {
     public class XlsFile : ExcelFile
     {
-        // The password Excel uses for files that are encrypted without one being set.
-        private const string DefaultPassword = "VelvetSweatshop";
-
         /// <summary>
         /// An empty workbook without sheets; NewFile or Open fills it.
         /// </summary>
@@ -35,88 +27,33 @@ namespace FlexCel.XlsAdapter
         /// <summary>
         /// Opens an xlsx or xls file; the format is read from the bytes. An encrypted file is opened with
         /// Protection.OpenPassword; when that is missing or wrong, a FlexCelXlsAdapterException with
-        /// XlsErr.ErrInvalidPassword is thrown.
+        /// XlsErr.ErrInvalidPassword is thrown. The stream stays open, so that it can be read again with another
+        /// password.
         /// </summary>
         public void Open(Stream stream)
         {
             if (stream == null) throw new ArgumentNullException(nameof(stream));
-            var buffer = new MemoryStream();
-            stream.CopyTo(buffer);
-            byte[] bytes = buffer.ToArray();
-            if (bytes.Length >= 4 && bytes[0] == 'P' && bytes[1] == 'K')
-            {
-                SetWorkbook(new XSSFWorkbook(new MemoryStream(bytes)));
-                return;
-            }
-            if (bytes.Length < 8 || bytes[0] != 0xD0 || bytes[1] != 0xCF || bytes[2] != 0x11 || bytes[3] != 0xE0)
-                throw new InvalidDataException("The file is neither an xlsx nor an xls file");
-
-            var fileSystem = new POIFSFileSystem(new MemoryStream(bytes));
-            string password = string.IsNullOrEmpty(Protection.OpenPassword) ? DefaultPassword : Protection.OpenPassword;
-            if (fileSystem.Root.HasEntry("EncryptionInfo"))
-            {
-                var decryptor = Decryptor.GetInstance(new EncryptionInfo(fileSystem));
-                if (!decryptor.VerifyPassword(password))
-                    throw new FlexCelXlsAdapterException("Invalid password", XlsErr.ErrInvalidPassword);
-                SetWorkbook(new XSSFWorkbook(decryptor.GetDataStream(fileSystem)));
-                return;
-            }
+            // WorkbookFactory closes the stream it reads, so it reads a copy.
+            var copy = new MemoryStream();
+            stream.CopyTo(copy);
+            copy.Position = 0;
             try
             {
-                Biff8EncryptionKey.CurrentUserPassword = password;
-                SetWorkbook(new HSSFWorkbook(fileSystem));
+                SetWorkbook(WorkbookFactory.Create(copy, string.IsNullOrEmpty(Protection.OpenPassword) ? null : Protection.OpenPassword, false));
             }
-            catch (EncryptedDocumentException ex)
+            catch (Exception ex) when (ex is EncryptedDocumentException || ex.InnerException is EncryptedDocumentException)
             {
                 throw new FlexCelXlsAdapterException("Invalid password", XlsErr.ErrInvalidPassword, ex);
-            }
-            finally
-            {
-                Biff8EncryptionKey.CurrentUserPassword = null;
             }
         }
 
         /// <summary>
-        /// Opens delimited text into a new one-sheet workbook, starting at (firstRow, firstCol). Each field is read
-        /// as typed text (see ConvertString); fields in double quotes may hold delimiters, line breaks and doubled
-        /// quotes. A delimiter of '\0' keeps each line in one cell. columnFormats is not used by the stand-in.
+        /// Opening delimited text is named by the spreadsheet part's CSV loading, which nothing in the app calls; the
+        /// stand-in does not read text.
         /// </summary>
         public void Open(Stream stream, TFileFormats fileFormat, char delimiter, int firstRow, int firstCol, int[] columnFormats)
         {
-            if (fileFormat != TFileFormats.Text) throw new NotSupportedException("Only text files are opened with a delimiter");
-            NewFile(1);
-            string text = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-            int row = firstRow, col = firstCol;
-            var field = new StringBuilder();
-            bool quoted = false, fieldStarted = false;
-            void EndField()
-            {
-                if (fieldStarted || field.Length > 0) SetCellFromString(row, col, field.ToString());
-                field.Clear();
-                fieldStarted = false;
-                col++;
-            }
-            for (int i = 0; i < text.Length; i++)
-            {
-                char c = text[i];
-                if (quoted)
-                {
-                    if (c == '"' && i + 1 < text.Length && text[i + 1] == '"') { field.Append('"'); i++; }
-                    else if (c == '"') quoted = false;
-                    else field.Append(c);
-                }
-                else if (c == '"' && field.Length == 0) { quoted = true; fieldStarted = true; }
-                else if (delimiter != '\0' && c == delimiter) EndField();
-                else if (c == '\r' || c == '\n')
-                {
-                    if (c == '\r' && i + 1 < text.Length && text[i + 1] == '\n') i++;
-                    EndField();
-                    row++;
-                    col = firstCol;
-                }
-                else field.Append(c);
-            }
-            if (field.Length > 0 || fieldStarted) EndField();
+            throw new NotSupportedException("Opening text files is not supported by the FlexCel stand-in");
         }
     }
 }

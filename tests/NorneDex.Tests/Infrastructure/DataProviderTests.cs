@@ -39,5 +39,18 @@ namespace NorneDex.Tests.Infrastructure
             Assert.Equal(new byte[] { 1, 2, 3 }, download.Data);
             Assert.False(string.IsNullOrEmpty(download.Version));
         });
+
+        [Fact]
+        public Task AListRowEditFindsTheDynamicSheetTokenKeptForAFile() => AppHost.Current.RunAsync(async () =>
+        {
+            var provider = (IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider("ds:query-1");
+            Assert.Null(await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(provider.GetTokenId(null)));
+
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId("query-1"), "ds-token");
+
+            // The edit asks for the provider's first token, naming no file.
+            Assert.Equal("ds-token", await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(provider.GetTokenId(null)));
+            Assert.Null(await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(provider.GetTokenId("query-2")));
+        });
     }
 }

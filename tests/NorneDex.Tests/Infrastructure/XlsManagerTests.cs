@@ -1,5 +1,8 @@
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
+using Android.Content;
+using Android.Widget;
 using NorneDex.Native.Application;
 using NorneDex.Native.Domain;
 using NorneDex.Shared.DTO;
@@ -31,6 +34,27 @@ namespace NorneDex.Tests.Infrastructure
             Assert.Equal(exportFolder.Path, Path.GetDirectoryName(xlsx.Path));
             Assert.Equal(20.0, SpreadsheetFiles.Open(File.ReadAllBytes(xlsx.Path)).GetCellValue(new Shared.DAL.Spreadsheets.SheetCell(0, 1, 1)));
             Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf.Path), 0, 4));
+        });
+
+        [Fact]
+        public Task AnEncryptedSpreadsheetAsksForItsPasswordUntilTheRightOneOpensIt() => AppHost.Current.RunAsync(async () =>
+        {
+            var xls = ServiceLocator.XlsManagerFactory.Create(false);
+            var file = typeof(XlsManagerTests).Assembly.GetManifestResourceStream("NorneDex.Tests.Infrastructure.encrypted.xlsx");
+            var shownBefore = AppHost.DialogCount;
+            var opening = xls.OpenFromStreamAsync(file);
+
+            foreach (var password in new[] { "wrong", "Open-Sesame" })
+            {
+                Android.App.AlertDialog dialog = null;
+                await AppHost.WaitUntilAsync(() => (dialog = Android.App.StandInPhone.Dialogs.Skip(shownBefore).OfType<Android.App.AlertDialog>().FirstOrDefault(x => x.IsShowing)) != null);
+                shownBefore = AppHost.DialogCount;
+                dialog.View.FindViewById<EditText>(cyrolin.Droid.Resource.Id.login_dialog_password_editText).Text = password;
+                dialog.GetButton((int)DialogButtonType.Positive).PerformClick();
+            }
+
+            Assert.Equal("", await opening);
+            Assert.Equal(42.0, xls.Workbook.GetCellValue(xls.Workbook.ParseCell("Secret!A1")));
         });
     }
 }
