@@ -1,10 +1,13 @@
 // Stands in for FlexCel's XlsFile: the workbook class that opens xls and xlsx files (format found from the bytes,
-// encrypted files with Protection.OpenPassword). NPOI's WorkbookFactory reads and decrypts the files.
+// encrypted files with Protection.OpenPassword) and delimited text. NPOI's WorkbookFactory reads and decrypts the
+// files; Sylvan.Data.Csv reads the text.
 using System;
 using System.IO;
+using System.Text;
 using FlexCel.Core;
 using NPOI;
 using NPOI.SS.UserModel;
+using Sylvan.Data.Csv;
 
 namespace FlexCel.XlsAdapter
 {
@@ -48,12 +51,22 @@ namespace FlexCel.XlsAdapter
         }
 
         /// <summary>
-        /// Opening delimited text is named by the spreadsheet part's CSV loading, which nothing in the app calls; the
-        /// stand-in does not read text.
+        /// Opens delimited text into a new one-sheet workbook, starting at (firstRow, firstCol); Sylvan's CSV reader
+        /// splits the fields (quoted fields may hold delimiters, line breaks and doubled quotes), and each field is
+        /// read as typed text (see ConvertString). columnFormats is not used by the stand-in.
         /// </summary>
         public void Open(Stream stream, TFileFormats fileFormat, char delimiter, int firstRow, int firstCol, int[] columnFormats)
         {
-            throw new NotSupportedException("Opening text files is not supported by the FlexCel stand-in");
+            if (fileFormat != TFileFormats.Text) throw new NotSupportedException("Only text files are opened with a delimiter");
+            NewFile(1);
+            using var reader = CsvDataReader.Create(new StreamReader(stream, Encoding.UTF8, true, 1024, true), new CsvDataReaderOptions { Delimiter = delimiter, HasHeaders = false });
+            for (int row = firstRow; reader.Read(); row++)
+            {
+                for (int i = 0; i < reader.RowFieldCount; i++)
+                {
+                    if (reader.GetString(i).Length > 0) SetCellFromString(row, firstCol + i, reader.GetString(i));
+                }
+            }
         }
     }
 }
