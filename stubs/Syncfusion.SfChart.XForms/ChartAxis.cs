@@ -84,10 +84,59 @@ namespace Syncfusion.SfChart.XForms
     public class CategoryAxis : ChartAxis
     {
         public LabelPlacement LabelPlacement { get; set; }
+
+        /// <summary>
+        /// How much room the axis leaves before the first and after the last category.
+        /// </summary>
+        public RangePaddingType RangePaddingType { get; set; }
     }
 
     public class NumericalAxis : ChartAxis
     {
+        public static readonly BindableProperty MaximumProperty =
+            BindableProperty.Create(nameof(Maximum), typeof(double?), typeof(NumericalAxis), null);
+
+        public static readonly BindableProperty MinimumProperty =
+            BindableProperty.Create(nameof(Minimum), typeof(double?), typeof(NumericalAxis), null);
+
+        public static readonly BindableProperty IntervalProperty =
+            BindableProperty.Create(nameof(Interval), typeof(double?), typeof(NumericalAxis), null);
+
+        /// <summary>
+        /// Null: the axis ends at the largest value.
+        /// </summary>
+        public double? Maximum
+        {
+            get => (double?)GetValue(MaximumProperty);
+            set => SetValue(MaximumProperty, value);
+        }
+
+        /// <summary>
+        /// Null: the axis starts at the smallest value.
+        /// </summary>
+        public double? Minimum
+        {
+            get => (double?)GetValue(MinimumProperty);
+            set => SetValue(MinimumProperty, value);
+        }
+
+        /// <summary>
+        /// The step between two labels; null lets the axis choose.
+        /// </summary>
+        public double? Interval
+        {
+            get => (double?)GetValue(IntervalProperty);
+            set => SetValue(IntervalProperty, value);
+        }
+
+        /// <summary>
+        /// Whether the axis stands on the far side of the plot.
+        /// </summary>
+        public bool OpposedPosition { get; set; }
+
+        public ChartLineStyle MajorGridLineStyle { get; set; } = new ChartLineStyle();
+
+        public ChartLineStyle MinorGridLineStyle { get; set; } = new ChartLineStyle();
     }
 
     public class DateTimeAxis : ChartAxis
@@ -114,5 +163,10 @@ namespace Syncfusion.SfChart.XForms
     public enum LabelPlacement
     {
         BetweenTicks
+    }
+
+    public enum RangePaddingType
+    {
+        Round
     }
 }

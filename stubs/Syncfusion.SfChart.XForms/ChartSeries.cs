@@ -1,6 +1,6 @@
-// Stands in for Syncfusion.SfChart.XForms' series types: each holds its points (ItemsSource), its
-// colours and its data marker, and takes the chart's binding context. Nothing is drawn, so
-// DataMarkerLabelCreated is never raised.
+// Stands in for Syncfusion.SfChart.XForms' series types: each holds its points (ItemsSource and the
+// paths of their X and Y values), its colours and its data marker, and takes the chart's binding
+// context. Nothing is drawn, so DataMarkerLabelCreated is never raised.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -75,6 +75,16 @@ namespace Syncfusion.SfChart.XForms
 
         public Color Color { get; set; } = Color.Default;
 
+        /// <summary>
+        /// The property of an item of <see cref="ItemsSource"/> that gives its X value.
+        /// </summary>
+        public string XBindingPath { get; set; }
+
+        /// <summary>
+        /// The property of an item of <see cref="ItemsSource"/> that gives its Y value.
+        /// </summary>
+        public string YBindingPath { get; set; }
+
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
@@ -104,6 +114,24 @@ namespace Syncfusion.SfChart.XForms
     /// </summary>
     public class BarSeries : CartesianSeries
     {
+        public static readonly BindableProperty TrackballLabelFormatProperty =
+            BindableProperty.Create(nameof(TrackballLabelFormat), typeof(string), typeof(BarSeries), null);
+
+        /// <summary>
+        /// A .NET format string for the value the trackball shows.
+        /// </summary>
+        public string TrackballLabelFormat
+        {
+            get => (string)GetValue(TrackballLabelFormatProperty);
+            set => SetValue(TrackballLabelFormatProperty, value);
+        }
+
+        public ChartTrackballLabelStyle TrackballLabelStyle { get; set; } = new ChartTrackballLabelStyle();
+
+        /// <summary>
+        /// RightToLeft draws the bars from the right edge.
+        /// </summary>
+        public FlowDirection FlowDirection { get; set; }
     }
 
     public class StackingBarSeries : CartesianSeries
@@ -183,6 +211,10 @@ namespace Syncfusion.SfChart.XForms
 
     public class DoughnutSeries : CircularSeries
     {
+        /// <summary>
+        /// The ring's outer radius as a share of the room the chart has, from 0 to 1.
+        /// </summary>
+        public double Radius { get; set; } = 0.8;
     }
 
     public class FunnelSeries : AccumulationSeries
@@ -226,14 +258,21 @@ namespace Syncfusion.SfChart.XForms
     /// <summary>
     /// The colours a series takes its points' colours from.
     /// </summary>
-    public class ChartColorModel
+    public class ChartColorModel : BindableObject
     {
+        public static readonly BindableProperty CustomBrushesProperty =
+            BindableProperty.Create(nameof(CustomBrushes), typeof(IList<Color>), typeof(ChartColorModel), null);
+
         public ChartColorPalette Palette { get; set; }
 
         /// <summary>
         /// The colours used when <see cref="Palette"/> is Custom.
         /// </summary>
-        public IList<Color> CustomBrushes { get; set; }
+        public IList<Color> CustomBrushes
+        {
+            get => (IList<Color>)GetValue(CustomBrushesProperty);
+            set => SetValue(CustomBrushesProperty, value);
+        }
     }
 
     public enum ChartColorPalette

@@ -1,5 +1,5 @@
 // Stands in for Syncfusion.SfChart.XForms' label and line styles (ChartLabelStyle and its axis,
-// data marker and legend kinds, ChartAxisTitle, ChartLineStyle, ChartAxisTickStyle) and the legend:
+// data marker, legend and trackball kinds, ChartAxisTitle, ChartLineStyle, ChartAxisTickStyle) and the legend:
 // settings only, bindable so the product's templates can bind them.
 using Xamarin.Forms;
 
@@ -45,6 +45,8 @@ namespace Syncfusion.SfChart.XForms
             get => (Thickness)GetValue(BorderThicknessProperty);
             set => SetValue(BorderThicknessProperty, value);
         }
+
+        public double FontSize { get; set; }
     }
 
     public class ChartAxisLabelStyle : ChartLabelStyle
@@ -59,6 +61,21 @@ namespace Syncfusion.SfChart.XForms
     {
     }
 
+    /// <summary>
+    /// The label the trackball shows at the point under the finger.
+    /// </summary>
+    public class ChartTrackballLabelStyle : ChartLabelStyle
+    {
+        public static readonly BindableProperty BackgroundProperty =
+            BindableProperty.Create(nameof(Background), typeof(Color), typeof(ChartTrackballLabelStyle), Color.Default);
+
+        public Color Background
+        {
+            get => (Color)GetValue(BackgroundProperty);
+            set => SetValue(BackgroundProperty, value);
+        }
+    }
+
     public class ChartAxisTitle : ChartLabelStyle
     {
         public string Text { get; set; }
@@ -69,15 +86,33 @@ namespace Syncfusion.SfChart.XForms
         public static readonly BindableProperty StrokeColorProperty =
             BindableProperty.Create(nameof(StrokeColor), typeof(Color), typeof(ChartLineStyle), Color.Default);
 
+        public static readonly BindableProperty StrokeProperty =
+            BindableProperty.Create(nameof(Stroke), typeof(Color), typeof(ChartLineStyle), Color.Default);
+
         public Color StrokeColor
         {
             get => (Color)GetValue(StrokeColorProperty);
             set => SetValue(StrokeColorProperty, value);
         }
+
+        /// <summary>
+        /// The line's colour, under the name the chart's X and Y axis lists use for it.
+        /// </summary>
+        public Color Stroke
+        {
+            get => (Color)GetValue(StrokeProperty);
+            set => SetValue(StrokeProperty, value);
+        }
+
+        /// <summary>
+        /// 0 draws no line.
+        /// </summary>
+        public double StrokeWidth { get; set; } = 1;
     }
 
     public class ChartAxisTickStyle : ChartLineStyle
     {
+        public double Length { get; set; }
     }
 
     public class ChartLegend : BindableObject

@@ -1,5 +1,6 @@
-// Stands in for Syncfusion.SfChart.XForms' SfChart: a view that holds its axes, series, legend,
-// behaviours and annotations and hands its binding context on to them. Nothing is drawn; a tap on a
+// Stands in for Syncfusion.SfChart.XForms' SfChart: a view that holds its axes (the primary and
+// secondary one, or lists of X and Y axes), series, legend, colour model, behaviours and annotations
+// and hands its binding context on to them. Nothing is drawn; a tap on a
 // data point is played by SelectDataPoint, which raises the selection events as the chart would.
 // SaveAsImage saves a blank image, written by ImageSharp.
 using System;
@@ -29,7 +30,11 @@ namespace Syncfusion.SfChart.XForms
         public SfChart()
         {
             Series = new ChartSeriesCollection();
-            Series.CollectionChanged += OnSeriesChanged;
+            Series.CollectionChanged += OnPartsChanged;
+            XAxes = new ObservableCollection<ChartAxis>();
+            XAxes.CollectionChanged += OnPartsChanged;
+            YAxes = new ObservableCollection<ChartAxis>();
+            YAxes.CollectionChanged += OnPartsChanged;
             ChartBehaviors = new ObservableCollection<ChartBehavior>();
             ChartAnnotations = new ObservableCollection<ChartAnnotation>();
         }
@@ -63,6 +68,26 @@ namespace Syncfusion.SfChart.XForms
         }
 
         public ChartSeriesCollection Series { get; }
+
+        /// <summary>
+        /// The horizontal axes, for a chart that lists its axes instead of a primary one.
+        /// </summary>
+        public ObservableCollection<ChartAxis> XAxes { get; }
+
+        /// <summary>
+        /// The vertical axes, for a chart that lists its axes instead of a secondary one.
+        /// </summary>
+        public ObservableCollection<ChartAxis> YAxes { get; }
+
+        /// <summary>
+        /// The colours of the chart's series that set none of their own.
+        /// </summary>
+        public ChartColorModel ColorModel { get; set; }
+
+        /// <summary>
+        /// The colour a selected data point is shown in.
+        /// </summary>
+        public Xamarin.Forms.Color SelectionBrush { get; set; } = Xamarin.Forms.Color.Default;
 
         public ObservableCollection<ChartBehavior> ChartBehaviors { get; }
 
@@ -120,17 +145,17 @@ namespace Syncfusion.SfChart.XForms
             ChildContext.Inherit(this, PrimaryAxis);
             ChildContext.Inherit(this, SecondaryAxis);
             ChildContext.Inherit(this, Legend);
-            foreach (var series in Series)
+            foreach (var part in Series.Cast<object>().Concat(XAxes).Concat(YAxes))
             {
-                ChildContext.Inherit(this, series);
+                ChildContext.Inherit(this, part);
             }
         }
 
-        private void OnSeriesChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void OnPartsChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            foreach (var series in (IEnumerable)e.NewItems ?? Array.Empty<object>())
+            foreach (var part in (IEnumerable)e.NewItems ?? Array.Empty<object>())
             {
-                ChildContext.Inherit(this, series);
+                ChildContext.Inherit(this, part);
             }
         }
     }

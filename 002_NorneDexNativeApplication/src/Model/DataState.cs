@@ -6,6 +6,11 @@ namespace NorneDex.Native.Application.Model
     public enum DataState
     {
         Init,
+
+        /// <summary>
+        /// Set again before the content is reloaded; as at Init, nothing counts as loaded.
+        /// </summary>
+        Empty,
         LoadingOperationFinished
     }
 }

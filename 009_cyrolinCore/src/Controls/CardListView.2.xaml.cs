@@ -7,6 +7,19 @@ namespace cyrolin.Core.Controls
 {
     public partial class CardListView : ListView
     {
+        #region Constructor
+
+        public CardListView()
+        {
+            InitializeComponent();
+            // The template is built in code so every row gets its own controls, and the converters
+            // are looked up per cell, after InitializeComponent has loaded this control's
+            // resources.
+            ItemTemplate = new DataTemplate(CreateCardCell);
+        }
+
+        #endregion
+
         #region Template
 
         /// <summary>

@@ -2,10 +2,13 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
+using NorneDex.Native.Application.Models;
+using NorneDex.Shared.DTO.Validation;
 using cyrolin.Core.Converters;
 
 namespace cyrolin.Core.Controls
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CardListView : ListView
     {
         /// <summary>
@@ -14,7 +17,7 @@ namespace cyrolin.Core.Controls
         /// "NullToFalseConverter", "TextVisibilityConverter", "LabelStyle") must be in this
         /// control's Resources when a row is created, or the cast or lookup throws.
         /// </summary>
-        DataTemplate CreateHeroImageTemplate()
+        DataTemplate LoadDataTemplate()
         {
             // The factory runs once per created cell, so every row gets its own view tree with
             // bindings resolved against that row's item.

@@ -13,7 +13,8 @@ namespace cyrolin.Core.Controls
         /// </summary>
         public CardListView() : base(ListViewCachingStrategy.RecycleElement)
         {
-            ItemTemplate = CreateSimpleTemplate();
+            InitializeComponent();
+            ItemTemplate = LoadDataTemplate();
             // Lets each row take its content's height (card plus the 1-unit separator) instead of
             // one fixed row height.
             HasUnevenRows = true;
@@ -23,7 +24,7 @@ namespace cyrolin.Core.Controls
         /// The factory runs once per created cell, so each cell gets its own converter instances
         /// and views.
         /// </summary>
-        private DataTemplate CreateSimpleTemplate() => new DataTemplate(() =>
+        private DataTemplate LoadDataTemplate() => new DataTemplate(() =>
         {
             var imageColumnWidthConverter = new Converters.LookupValueConverter
             {

@@ -14,5 +14,10 @@ namespace cyrolin.Core.Controls
 {
     public partial class CardListView : ListView
     {
+        public CardListView()
+        {
+            // Applies this control's XAML markup; without it those settings never take effect.
+            InitializeComponent();
+        }
     }
 }

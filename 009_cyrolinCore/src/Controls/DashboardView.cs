@@ -14,7 +14,7 @@ namespace cyrolin.Core.Controls
 			internal object LoadDataTemplate()
 			{
 				StackLayout local = new StackLayout();
-				local.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(5d, 10d));
+				local.SetValue(Layout.PaddingProperty, new Thickness(5d, 10d));
 				// Every colour binding shares the converter looked up under
 				// "ElementColorConverter". The bound item supplies raw values that the converter
 				// turns into colours.

@@ -2,22 +2,15 @@ using NorneDex.Native.Application.Messages;
 using NorneDex.Native.Domain;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml;
 
 namespace cyrolin.Core.Controls
 {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class DashboardView : ContentView
   {
 
     public DashboardView()
     {
       InitializeComponent();
-
-      sumTiles.ItemTemplate = new DataTemplate(new DashboardItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
-      itemTemplateSelector.HeaderTemplate = new DataTemplate(LoadDataTemplate);
-      itemTemplateSelector.MapTemplate = CreateMapTemplate();
-      itemTemplateSelector.DonutChartTemplate = new DataTemplate(new kk { parentValues = new object[] { this } }.LoadDataTemplate);
 
       ServiceLocatorCore.MessagingManager.Subscribe<ScrollToMessage>(this, m =>
       {
@@ -30,6 +23,13 @@ namespace cyrolin.Core.Controls
           scrollView.ScrollToAsync(targetEle, ScrollToPosition.Start, true);
         }
       });
+    }
+
+    /// <summary>
+    /// A chart's legend scrolls within its card; the dashboard keeps its own scroll position.
+    /// </summary>
+    private void Legend_Scrolled(object sender, ItemsViewScrolledEventArgs e)
+    {
     }
   }
 }

@@ -8,8 +8,6 @@ namespace cyrolin.Core.Controls
     {
         private sealed partial class kk
         {
-            internal object[] parentValues;
-
             internal object LoadDataTemplate()
             {
                 var stackLayout = new StackLayout { Spacing = 0d };

@@ -33,9 +33,9 @@ namespace cyrolin.Core.Effects
 
 
     /// <summary>
-    /// True attaches the effect that removes the picker border; false detaches it.
+    /// Registered with EntryEffects as its declaring type, unlike the other settings in this class.
     /// </summary>
-    public static readonly BindableProperty RemoveBorderProperty = BindableProperty.CreateAttached("RemoveBorder", typeof(bool), typeof(PickerEffects), false, propertyChanged: (s, oldValue, newValue) =>
+    public static readonly BindableProperty RemoveBorderProperty = BindableProperty.CreateAttached("RemoveBorder", typeof(bool), typeof(EntryEffects), false, propertyChanged: (s, oldValue, newValue) =>
     {
       Effects.UpdateEffect(s, PickerBorderEffect, (bool)newValue);
     });
@@ -45,7 +45,7 @@ namespace cyrolin.Core.Effects
       return (bool)obj.GetValue(RemoveBorderProperty);
     }
 
-    public static void SetRemoveBorder(BindableObject obj, bool value)
+    public static void SetRemoveBorder(BindableObject obj, bool? value)
     {
       obj.SetValue(RemoveBorderProperty, value);
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
@@ -15,6 +16,7 @@ using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DAL.Configuration;
 using Syncfusion.SfChart.XForms;
 using cyrolin.Core.Controls;
+using cyrolin.Core.Converters;
 using cyrolin.Core.Resources;
 using cyrolin.Core.ViewModels.Pages;
 using Xamarin.Forms;
@@ -94,12 +96,41 @@ namespace cyrolin.Core.ViewModels
         public ICommand ClearFilterCommand { get; }
         public ICommand ShowFullscreenCommand { get; }
 
+        /// <summary>
+        /// The points, under the name the dashboard's chart cards bind.
+        /// </summary>
+        public ChartDataPointExt[] Items => Points;
+
+        /// <summary>
+        /// The point colours as the chart's colour model, under the name the dashboard's chart
+        /// cards bind.
+        /// </summary>
+        public ChartColorModel ColorModel =>
+            (ChartColorModel)new ChartColorPaletteConverter().Convert(ColorPalette, typeof(ChartColorModel), null, CultureInfo.CurrentCulture);
+
+        /// <summary>
+        /// Opens the chart in full screen, under the name the dashboard's chart cards bind.
+        /// </summary>
+        public ICommand OpenCommand => ShowFullscreenCommand;
+
         protected DashboardChartViewModel(ListDrilldownManager manager, int keyColumn, int? sumColumn, ChartDataPointExt[] points, ElementColor[] colorPalette, string numberFormat, ElementTheme theme, bool isFunctionMenu)
             : base(manager)
         {
             if (colorPalette == null) throw new ArgumentNullException(nameof(colorPalette));
             // An empty palette would make the modulo in UpdateColorPalette divide by zero.
             if (colorPalette.Length < 1) throw new ArgumentOutOfRangeException(nameof(colorPalette), "Color palette is empty.");
+
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(Points))
+                {
+                    OnPropertyChanged(nameof(Items));
+                }
+                else if (e.PropertyName == nameof(ColorPalette))
+                {
+                    OnPropertyChanged(nameof(ColorModel));
+                }
+            };
 
             _colorPaletteCached = colorPalette;
             KeyColumn = keyColumn;

@@ -12,6 +12,11 @@ namespace cyrolin.Core.ViewModels
     {
         public string Caption { get; }
 
+        /// <summary>
+        /// The caption, under the name the dashboard's header card binds.
+        /// </summary>
+        public string Header => Caption;
+
         public ElementColor CaptionColor { get; }
 
         public ElementColor BorderColor { get; }

@@ -316,11 +316,26 @@ namespace NorneDex.Native.Application.ViewModels.Elements
             IsVisible = false;
         }
 
-        private Task ScanBarcodeAsync()
+        private async Task ScanBarcodeAsync()
         {
+            // Without camera permission nothing is opened.
+            if (!await ServiceLocator.PermissionsService.RequestPermissionAsync<Permissions.Camera>())
+                return;
+
             // Each barcode the scanner detects replaces the search text, which then goes through
-            // the same throttled search as typed input.
-            return BarcodeScannerPageViewModel.ScanAsync(barcode => SearchQuery = barcode);
+            // the same throttled search as typed input. The handler stays attached to the scanner
+            // view model.
+            void OnDetectedBarcodeChanged(object s, System.ComponentModel.PropertyChangedEventArgs e)
+            {
+                if (s is BarcodeScannerPageViewModel vm && e.PropertyName == nameof(BarcodeScannerPageViewModel.DetectedBarcode))
+                {
+                    SearchQuery = vm.DetectedBarcode;
+                }
+            }
+            BarcodeScannerPageViewModel pageVM = new BarcodeScannerPageViewModel();
+            pageVM.PropertyChanged += OnDetectedBarcodeChanged;
+
+            ServiceLocator.NavigationService.ContentPushModal(pageVM);
         }
 
         public async Task InitAsync()

@@ -2,7 +2,10 @@ using System;
 using FFImageLoading.Forms;
 using cyrolin.Core.Controls.Editors.Container;
 using cyrolin.Core.Converters;
+using cyrolin.Core.DTO.Element;
+using cyrolin.Core.Enums.Element;
 using cyrolin.Core.Helpers;
+using cyrolin.Core.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -11,6 +14,13 @@ namespace cyrolin.Core.Controls.Elements
 {
     public partial class CardList : ListContainer
     {
+        public CardList()
+        {
+            InitializeComponent();
+
+            ItemTemplate = LoadDataTemplate();
+        }
+
         /// <summary>
         /// Looks in the control's own resources first and falls back to the application resources,
         /// so a key defined on the control overrides an app-wide one. Returns null when the key is
@@ -29,7 +39,7 @@ namespace cyrolin.Core.Controls.Elements
         /// The factory runs once per realised cell, so each card gets its own grid, converter and
         /// column definition. Only the bindings change from entry to entry.
         /// </summary>
-        private DataTemplate CreateSimpleTemplate()
+        private DataTemplate LoadDataTemplate()
         {
             return new DataTemplate(() =>
             {

@@ -10,7 +10,7 @@ namespace cyrolin.Core.Controls.Elements
         {
             var resources = new ResourceDictionary();
 
-            var defaultTemplate = this.CreateDefaultTemplate();
+            var defaultTemplate = new DataTemplate(this.CreateDefaultTemplate);
             resources.Add("DefaultTemplate", defaultTemplate);
 
             var heroImageTemplate = new DataTemplate(this.CreateHeroImageTemplate);
@@ -19,7 +19,7 @@ namespace cyrolin.Core.Controls.Elements
             var backgroundImageTemplate = new DataTemplate(this.CreateBackgroundImageTemplate);
             resources.Add("BackgroundImageTemplate", backgroundImageTemplate);
 
-            var simpleTemplate = this.CreateSimpleTemplate();
+            var simpleTemplate = new DataTemplate(this.CreateSimpleTemplate);
             resources.Add("SimpleTemplate", simpleTemplate);
 
             // The converter holds the same template instances that are stored in the resources, so

@@ -11,7 +11,16 @@ namespace cyrolin.Core.Controls.Elements
     [ExcludeFromCodeCoverage]
     public partial class CardList : ListContainer
     {
-        private DataTemplate CreateDefaultTemplate()
+        public CardList(): base()
+        {
+            InitializeComponent();
+
+            BackgroundColor = Color.White;
+            Orientation = StackOrientation.Vertical;
+            ItemTemplate = LoadDataTemplate();
+        }
+
+        private DataTemplate LoadDataTemplate()
         {
             // The factory runs once per realised row, so every card gets its own views and
             // bindings; nothing here is shared between rows.

@@ -13,8 +13,18 @@ namespace cyrolin.Core.Controls.Elements
     {
         public CardList()
         {
+            // CardList.xaml sets its add entry as the content, in place of ListContainer's layout:
+            // the list keeps its layout and the add entry goes below the cards.
+            var listLayout = Content;
             InitializeComponent();
-            ListTemplate = new ControlTemplate(LoadCardListTemplate);
+            var addCardEntry = Content;
+            Content = listLayout;
+            ListTemplate = new ControlTemplate(() =>
+            {
+                var cards = (CollectionView)LoadCardListTemplate();
+                cards.Footer = addCardEntry;
+                return cards;
+            });
         }
 
         private void OnCollectionViewSelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -101,7 +101,7 @@ namespace cyrolin.Core.ViewModels.Pages
         /// </summary>
         private async void UpdateLoginNeeded()
         {
-            ContentState = DataState.Init;
+            ContentState = DataState.Empty;
 
             if (Id == ResourceIds.Other.AllApps ||
                 Id == ResourceIds.Other.Hubs ||

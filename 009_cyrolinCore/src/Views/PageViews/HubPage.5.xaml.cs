@@ -6,9 +6,9 @@ namespace cyrolin.Core.Views.PageViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HubPage : ContentView
     {
-        private ControlTemplate CreateTitleTemplate()
+        private DataTemplate CreateTitleTemplate()
         {
-            return new ControlTemplate(() =>
+            return new DataTemplate(() =>
             {
                 var label = new Label();
                 // Both bindings read from titleBar, so the label follows changes to its title and
