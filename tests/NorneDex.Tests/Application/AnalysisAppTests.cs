@@ -79,14 +79,18 @@ namespace NorneDex.Tests.Application
 
             list.ScanBarcodeCommand.Execute(null);
 
-            BarcodeScannerPageViewModel scanner = null;
-            await AppHost.WaitUntilAsync(() => (scanner = Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack
-                .OfType<NavigationPage>().Select(x => ((ContentPage)x.CurrentPage).Content?.BindingContext)
-                .OfType<BarcodeScannerPageViewModel>().LastOrDefault()) != null);
-            scanner.DetectedBarcode = "Travel";
+            var modals = Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack;
+            NavigationPage scannerPage = null;
+            await AppHost.WaitUntilAsync(() => (scannerPage = modals.OfType<NavigationPage>()
+                .LastOrDefault(x => ((ContentPage)x.CurrentPage).Content?.BindingContext is BarcodeScannerPageViewModel)) != null);
+            ((BarcodeScannerPageViewModel)((ContentPage)scannerPage.CurrentPage).Content.BindingContext).DetectedBarcode = "Travel";
 
             await AppHost.WaitUntilAsync(() => list.ItemsSource.Count == 1);
             Assert.Equal("Travel", list.SearchQuery);
+
+            // The scanner is closed with its Cancel button.
+            ((IMenuItemController)scannerPage.ToolbarItems.Single()).Activate();
+            await AppHost.WaitUntilAsync(() => !modals.Contains(scannerPage));
         });
 
         [Fact]
