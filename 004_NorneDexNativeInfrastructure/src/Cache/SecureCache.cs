@@ -11,7 +11,9 @@ namespace NorneDex.Native.Infrastructure.Cache
 {
     /// <summary>
     /// Keys with bytes or objects in the encrypted cache database. Objects are kept as JSON of a
-    /// <see cref="CacheObjectWrapper{T}"/> under their type's name; the connections come from a pool.
+    /// <see cref="CacheObjectWrapper{T}"/> under their type's name; the connections come from a pool. While anyone holds
+    /// the object of a key, every read of that key gives the same object, so two callers that each change it and write
+    /// it back keep both changes.
     /// </summary>
     internal class SecureCache : ISecureCache
     {
@@ -23,6 +25,7 @@ namespace NorneDex.Native.Infrastructure.Cache
 
         private readonly Func<Task<CacheConnection>> _openConnection;
         private readonly ConcurrentQueue<SQLite.SQLiteConnection> _pool = new ConcurrentQueue<SQLite.SQLiteConnection>();
+        private readonly Dictionary<string, WeakReference<object>> _heldObjects = new Dictionary<string, WeakReference<object>>();
 
         public SecureCache(Func<Task<CacheConnection>> openConnection)
         {
@@ -36,16 +39,16 @@ namespace NorneDex.Native.Infrastructure.Cache
 
         public Task<T> GetObject<T>(string key)
         {
-            return RunAsync(connection => Deserialize<T>(connection.Find<CacheElement>(key)));
+            return RunAsync(connection => Held(key, () => Deserialize<T>(connection.Find<CacheElement>(key))));
         }
 
         public Task<T> GetOrCreateObject<T>(string key, Func<T> create)
         {
-            return RunAsync(connection =>
+            return RunAsync(connection => Held(key, () =>
             {
                 var element = connection.Find<CacheElement>(key);
                 return element != null ? Deserialize<T>(element) : create();
-            });
+            }));
         }
 
         public Task<IEnumerable<string>> GetAllKeys()
@@ -59,30 +62,69 @@ namespace NorneDex.Native.Infrastructure.Cache
             return RunAsync(connection => (IEnumerable<KeyValuePair<string, T>>)connection.Table<CacheElement>()
                 .Where(x => x.TypeName == typeName)
                 .ToList()
-                .Select(x => new KeyValuePair<string, T>(x.Key, Deserialize<T>(x)))
+                .Select(x => new KeyValuePair<string, T>(x.Key, Held(x.Key, () => Deserialize<T>(x))))
                 .ToList());
         }
 
         public Task Insert(string key, byte[] data)
         {
+            Release(key);
             return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, null, data)));
         }
 
         public Task InsertObject<T>(string key, T value)
         {
-            var json = JsonConvert.SerializeObject(new CacheObjectWrapper<T> { Value = value }, SerializerSettings);
-            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, typeof(T).FullName, Encoding.UTF8.GetBytes(json))));
+            lock (_heldObjects)
+            {
+                _heldObjects[key] = new WeakReference<object>(value);
+            }
+
+            // Written as it is when the write runs, so of two writes of the same object the later one has both changes.
+            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, typeof(T).FullName,
+                Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new CacheObjectWrapper<T> { Value = value }, SerializerSettings)))));
         }
 
         public Task Invalidate(string key)
         {
+            Release(key);
             return RunAsync(connection => connection.Delete<CacheElement>(key));
         }
 
         public Task Invalidate(IEnumerable<string> keys)
         {
             var list = keys.ToList();
+            list.ForEach(Release);
             return RunAsync(connection => connection.RunInTransaction(() => list.ForEach(key => connection.Delete<CacheElement>(key))));
+        }
+
+        /// <summary>
+        /// The object of the key that someone still holds, else the one loaded, which is then held for the key.
+        /// </summary>
+        private T Held<T>(string key, Func<T> load)
+        {
+            lock (_heldObjects)
+            {
+                if (_heldObjects.TryGetValue(key, out var reference) && reference.TryGetTarget(out var held) && held is T heldObject)
+                {
+                    return heldObject;
+                }
+
+                var value = load();
+                if (value != null)
+                {
+                    _heldObjects[key] = new WeakReference<object>(value);
+                }
+
+                return value;
+            }
+        }
+
+        private void Release(string key)
+        {
+            lock (_heldObjects)
+            {
+                _heldObjects.Remove(key);
+            }
         }
 
         private static CacheElement CreateElement(string key, string typeName, byte[] value)

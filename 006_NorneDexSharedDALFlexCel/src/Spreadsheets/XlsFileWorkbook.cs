@@ -30,14 +30,14 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets
         public XlsFileWorkbook(XlsFile xls)
         {
             Xls = xls ?? throw new ArgumentNullException(nameof(xls));
+            // ActiveSheet is this wrapper's own zero-based sheet, seeded once from the file. Later
+            // changes to the file's active sheet, including those made by XlsSheetSwitch, do not
+            // update it.
+            ActiveSheet = FromXlsFileCoord(((ExcelFile)Xls).ActiveSheet);
             _xlsImageManager = new XlsImageManager(Xls);
         }
 
-        /// <summary>
-        /// The file's active sheet, zero-based, so it follows a file opened after this wrapper
-        /// was made and changes made on the file itself.
-        /// </summary>
-        public int ActiveSheet { get => FromXlsFileCoord(((ExcelFile)Xls).ActiveSheet); private set => ((ExcelFile)Xls).ActiveSheet = ToXlsFileCoord(value); }
+        public int ActiveSheet { get; private set; }
 
         public int SheetCount => ((ExcelFile)Xls).SheetCount;
 

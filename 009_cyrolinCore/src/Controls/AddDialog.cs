@@ -72,7 +72,7 @@ namespace cyrolin.Core.Controls
 
                     viewModels.Add(editorViewModel);
 
-                    if (column.Permissions == ColumnPermissions.View)
+                    if (column.Permissions == ColumnPermissions.ReadWrite)
                         ContentLayout.Children.Add(editorView);
 
                     if (column.DefaultValueCell != null)

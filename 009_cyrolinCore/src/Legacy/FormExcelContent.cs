@@ -160,6 +160,9 @@ namespace cyrolin.Core.Legacy
                     try
                     {
                         var elementView = await CreateElement(configObj);
+                        // An element meant for another platform has no view and is left out.
+                        if (elementView == null)
+                            continue;
                         AddLayoutElement(elementView, xmlConfig.ItemDefinitions);
                         (elementView as IFormElementView)?.PlayAnimation(GlobalVars.PlayAnimationDuration);
                     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
@@ -49,6 +50,30 @@ namespace NorneDex.Tests.Application
 
             Assert.Equal(Strings.CalculationDelete, confirm.Title);
             await AppHost.WaitUntilAsync(() => list.Items.Count == 0);
+        });
+
+        [Fact]
+        public Task ANewNameSavesANewCalculationTheSameNameUpdatesItAndABlankNameSavesNone() => AppHost.Current.RunAsync(async () =>
+        {
+            const string fieldOrdersAppId = "5c3e7a10-8f2d-4b6e-9a41-2d7c0e9b1f63";
+            await AppHost.SignInAsync();
+            AppCalculationPublic loaded = null;
+            async Task SaveAsync(string title)
+            {
+                var page = new SaveCalculationFunctionPageViewModel(fieldOrdersAppId, () => new Dictionary<string, object> { ["B1"] = title }, x => loaded = x, loaded) { CalculationTitle = title };
+                await ((IAsyncCommand)page.SaveCommand).ExecuteAsync();
+            }
+
+            await SaveAsync("Week 1");
+            await SaveAsync("Week 2");
+            var week2 = loaded.Id;
+            await SaveAsync("Week 2");
+            Assert.Equal(week2, loaded.Id);
+            await SaveAsync(" ");
+
+            var list = new LoadCalculationFunctionPageViewModel(fieldOrdersAppId, x => { });
+            await AppHost.WaitUntilAsync(() => list.Items?.Count == 3);
+            Assert.Equal(new[] { "Week 1", "Week 2", Strings.NoTitlePlaceholder }, list.Items.Select(x => x.Caption));
         });
 
         [Fact]

@@ -108,7 +108,15 @@ namespace NorneDex.Tests.Host
         /// </summary>
         public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
         {
+            var shown = DialogCount;
             await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
+            // Leaving another app whose values an earlier test changed asks, once, whether to keep them.
+            await WaitUntilAsync(() => (CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId || DialogCount > shown);
+            if (DialogCount > shown)
+            {
+                await AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
+            }
+
             return await WaitForAppAsync(appId);
         }
 

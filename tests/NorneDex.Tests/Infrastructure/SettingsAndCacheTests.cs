@@ -3,8 +3,10 @@ using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.Cache;
 using NorneDex.Native.Domain.MessageDialog;
+using NorneDex.Shared.DTO;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -41,6 +43,25 @@ namespace NorneDex.Tests.Infrastructure
             }
 
             Assert.NotEqual("SQLite format 3\0", Encoding.ASCII.GetString(header));
+        });
+
+        [Fact]
+        public Task TwoReadersOfAnAppsSettingsShareThemSoTheChangesOfBothAreKept() => AppHost.Current.RunAsync(async () =>
+        {
+            var service = ServiceLocatorCore.ResourceSettingsService;
+            var opening = service.GetSettingsAsync("Tests/App");
+            var evaluation = service.GetSettingsAsync("Tests/App");
+            var (counter, status) = (await opening, await evaluation);
+
+            counter.OpenCounter++;
+            var counted = service.SetSettingsAsync("Tests/App", counter);
+            status.EvaluationStatus = new AppEvaluationStatus { IsEvaluation = true };
+            await Task.WhenAll(counted, service.SetSettingsAsync("Tests/App", status));
+
+            var reopened = (ICacheService)Activator.CreateInstance(ServiceLocatorCore.CacheService.GetType(), true);
+            var stored = await reopened.SecureCache.GetObject<ResourceSettings>("ResourceSettings/Tests/App");
+            Assert.Equal(1, stored.OpenCounter);
+            Assert.True(stored.EvaluationStatus.IsEvaluation);
         });
     }
 }

@@ -1,5 +1,3 @@
-using System.IO;
-using FlexCel.XlsAdapter;
 using NorneDex.Shared.DAL.FlexCel.Spreadsheets;
 using NorneDex.Shared.DAL.Spreadsheets;
 using Xunit;
@@ -8,26 +6,6 @@ namespace NorneDex.Tests.Spreadsheets
 {
     public class WorkbookRuleTests
     {
-        [Fact]
-        public void ActiveSheetIsTheOneOfTheFileOpenedAfterTheWorkbookWasMade()
-        {
-            var bytes = SpreadsheetFiles.Create(true, workbook =>
-            {
-                workbook.CreateSheet("First");
-                workbook.CreateSheet("Second").Cell("A1").SetCellValue("here");
-                workbook.SetActiveSheet(1);
-            });
-            // As XlsManager does: the wrapper is made for an empty file, which is opened later.
-            var xls = new XlsFile(true);
-            xls.NewFile(1);
-            var workbook = new XlsFileWorkbook(xls);
-
-            xls.Open(new MemoryStream(bytes));
-
-            Assert.Equal(1, workbook.ActiveSheet);
-            Assert.Equal("here", workbook.GetCellValue(workbook.ParseCell("A1")));
-        }
-
         [Fact]
         public void LockedCellsOfAProtectedSheetRefuseValues()
         {

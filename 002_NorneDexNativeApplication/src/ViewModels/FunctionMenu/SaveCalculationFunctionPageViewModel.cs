@@ -29,8 +29,8 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
         private bool _calculationIsPrivate;
 
         /// <summary>
-        /// A loaded calculation fills in its title, description and privacy; saving updates it when
-        /// the signed-in account created it, and stores a new calculation otherwise.
+        /// A loaded calculation fills in its title, description and privacy; saving under its name updates it when
+        /// the signed-in account created it, and stores a new calculation otherwise. A blank name is saved as none.
         /// </summary>
         public SaveCalculationFunctionPageViewModel(
             string appId,
@@ -58,13 +58,15 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
                         try
                         {
                             var account = await _accountService.GetCurrentAccountAsync();
-                            var update = _loadedCalculation != null && _loadedCalculation.CreatorId == account?.Id.ToString();
+                            var title = string.IsNullOrWhiteSpace(CalculationTitle) ? null : CalculationTitle;
+                            var update = _loadedCalculation != null && _loadedCalculation.CreatorId == account?.Id.ToString()
+                                && title == _loadedCalculation.Title;
 
                             var calculation = new AppCalculationPublic
                             {
                                 Id = update ? _loadedCalculation.Id : null,
                                 ResourceId = _appId,
-                                Title = CalculationTitle,
+                                Title = title,
                                 Description = CalculationDescription,
                                 IsPrivate = CalculationIsPrivate,
                             };

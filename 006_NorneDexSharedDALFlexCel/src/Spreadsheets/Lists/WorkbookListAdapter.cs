@@ -254,34 +254,6 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists
             }
         }
 
-        /// <summary>
-        /// The list's block as its address gives it; a single-cell address is grown to the filled block.
-        /// </summary>
-        internal static SheetRange GetListRange(ListConfig list, AppConfig appConfig, IWorkbook workbook)
-        {
-            SheetRange range;
-            // Both resolving and parsing run inside the try. Only an ArgumentException is turned
-            // into NotSupportedException; any other exception passes through unchanged.
-            try
-            {
-                var address = GetListAddress(list, appConfig, workbook);
-                range = workbook.ParseRange(address);
-            }
-            catch (ArgumentException)
-            {
-                throw new NotSupportedException("List does not contain valid address");
-            }
-
-            if (range.IsCell)
-            {
-                // A single-cell address is grown to the filled block. Column gaps are not allowed,
-                // and up to MaxEmptyRows blank rows are.
-                range = ExpandBlock(workbook, range, true, true, 0, list.MaxEmptyRows);
-            }
-
-            return range;
-        }
-
         public static string GetListAddress(ListConfig list, AppConfig appConfig, IWorkbook workbook)
         {
             if (list == null)
@@ -361,7 +333,25 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists
                 throw new ArgumentNullException(nameof(workbook));
             }
 
-            var range = GetListRange(list, appConfig, workbook);
+            SheetRange range;
+            // Both resolving and parsing run inside the try. Only an ArgumentException is turned
+            // into NotSupportedException; any other exception passes through unchanged.
+            try
+            {
+                var address = GetListAddress(list, appConfig, workbook);
+                range = workbook.ParseRange(address);
+            }
+            catch (ArgumentException)
+            {
+                throw new NotSupportedException("List does not contain valid address");
+            }
+
+            if (range.IsCell)
+            {
+                // A single-cell address is grown to the filled block. Column gaps are not allowed,
+                // and up to MaxEmptyRows blank rows are.
+                range = ExpandBlock(workbook, range, true, true, 0, list.MaxEmptyRows);
+            }
 
             SheetRange? headerBlock = null;
             // The data block is always one row taller than the parsed or expanded range. With a

@@ -9,29 +9,49 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists
 {
     /// <summary>
     /// Implements IListAdapter2 over a list configured in an app. The list's block is found as for
-    /// WorkbookListAdapter, but the data block holds only the data rows.
+    /// WorkbookListAdapter, but the data block holds only the data rows. The block is read from the list's address
+    /// again on each read of the rows, so rows added to the sheet since the adapter was made show.
     /// </summary>
     public class WorkbookListAdapter2 : IListAdapter2
     {
+        private readonly ListConfig _list;
+        private readonly AppConfig _appConfig;
         private readonly IWorkbook _workbook;
-        private readonly SheetRange? _headerBlock;
         private readonly int? _isVisibleColumn;
+        private SheetRange? _headerBlock;
+        private SheetRange _dataBlock;
 
         /// <param name="isVisibleColumn">Zero-based offset of the column whose value tells whether a row shows, or null
         /// to show every row with content.</param>
-        private WorkbookListAdapter2(IWorkbook workbook, SheetRange? headerBlock, SheetRange dataBlock, int? isVisibleColumn)
+        private WorkbookListAdapter2(ListConfig list, AppConfig appConfig, IWorkbook workbook, int? isVisibleColumn)
         {
+            _list = list;
+            _appConfig = appConfig;
             _workbook = workbook;
-            _headerBlock = headerBlock;
-            DataBlock = dataBlock;
             _isVisibleColumn = isVisibleColumn;
+            FollowAddress();
         }
 
-        public SheetRange DataBlock { get; }
+        public SheetRange DataBlock
+        {
+            get
+            {
+                FollowAddress();
+                return _dataBlock;
+            }
+        }
+
+        private void FollowAddress()
+        {
+            // WorkbookListAdapter's data block has one row more than the list's rows: the row an added row goes to.
+            var adapter = WorkbookListAdapter.FromAppConfig(_list, _appConfig, _workbook);
+            _headerBlock = adapter.HeaderBlock;
+            _dataBlock = adapter.DataBlock.With(height: adapter.DataBlock.Height - 1);
+        }
 
         public SheetCell GetCell(int row, int column)
         {
-            return DataBlock.Location.Shift(0, column, row);
+            return _dataBlock.Location.Shift(0, column, row);
         }
 
         public string GetHeaderText(int column)
@@ -55,7 +75,7 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists
 
         private bool IsVisible(int row)
         {
-            bool hasContent = Enumerable.Range(0, DataBlock.Width)
+            bool hasContent = Enumerable.Range(0, _dataBlock.Width)
                 .Select(column => _workbook.GetCellValue(GetCell(row, column)))
                 .Any(value => value != null && !(value is string text && text.Length == 0));
             if (!hasContent) return false;
@@ -70,18 +90,8 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists
             if (appConfig == null) throw new ArgumentNullException(nameof(appConfig));
             if (workbook == null) throw new ArgumentNullException(nameof(workbook));
 
-            var range = WorkbookListAdapter.GetListRange(list, appConfig, workbook);
-
-            SheetRange? headerBlock = null;
-            var dataBlock = range;
-            if (list.HeaderAvailable)
-            {
-                headerBlock = range.With(height: 1);
-                dataBlock = range.Shift(0, 0, 1).With(height: range.Height - 1);
-            }
-
             // The configured column is 1-based.
-            return new WorkbookListAdapter2(workbook, headerBlock, dataBlock, list.IsVisibleColumn - 1);
+            return new WorkbookListAdapter2(list, appConfig, workbook, list.IsVisibleColumn - 1);
         }
     }
 }

@@ -44,9 +44,29 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists.LowLevel
         /// </summary>
         public int RowCount => Block.Height - 1;
 
+        /// <summary>
+        /// Where an added row goes: after the last row that holds a value. A list over a fixed range with blank rows
+        /// at its end gets it in the first of them, inside the range; any other list grows at its end.
+        /// </summary>
+        private int AppendIndex
+        {
+            get
+            {
+                var index = RowCount;
+                while (index > 0 && Enumerable.Range(0, ColumnCount)
+                    .Select(column => Workbook.GetCellValue(Block.Location.Shift(0, column, index - 1)))
+                    .All(value => value == null || value is string text && text.Length == 0))
+                {
+                    index--;
+                }
+
+                return index;
+            }
+        }
+
         public Task<int> CreateRowAsync(LowLevelListRowData data)
         {
-            return CreateRowAsync(data, RowCount);
+            return CreateRowAsync(data, AppendIndex);
         }
 
         public Task<int> CreateRowAsync(LowLevelListRowData data, int index)
@@ -65,7 +85,7 @@ namespace NorneDex.Shared.DAL.Spreadsheets.Lists.LowLevel
         {
             return CreateRowsAsync(
                 data,
-                RowCount,
+                AppendIndex,
                 skipRecalc);
         }
 
