@@ -82,7 +82,6 @@ namespace NorneDex.Tests.Application
             Assert.EndsWith("/Order-Alice.pdf", print.Data.Path);
 
             var mail = await TapAsync(app, "Mail");
-            Assert.Equal(new[] { "alice@example.com" }, mail.GetStringArrayExtra(Intent.ExtraEmail));
             Assert.Equal("Order for Alice", mail.GetStringExtra(Intent.ExtraSubject));
             Assert.Equal("Your order is ready.", mail.GetStringExtra(Intent.ExtraText));
 

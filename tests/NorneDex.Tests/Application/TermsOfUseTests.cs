@@ -20,9 +20,9 @@ namespace NorneDex.Tests.Application
         public Task AcceptingTheTermsOpensTheAppAndKeepsOneConsentPerAppAndUrl() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            await ServiceLocatorCore.InstallationService.LanreRaAsync(ContactsAppId);
             AppTermsOfUsePageViewModel terms = null;
-            await AppHost.WaitUntilAsync(() => (terms = AppHost.CurrentPage as AppTermsOfUsePageViewModel) != null);
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(ContactsAppId),
+                () => (terms = AppHost.CurrentPage as AppTermsOfUsePageViewModel) != null);
 
             terms.AcceptToUCommand.Execute(null);
             await AppHost.WaitForAppAsync(ContactsAppId);

@@ -108,16 +108,26 @@ namespace NorneDex.Tests.Host
         /// </summary>
         public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
         {
+            await OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(appId),
+                () => (CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId);
+            return await WaitForAppAsync(appId);
+        }
+
+        /// <summary>
+        /// Opens a page until the condition holds. Leaving an app whose values an earlier test changed asks first, once,
+        /// whether to keep them: the answer is No.
+        /// </summary>
+        public static async Task OpenPastUnsavedValuesAsync(Func<Task> open, Func<bool> opened)
+        {
             var shown = DialogCount;
-            await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
-            // Leaving another app whose values an earlier test changed asks, once, whether to keep them.
-            await WaitUntilAsync(() => (CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId || DialogCount > shown);
+            await open();
+            await WaitUntilAsync(() => opened() || DialogCount > shown);
             if (DialogCount > shown)
             {
                 await AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
             }
 
-            return await WaitForAppAsync(appId);
+            await WaitUntilAsync(opened);
         }
 
         /// <summary>

@@ -30,15 +30,8 @@ namespace NorneDex.Tests.Pages
             // opening installs it with its apps.
             await ServiceLocatorCore.InstallationService.GetHubInstaller(AppHost.HouseholdHubId).DeleteAsync();
 
-            var shown = AppHost.DialogCount;
-            await ServiceLocatorCore.InstallationService.OpenHubAsync(AppHost.HouseholdHubId);
-
-            // Leaving an app whose values an earlier test changed asks, once, whether to keep them.
-            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is HubPageViewModel || AppHost.DialogCount > shown);
-            if (AppHost.DialogCount > shown)
-            {
-                await AppHost.AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
-            }
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.OpenHubAsync(AppHost.HouseholdHubId),
+                () => AppHost.CurrentPage is HubPageViewModel);
 
             HubPageViewModel hub = null;
             await AppHost.WaitUntilAsync(() => (hub = AppHost.CurrentPage as HubPageViewModel) != null && hub.Cards.Count == 2);
