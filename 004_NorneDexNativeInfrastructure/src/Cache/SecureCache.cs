@@ -68,33 +68,29 @@ namespace NorneDex.Native.Infrastructure.Cache
 
         public Task Insert(string key, byte[] data)
         {
-            Release(key);
-            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, null, data)));
+            return RunAsync(connection => Change(new[] { key }, () => connection.InsertOrReplace(CreateElement(key, null, data))));
         }
 
         public Task InsertObject<T>(string key, T value)
         {
-            lock (_heldObjects)
+            return RunAsync(connection => Change(new[] { key }, () =>
             {
+                // Written as it is when the write runs, so of two writes of the same object the later one has both changes.
+                connection.InsertOrReplace(CreateElement(key, typeof(T).FullName,
+                    Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new CacheObjectWrapper<T> { Value = value }, SerializerSettings))));
                 _heldObjects[key] = new WeakReference<object>(value);
-            }
-
-            // Written as it is when the write runs, so of two writes of the same object the later one has both changes.
-            return RunAsync(connection => connection.InsertOrReplace(CreateElement(key, typeof(T).FullName,
-                Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new CacheObjectWrapper<T> { Value = value }, SerializerSettings)))));
+            }));
         }
 
         public Task Invalidate(string key)
         {
-            Release(key);
-            return RunAsync(connection => connection.Delete<CacheElement>(key));
+            return RunAsync(connection => Change(new[] { key }, () => connection.Delete<CacheElement>(key)));
         }
 
         public Task Invalidate(IEnumerable<string> keys)
         {
             var list = keys.ToList();
-            list.ForEach(Release);
-            return RunAsync(connection => connection.RunInTransaction(() => list.ForEach(key => connection.Delete<CacheElement>(key))));
+            return RunAsync(connection => Change(list, () => connection.RunInTransaction(() => list.ForEach(key => connection.Delete<CacheElement>(key)))));
         }
 
         /// <summary>
@@ -119,11 +115,20 @@ namespace NorneDex.Native.Infrastructure.Cache
             }
         }
 
-        private void Release(string key)
+        /// <summary>
+        /// Changes the stored keys and lets go of the objects held for them in one step, so no reader holds on to an
+        /// object of a key that has changed since.
+        /// </summary>
+        private void Change(IReadOnlyCollection<string> keys, Action change)
         {
             lock (_heldObjects)
             {
-                _heldObjects.Remove(key);
+                foreach (var key in keys)
+                {
+                    _heldObjects.Remove(key);
+                }
+
+                change();
             }
         }
 
