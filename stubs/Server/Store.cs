@@ -70,6 +70,17 @@ namespace Server
         /// </summary>
         public Dictionary<string, (string Name, byte[] Data, string ETag)> Spreadsheets { get; } = new Dictionary<string, (string, byte[], string)>();
 
+        /// <summary>
+        /// Result file of each Dynamic Sheets query, by query id (what follows "ds:" in its app's SpreadsheetUrl).
+        /// </summary>
+        public Dictionary<string, (string Name, byte[] Data, string ETag)> DynamicSheets { get; } = new Dictionary<string, (string, byte[], string)>();
+
+        /// <summary>
+        /// The Dynamic Sheets authorization codes, refresh tokens and access tokens issued, each with the user and the
+        /// query it opens.
+        /// </summary>
+        public Dictionary<string, (string Kind, string UserId, string QueryId)> DynamicSheetTokens { get; } = new Dictionary<string, (string, string, string)>();
+
         public List<AppListRowLogEntry> RowLog { get; } = new List<AppListRowLogEntry>();
         public List<Invitation> Invitations { get; } = new List<Invitation>();
         public List<(string AppId, string UserId, AppDataValues Values)> Uploads { get; } = new List<(string, string, AppDataValues)>();
@@ -82,7 +93,7 @@ namespace Server
         /// Reads users.json, hubs.json, teams.json, comments.json, calculations.json, sharing.json
         /// (each optional) and one folder per app under apps/: app.json (an AppPublic), its
         /// configuration.xml when app.json holds no Configuration, and the spreadsheet file that
-        /// SpreadsheetUrl names.
+        /// SpreadsheetUrl names, or for a Dynamic Sheets app ("ds:" and its query's id) the query's result, query.xlsx.
         /// </summary>
         public static Store Load(string folder)
         {
@@ -108,11 +119,12 @@ namespace Server
                 {
                     app.Configuration = File.ReadAllText(configuration);
                 }
-                var spreadsheet = string.IsNullOrEmpty(app.SpreadsheetUrl) ? null : Path.Combine(appFolder, app.SpreadsheetUrl);
+                var dynamicSheet = app.SpreadsheetUrl?.StartsWith("ds:") == true;
+                var spreadsheet = string.IsNullOrEmpty(app.SpreadsheetUrl) ? null : Path.Combine(appFolder, dynamicSheet ? "query.xlsx" : app.SpreadsheetUrl);
                 if (spreadsheet != null && File.Exists(spreadsheet))
                 {
                     var data = File.ReadAllBytes(spreadsheet);
-                    store.Spreadsheets[app.Id] = (Path.GetFileName(spreadsheet), data, "\"" + Convert.ToHexString(SHA256.HashData(data), 0, 8) + "\"");
+                    (dynamicSheet ? store.DynamicSheets : store.Spreadsheets)[dynamicSheet ? app.SpreadsheetUrl.Substring(3) : app.Id] = (Path.GetFileName(spreadsheet), data, ETag(data));
                 }
                 store.Apps[app.Id] = app;
             }
@@ -124,6 +136,11 @@ namespace Server
             }
             return store;
         }
+
+        /// <summary>
+        /// The ETag of a file's content: the start of its hash, quoted.
+        /// </summary>
+        public static string ETag(byte[] data) => "\"" + Convert.ToHexString(SHA256.HashData(data), 0, 8) + "\"";
 
         private static T Read<T>(string folder, string name) where T : new()
         {

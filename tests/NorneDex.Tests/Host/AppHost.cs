@@ -26,6 +26,8 @@ namespace NorneDex.Tests.Host
         public const string SeedUserPassword = "Demo-Passw0rd";
         public const string BudgetAppId = "b0fa2b5d-0c9b-401b-adf4-3bd46fd24277";
         public const string HouseholdHubId = "1cc2e57a-5310-4624-b5bc-c1532285b93f";
+        public const string ContactsAppId = "31e2aaed-b4b8-456a-813a-64cde9ed1933";
+        public const string SalesAppId = "8240b1e6-8fc3-4797-a89e-d4fa05d2c73b";
 
         private static readonly Lazy<AppHost> Instance = new Lazy<AppHost>(() => new AppHost());
         private readonly Process _server;
@@ -108,7 +110,14 @@ namespace NorneDex.Tests.Host
         /// </summary>
         public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
         {
+            var shown = DialogCount;
             await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
+            // Leaving an app whose values an earlier test changed asks whether to keep them: they are not kept.
+            await WaitUntilAsync(() => (CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId || DialogCount > shown);
+            if ((CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id != appId)
+            {
+                await AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
+            }
             return await WaitForAppAsync(appId);
         }
 

@@ -1,6 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.DataProviders;
 using NorneDex.Tests.Host;
@@ -51,6 +56,34 @@ namespace NorneDex.Tests.Infrastructure
             // The edit asks for the provider's first token, naming no file.
             Assert.Equal("ds-token", await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(provider.GetTokenId(null)));
             Assert.Null(await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(provider.GetTokenId("query-2")));
+        });
+
+        /// <summary>
+        /// The Sales app's spreadsheet is the result of a Dynamic Sheets query: Orders 42, Revenue 12600 and the
+        /// average order (=B2/B1) 300. A download that may ask the user (the update check's) signs in through the
+        /// browser, played here: it opens the provider's sign-in address, which sends it back to the app.
+        /// </summary>
+        [Fact]
+        public Task ADynamicSheetsAppOpensWithItsValuesAfterTheSignIn() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            var url = "ds:" + AppHost.SalesAppId;
+            await Assert.ThrowsAsync<OperationCanceledException>(() => ServiceLocatorCore.DataProviderService.DownloadAsync(AppHost.SalesAppId, url, true));
+
+            var signIn = ServiceLocatorCore.DataProviderService.DownloadVersionAsync(AppHost.SalesAppId, url, false);
+            Intent browser = null;
+            await AppHost.WaitUntilAsync(() => (browser = StandInPhone.StartedIntents.LastOrDefault(x => x.Data?.ToString().Contains("/api/ds/oauth2/auth?") == true)) != null);
+            using var page = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+            var redirect = (await page.GetAsync(browser.Data.ToString())).Headers.Location;
+            StandInPhone.Launch(typeof(cyrolin.Droid.Activities.AuthenticationActivity), new Intent(Intent.ActionView, Android.Net.Uri.Parse(redirect.OriginalString)));
+            Assert.False(string.IsNullOrEmpty(await signIn));
+
+            var app = await AppHost.OpenAppAsync(AppHost.SalesAppId);
+            var outputs = app.Children[0].ExcelContent.GetElements<OutputFieldViewModel>();
+            Assert.Equal(new[] { 42.0, 12600, 300 }.Zip(outputs, (value, output) => output.ValueFormatter.FormatValue(value, false)), outputs.Select(x => x.Value.Text));
+            // The phone forgets the sign-in again, as the other tests expect of it.
+            var provider = (IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider(url);
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(AppHost.SalesAppId), null);
         });
     }
 }

@@ -3,6 +3,9 @@ using System.Threading.Tasks;
 using cyrolin.Core.ViewModels.Pages;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
+using NorneDex.Native.Domain.ResourceInstallation;
+using NorneDex.Shared.DTO;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -45,6 +48,28 @@ namespace NorneDex.Tests.Pages
 
             Assert.Equal("Household", hub.Title);
             Assert.Equal(new[] { "Budget Planner", "Family Contacts" }, hub.Cards.Select(x => x.Name).OrderBy(x => x));
+        });
+
+        [Fact]
+        public Task ASignedOutHistoryRefreshListsTheRecents() => AppHost.Current.RunAsync(async () =>
+        {
+            // The sign-out clears the user's recents on its own, ending with this message (which a sync sends too: none
+            // runs by then).
+            await AppHost.SignInAsync();
+            await ServiceLocatorCore.ProfileManager.Sync(true);
+            var cleared = false;
+            var subscription = ServiceLocatorCore.MessagingManager.Subscribe<NotificationsChangedMessage>(this, m => cleared = true);
+            await ServiceLocatorCore.AccountService.LogOutAsync();
+            await AppHost.WaitUntilAsync(() => cleared);
+            ServiceLocatorCore.MessagingManager.Unsubscribe<NotificationsChangedMessage>(subscription);
+            // Opened on this phone since, but no longer among the resources it keeps.
+            await ServiceLocatorCore.ProfileManager.AddRecentAsync(ReferenceUtil.CreateResourceReference(AppHost.BudgetAppId, ResourceType.App));
+            await ServiceLocatorCore.ResourceCacheService.DeleteAsync(AppHost.BudgetAppId);
+            var page = new CollectionPageViewModel(ResourceIds.Other.History, null);
+
+            await page.RefreshCommand.ExecuteAsync();
+
+            await AppHost.WaitUntilAsync(() => page.Cards.Any(x => x.Name == "Budget Planner"));
         });
     }
 }
