@@ -129,16 +129,10 @@ namespace NorneDex.Tests.Application
         private static async Task<FormMainPageViewModel> OpenAppAsync()
         {
             await AppHost.SignInAsync();
+            // The app an earlier test left open stays the current page until the question about its values is answered.
             var before = AppHost.CurrentPage;
-            var shown = AppHost.DialogCount;
-            await ServiceLocatorCore.InstallationService.LanreRaAsync(AnalysisAppId);
-
-            // Leaving an app whose values an earlier test changed asks, once, whether to keep them.
-            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage != before || AppHost.DialogCount > shown);
-            if (AppHost.DialogCount > shown)
-            {
-                await AppHost.AnswerDialogAsync(shown, DialogButtonType.Negative);
-            }
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(AnalysisAppId),
+                () => AppHost.CurrentPage != before);
             return await AppHost.WaitForAppAsync(AnalysisAppId);
         }
 

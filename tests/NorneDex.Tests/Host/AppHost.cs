@@ -26,6 +26,8 @@ namespace NorneDex.Tests.Host
         public const string SeedUserPassword = "Demo-Passw0rd";
         public const string BudgetAppId = "b0fa2b5d-0c9b-401b-adf4-3bd46fd24277";
         public const string HouseholdHubId = "1cc2e57a-5310-4624-b5bc-c1532285b93f";
+        public const string ContactsAppId = "31e2aaed-b4b8-456a-813a-64cde9ed1933";
+        public const string SalesAppId = "8240b1e6-8fc3-4797-a89e-d4fa05d2c73b";
 
         private static readonly Lazy<AppHost> Instance = new Lazy<AppHost>(() => new AppHost());
         private readonly Process _server;
@@ -108,8 +110,26 @@ namespace NorneDex.Tests.Host
         /// </summary>
         public static async Task<cyrolin.Core.Legacy.FormMainPageViewModel> OpenAppAsync(string appId)
         {
-            await ServiceLocatorCore.InstallationService.LanreRaAsync(appId);
+            await OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(appId),
+                () => (CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId);
             return await WaitForAppAsync(appId);
+        }
+
+        /// <summary>
+        /// Opens a page until the condition holds. Leaving an app whose values an earlier test changed asks first, once,
+        /// whether to keep them: the answer is No.
+        /// </summary>
+        public static async Task OpenPastUnsavedValuesAsync(Func<Task> open, Func<bool> opened)
+        {
+            var shown = DialogCount;
+            await open();
+            await WaitUntilAsync(() => opened() || DialogCount > shown);
+            if (DialogCount > shown)
+            {
+                await AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
+            }
+
+            await WaitUntilAsync(opened);
         }
 
         /// <summary>

@@ -3,6 +3,9 @@ using System.Threading.Tasks;
 using cyrolin.Core.ViewModels.Pages;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
+using NorneDex.Native.Domain.ResourceInstallation;
+using NorneDex.Shared.DTO;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -30,21 +33,36 @@ namespace NorneDex.Tests.Pages
             // opening installs it with its apps.
             await ServiceLocatorCore.InstallationService.GetHubInstaller(AppHost.HouseholdHubId).DeleteAsync();
 
-            var shown = AppHost.DialogCount;
-            await ServiceLocatorCore.InstallationService.OpenHubAsync(AppHost.HouseholdHubId);
-
-            // Leaving an app whose values an earlier test changed asks, once, whether to keep them.
-            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is HubPageViewModel || AppHost.DialogCount > shown);
-            if (AppHost.DialogCount > shown)
-            {
-                await AppHost.AnswerDialogAsync(shown, Android.Content.DialogButtonType.Negative);
-            }
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.OpenHubAsync(AppHost.HouseholdHubId),
+                () => AppHost.CurrentPage is HubPageViewModel);
 
             HubPageViewModel hub = null;
             await AppHost.WaitUntilAsync(() => (hub = AppHost.CurrentPage as HubPageViewModel) != null && hub.Cards.Count == 2);
 
             Assert.Equal("Household", hub.Title);
             Assert.Equal(new[] { "Budget Planner", "Family Contacts" }, hub.Cards.Select(x => x.Name).OrderBy(x => x));
+        });
+
+        [Fact]
+        public Task ASignedOutHistoryRefreshListsTheRecents() => AppHost.Current.RunAsync(async () =>
+        {
+            // The sign-out clears the user's recents on its own, ending with this message (which a sync sends too: none
+            // runs by then).
+            await AppHost.SignInAsync();
+            await ServiceLocatorCore.ProfileManager.Sync(true);
+            var cleared = false;
+            var subscription = ServiceLocatorCore.MessagingManager.Subscribe<NotificationsChangedMessage>(this, m => cleared = true);
+            await ServiceLocatorCore.AccountService.LogOutAsync();
+            await AppHost.WaitUntilAsync(() => cleared);
+            ServiceLocatorCore.MessagingManager.Unsubscribe<NotificationsChangedMessage>(subscription);
+            // Opened on this phone since, but no longer among the resources it keeps.
+            await ServiceLocatorCore.ProfileManager.AddRecentAsync(ReferenceUtil.CreateResourceReference(AppHost.BudgetAppId, ResourceType.App));
+            await ServiceLocatorCore.ResourceCacheService.DeleteAsync(AppHost.BudgetAppId);
+            var page = new CollectionPageViewModel(ResourceIds.Other.History, null);
+
+            await page.RefreshCommand.ExecuteAsync();
+
+            await AppHost.WaitUntilAsync(() => page.Cards.Any(x => x.Name == "Budget Planner"));
         });
     }
 }
