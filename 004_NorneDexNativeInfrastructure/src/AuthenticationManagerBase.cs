@@ -5,39 +5,27 @@ using NorneDex.Native.Domain;
 namespace NorneDex.Native.Infrastructure
 {
     /// <summary>
-    /// Runs a browser sign-in and gives the address the browser was sent back to. The app's callbacks use its own scheme; where a service takes only web addresses, the callback is written as an https address and read back.
+    /// Runs a browser sign-in and gives the address the browser was sent back to. The app's callbacks use its own scheme; where a service takes only web addresses, the callback is written on the API's own domain.
     /// </summary>
     public abstract class AuthenticationManagerBase : IAuthenticationManager
     {
-        private const string HttpCallbackHost = "callback.nornedex.net";
-
         public Uri DefaultCallbackUri { get; } = new Uri("nornedex://callback");
 
         /// <summary>
-        /// The web form of an address of the app's scheme, e.g. nornedex://callback to https://callback.nornedex.net/callback.
+        /// The address on the API's domain (from the endpoint settings) that stands for an address of the app's scheme, e.g. nornedex://resource/foobar to https://api.domain.example/resource/foobar.
         /// </summary>
         public Uri GetHttpUri(Uri uri)
         {
-            return uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeHttp
-                ? uri
-                : new UriBuilder(Uri.UriSchemeHttps, HttpCallbackHost) { Path = uri.Host + uri.AbsolutePath, Query = uri.Query.TrimStart('?') }.Uri;
+            var api = ServiceLocatorCore.ApiUriFactory.Create().Current;
+            return new UriBuilder(api.Scheme, api.Host, api.Port, uri.Host + uri.AbsolutePath.TrimEnd('/'), uri.Query + uri.Fragment).Uri;
         }
 
         /// <summary>
-        /// The address of the app's scheme that a web form made by <see cref="GetHttpUri"/> stands for.
+        /// The http address an address stands for: itself if it is one, else its form on the API's domain.
         /// </summary>
         public Uri ResolveHttpUri(Uri uri)
         {
-            if (uri.Host != HttpCallbackHost)
-            {
-                return uri;
-            }
-
-            var path = uri.AbsolutePath.TrimStart('/');
-            var slash = path.IndexOf('/');
-            var host = slash < 0 ? path : path.Substring(0, slash);
-            var rest = slash < 0 ? string.Empty : path.Substring(slash);
-            return new Uri($"{DefaultCallbackUri.Scheme}://{host}{rest}{uri.Query}");
+            return uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeHttp ? uri : GetHttpUri(uri);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.OS;
 using BranchXamarinSDK;
 using Com.Android.Installreferrer.Api;
@@ -18,11 +19,14 @@ namespace cyrolin.Droid
 {
     /// <summary>
     /// Hosts the Forms app and hands it what the activity was started with: the action of a tapped
-    /// notification or home-screen shortcut, or a link or file it was asked to open.
+    /// notification or home-screen shortcut, or a link or file it was asked to open. It runs once: a
+    /// later tap, link or sign-in callback comes to the running app (OnNewIntent).
     /// </summary>
-    [Activity]
+    [Activity(LaunchMode = LaunchMode.SingleTask)]
     public class MainActivity : FormsAppCompatActivity
     {
+        private App _app;
+
         /// <summary>
         /// The activity created last; the platform services show their dialogs and start other
         /// apps from it.
@@ -46,12 +50,30 @@ namespace cyrolin.Droid
                 referrerClient.StartConnection(new InstallReferrerStateListener(referrerClient, ServiceLocatorCore.UtmParametersService, ServiceLocatorCore.TelemetryService));
             }
 
-            var app = new App();
-            Branch.Init(app);
-            LoadApplication(app);
+            _app = new App();
+            Branch.Init(_app);
+            LoadApplication(_app);
 
             ServiceLocatorCore.PushNotificationService.RegisterPushNotifications();
-            ProcessIntent(app, Intent);
+            ProcessIntent(_app, Intent);
+        }
+
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            Intent = intent;
+            ProcessIntent(_app, intent);
+        }
+
+        /// <summary>
+        /// A browser sign-in still waiting when the app comes back got no callback: the user closed the
+        /// browser, so the sign-in ends as cancelled.
+        /// </summary>
+        protected override void OnResume()
+        {
+            base.OnResume();
+            ServiceLocatorCore.DeepLinkManager.OAuthTcs?.TrySetCanceled();
+            ServiceLocatorCore.DeepLinkManager.OAuthTcs = null;
         }
 
         private async void ProcessIntent(App app, Intent intent)

@@ -27,6 +27,12 @@ namespace Server
         /// </summary>
         public string SignInErrorCode { get; set; }
 
+        /// <summary>
+        /// The providers whose browser sign-in signs this user in: the names asked for with acr_values "idp:NAME", and
+        /// "local" for the identity server's own sign-in (no idp asked for).
+        /// </summary>
+        public List<string> IdentityProviders { get; set; } = new List<string>();
+
         public List<string> TeamIds { get; set; } = new List<string>();
 
         public List<ResourceReference> Favorites { get; set; } = new List<ResourceReference>();

@@ -87,7 +87,11 @@ namespace NorneDex.Native.Infrastructure.AppResource
 
             var entry = new ResourceCacheEntry { Dto = resource, Type = type };
             await ServiceLocatorCore.CacheService.SecureCache.InsertObject(KeyPrefix + resource.Id, entry);
-            ServiceLocatorCore.MessagingManager.Send(new ResourceCacheChangedMessage(new[] { entry }));
+
+            // An opened app is told of as a resource, which the app registers as its link; the kept entry stays an app
+            // for the cards and menus that open it.
+            var changed = type == ResourceType.App ? new ResourceCacheEntry { Dto = resource, Type = ResourceType.Resource } : entry;
+            ServiceLocatorCore.MessagingManager.Send(new ResourceCacheChangedMessage(new[] { changed }));
         }
     }
 }

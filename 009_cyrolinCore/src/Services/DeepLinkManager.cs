@@ -1,15 +1,20 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
+using NorneDex.Native.Application.Model;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.FileSystem;
+using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.Telemetry;
+using NorneDex.Shared.DTO;
 using NorneDex.Shared.Util.DeepLinks;
 
 namespace cyrolin.Core.Services
 {
     /// <summary>
-    /// Handles the links the app is opened with: app links open their app, and the callback of a
+    /// Handles the links the app is opened with: app and hub links open their app or hub, and the callback of a
     /// browser sign-in completes the waiting sign-in. Each handled link completes the app's deep
     /// link completion source with whether the link was processed, which start-up waits on.
     /// </summary>
@@ -58,7 +63,7 @@ namespace cyrolin.Core.Services
                 }
                 else if (AppDeepLink.TryParse(uri, out var appDeepLink))
                 {
-                    await ServiceLocatorCore.InstallationService.LanreRaAsync(appDeepLink.AppId);
+                    await OpenAsync(appDeepLink);
                     isProcessed = true;
                 }
                 else
@@ -121,6 +126,30 @@ namespace cyrolin.Core.Services
             }
 
             return OAuthTcs != null && uri.Scheme != AppDeepLink.Scheme && !uri.CanBeOpenedInBrowser();
+        }
+
+        /// <summary>
+        /// Opens the hub or the app a link names; an app's web address may name a hub, which the resource's own type
+        /// tells. The user sees why it failed, as a card shows it.
+        /// </summary>
+        private static async Task OpenAsync(AppDeepLink deepLink)
+        {
+            try
+            {
+                if (deepLink.IsHub || (await ServiceLocatorCore.ResourceCacheService.DownloadAsync(new[] { deepLink.AppId }, ResourceCacheDownloadMode.DownloadMissing)).Any(x => x.Type == ResourceType.Hub))
+                {
+                    await ServiceLocatorCore.InstallationService.OpenHubAsync(deepLink.AppId);
+                }
+                else
+                {
+                    await ServiceLocatorCore.InstallationService.LanreRaAsync(deepLink.AppId);
+                }
+            }
+            catch (Exception ex)
+            {
+                await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
+                throw;
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -27,6 +28,8 @@ namespace Android.App
         public string Label { get; set; }
 
         public string Icon { get; set; }
+
+        public Android.Content.PM.LaunchMode LaunchMode { get; set; }
     }
 
     /// <summary>
@@ -121,7 +124,8 @@ namespace Android.App
 
     /// <summary>
     /// A screen. StandInPhone.Launch creates it and runs OnCreate, OnStart and OnResume, which tell
-    /// the application's lifecycle callbacks; Finish closes it.
+    /// the application's lifecycle callbacks, or hands a running one a new intent (OnNewIntent) as its
+    /// launch mode asks; Finish closes it.
     /// </summary>
     public class Activity : ContextWrapper
     {
@@ -158,6 +162,13 @@ namespace Android.App
         }
 
         /// <summary>
+        /// The activity, running already, is started again with this intent; Intent stays the one it was created with.
+        /// </summary>
+        protected virtual void OnNewIntent(Intent intent)
+        {
+        }
+
+        /// <summary>
         /// Closes the activity: it is paused, stopped and destroyed, and the activity under it, if
         /// any, comes back (resumed).
         /// </summary>
@@ -174,10 +185,21 @@ namespace Android.App
             OnResume();
         }
 
-        internal void Close()
+        internal void NewIntent(Intent intent)
+        {
+            OnNewIntent(intent);
+            OnResume();
+        }
+
+        internal void Stop()
         {
             Application.Dispatch(callbacks => callbacks.OnActivityPaused(this));
             Application.Dispatch(callbacks => callbacks.OnActivityStopped(this));
+        }
+
+        internal void Close()
+        {
+            Stop();
             Application.Dispatch(callbacks => callbacks.OnActivityDestroyed(this));
         }
 
@@ -504,7 +526,7 @@ namespace Android.App
         private static readonly List<(int Id, Notification Notification)> Posted = new List<(int, Notification)>();
         private static readonly List<Dialog> Shown = new List<Dialog>();
         private static readonly List<Activity> Activities = new List<Activity>();
-        private static bool _applicationCreated;
+        private static Assembly _app;
 
         /// <summary>
         /// The referrer the Play Store recorded when the app was installed.
@@ -515,6 +537,11 @@ namespace Android.App
         /// The activity on top: the one launched last that is not finished.
         /// </summary>
         public static Activity CurrentActivity { get; private set; }
+
+        /// <summary>
+        /// The other app shown over the app's activities (e.g. "browser"), or null while the app is in front.
+        /// </summary>
+        public static string OtherApp { get; private set; }
 
         /// <summary>
         /// Intents the app sent to other apps (dialer, browser, mail, chooser...), oldest first.
@@ -560,20 +587,21 @@ namespace Android.App
         }
 
         /// <summary>
-        /// Creates the activity and runs its OnCreate, OnStart and OnResume on the calling thread,
-        /// which becomes the main thread (awaits in them come back to it). Before the app's first
-        /// activity, the app's application class (marked [Application]), if it has one, is created
-        /// and its OnCreate run.
+        /// Brings the app to the front with the activity, on the calling thread, which becomes the main thread (awaits
+        /// in it come back to it): creates it and runs its OnCreate, OnStart and OnResume; or, where its launch mode
+        /// (ActivityAttribute.LaunchMode) keeps one instance, closes what lies over the running one and runs its
+        /// OnNewIntent and OnResume. Before the app's first activity, the app's application class (marked
+        /// [Application]), if it has one, is created and its OnCreate run.
         /// </summary>
         public static Activity Launch(Type activityType, Intent intent = null)
         {
-            var activity = (Activity)Activator.CreateInstance(activityType, nonPublic: true);
+            Activity activity = null;
             MainLooper.RunOnMainThread(() =>
             {
-                if (!_applicationCreated)
+                if (_app == null)
                 {
-                    _applicationCreated = true;
-                    var applicationType = activityType.Assembly.GetTypes().FirstOrDefault(type => typeof(Application).IsAssignableFrom(type) && type.IsDefined(typeof(ApplicationAttribute)));
+                    _app = activityType.Assembly;
+                    var applicationType = _app.GetTypes().FirstOrDefault(type => typeof(Application).IsAssignableFrom(type) && type.IsDefined(typeof(ApplicationAttribute)));
                     if (applicationType != null)
                     {
                         var application = (Application)Activator.CreateInstance(applicationType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }, null);
@@ -581,11 +609,53 @@ namespace Android.App
                     }
                 }
 
+                OtherApp = null;
+                intent = intent ?? new Intent(Application.Context, activityType);
+                var launchMode = activityType.GetCustomAttribute<ActivityAttribute>()?.LaunchMode;
+                activity = Activities.LastOrDefault(x => x.GetType() == activityType);
+                if (activity != null && (launchMode == Android.Content.PM.LaunchMode.SingleTask || launchMode == Android.Content.PM.LaunchMode.SingleInstance
+                    || (launchMode == Android.Content.PM.LaunchMode.SingleTop && activity == CurrentActivity)))
+                {
+                    foreach (var over in Activities.Skip(Activities.IndexOf(activity) + 1).Reverse().ToList())
+                    {
+                        Activities.Remove(over);
+                        over.Close();
+                    }
+
+                    CurrentActivity = activity;
+                    activity.NewIntent(intent);
+                    return;
+                }
+
+                activity = (Activity)Activator.CreateInstance(activityType, nonPublic: true);
                 CurrentActivity = activity;
                 Activities.Add(activity);
-                activity.Launch(intent ?? new Intent(activity, activityType));
+                activity.Launch(intent);
             });
             return activity;
+        }
+
+        /// <summary>
+        /// Another app (e.g. the browser) comes over the app: the activity on top is paused and stopped. Call it on
+        /// the main thread.
+        /// </summary>
+        public static void ShowOtherApp(string name)
+        {
+            OtherApp = name ?? throw new ArgumentNullException(nameof(name));
+            CurrentActivity?.Stop();
+        }
+
+        /// <summary>
+        /// The user closes the other app shown over the app: the activity on top comes back (resumed). Call it on
+        /// the main thread.
+        /// </summary>
+        public static void CloseOtherApp()
+        {
+            if (OtherApp != null)
+            {
+                OtherApp = null;
+                CurrentActivity?.Resume();
+            }
         }
 
         /// <summary>
@@ -607,14 +677,15 @@ namespace Android.App
         }
 
         /// <summary>
-        /// An activity of this app is launched on the main thread; any other intent goes out of the
-        /// app and is recorded.
+        /// An activity of this app that the intent names, or whose intent filter takes it, is launched on the main
+        /// thread; any other intent goes out of the app and is recorded.
         /// </summary>
         internal static void StartActivity(Intent intent)
         {
-            if (intent.ComponentType != null && typeof(Activity).IsAssignableFrom(intent.ComponentType))
+            var activityType = intent.ComponentType ?? FindActivity(intent);
+            if (activityType != null && typeof(Activity).IsAssignableFrom(activityType))
             {
-                MainLooper.Post(() => Launch(intent.ComponentType, intent));
+                MainLooper.Post(() => Launch(activityType, intent));
                 return;
             }
 
@@ -624,6 +695,34 @@ namespace Android.App
             }
 
             Console.WriteLine("[phone] startActivity " + intent);
+        }
+
+        /// <summary>
+        /// The app's activity with an intent filter, in the app's manifest beside the program ("AndroidManifest.xml"),
+        /// that takes the intent: its action, and its data's scheme, host, path prefix and type; or null.
+        /// </summary>
+        private static Type FindActivity(Intent intent)
+        {
+            string manifest = Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");
+            if (_app == null || !File.Exists(manifest) || !System.Uri.TryCreate(intent.Data?.ToString(), UriKind.Absolute, out var data))
+            {
+                return null;
+            }
+
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            bool Takes(XElement filter, string element, string attribute, Func<string, bool> matches)
+            {
+                var values = filter.Elements(element).Select(x => (string)x.Attribute(android + attribute)).Where(x => x != null).ToList();
+                return values.Count == 0 ? matches(null) : values.Any(matches);
+            }
+
+            string name = (string)XDocument.Load(manifest).Descendants("activity").FirstOrDefault(activity => activity.Elements("intent-filter").Any(filter =>
+                Takes(filter, "action", "name", x => x == intent.Action)
+                && Takes(filter, "data", "scheme", x => string.Equals(x, data.Scheme, StringComparison.OrdinalIgnoreCase))
+                && Takes(filter, "data", "host", x => x == null || string.Equals(x, data.Host, StringComparison.OrdinalIgnoreCase))
+                && Takes(filter, "data", "pathPrefix", x => x == null || data.AbsolutePath.StartsWith(x, StringComparison.Ordinal))
+                && Takes(filter, "data", "mimeType", x => x == intent.Type)))?.Attribute(android + "name");
+            return _app.GetTypes().FirstOrDefault(type => name != null && string.Equals(type.FullName, name, StringComparison.OrdinalIgnoreCase));
         }
 
         internal static void Notified(int id, Notification notification)

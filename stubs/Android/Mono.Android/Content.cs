@@ -295,6 +295,19 @@ namespace Android.Content.PM
 
         public string PackageName { get; }
     }
+
+    /// <summary>
+    /// How an activity is started when an instance of it runs already: Multiple makes a new one each time; SingleTop
+    /// hands the intent to the instance on top; SingleTask and SingleInstance bring the one instance to the front,
+    /// closing what lies over it, and hand it the intent.
+    /// </summary>
+    public enum LaunchMode
+    {
+        Multiple = 0,
+        SingleTop = 1,
+        SingleTask = 2,
+        SingleInstance = 3
+    }
 }
 
 namespace Android.Content.Res

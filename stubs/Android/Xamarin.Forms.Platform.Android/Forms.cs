@@ -30,11 +30,10 @@ namespace Xamarin.Forms
             if (!IsInitialized)
             {
                 // The stand-in phone's locale: a process without one (the invariant culture) gets en-US, as a
-                // phone always has a language and region.
+                // phone always has a language and region. It is the threads' default, which the app may change.
                 if (string.IsNullOrEmpty(CultureInfo.CurrentCulture.Name))
                 {
                     CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
-                    CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
                 }
 
                 Device.PlatformServices = new AndroidPlatformServices();

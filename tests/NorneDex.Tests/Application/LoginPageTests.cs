@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using Android.App;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Model;
 using NorneDex.Native.Application.ViewModels.Pages;
@@ -23,6 +25,32 @@ namespace NorneDex.Tests.Application
 
             Assert.Equal(AppHost.SeedUserEmail, signedIn.Email.Value);
             Assert.Equal(signedIn.Id, (await ServiceLocatorCore.AccountService.GetCurrentAccountAsync()).Id);
+        });
+
+        [Fact]
+        public Task SignInWithGoogleGoesThroughTheBrowserAndHandsTheSeededAccountBack() => AppHost.Current.RunAsync(async () =>
+        {
+            await ServiceLocatorCore.AccountService.LogOutAsync();
+            Account signedIn = null;
+            var page = new LoginPageViewModel(LoginMode.Default) { CompletionHandler = x => signedIn = x };
+
+            await ((IAsyncCommand)page.LoginWithGoogleCommand).ExecuteAsync();
+
+            Assert.Equal(AppHost.SeedUserEmail, signedIn.Email.Value);
+            Assert.Null(StandInPhone.OtherApp);
+        });
+
+        [Fact]
+        public Task ClosingTheBrowserEndsTheWaitingSignIn() => AppHost.Current.RunAsync(async () =>
+        {
+            var authentication = ServiceLocatorCore.AuthenticationManager;
+            var page = new Uri(AppHost.Current.ServerUrl + "/connect/authorize?client_id=app&response_type=code&acr_values=idp:unknown&redirect_uri=" + Uri.EscapeDataString(authentication.DefaultCallbackUri.OriginalString));
+            var signIn = authentication.AuthenticateAsync(page, authentication.DefaultCallbackUri);
+
+            Assert.Equal("browser", StandInPhone.OtherApp);
+            StandInPhone.CloseOtherApp();
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => signIn);
         });
 
         [Theory]

@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Content;
 using Firebase.Messaging;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Resources;
 using NorneDex.Shared.Util.DeepLinks;
 using NorneDex.Tests.Host;
 using Xunit;
@@ -13,10 +16,12 @@ namespace NorneDex.Tests.Head
     public class LinkTests
     {
         [Fact]
-        public Task ATappedPushNotificationOpensTheAppItLinksTo() => AppHost.Current.RunAsync(async () =>
+        public Task ATappedPushNotificationOpensTheAppItLinksToInTheRunningApp() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
             NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
+            var activity = StandInPhone.CurrentActivity;
+            var app = Xamarin.Forms.Application.Current;
 
             global::Firebase.StandInFirebase.Deliver(new RemoteMessage.Builder("app").AddData("toast_title", "Budget changed")
                 .AddData("toast_action", new AppDeepLink(AppHost.BudgetAppId).BuildAppLink()).Build());
@@ -25,6 +30,8 @@ namespace NorneDex.Tests.Head
 
             Assert.Equal("Budget changed", notification.Extras.GetString("android.title"));
             await AppHost.WaitForAppAsync(AppHost.BudgetAppId);
+            Assert.Same(activity, StandInPhone.CurrentActivity);
+            Assert.Same(app, Xamarin.Forms.Application.Current);
         });
 
         [Fact]
@@ -36,6 +43,46 @@ namespace NorneDex.Tests.Head
             BranchXamarinSDK.Branch.OpenLink(new Dictionary<string, string> { ["action"] = new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl() });
 
             await AppHost.WaitForAppAsync(AppHost.BudgetAppId);
+        });
+
+        [Theory]
+        [InlineData("https://nornedex.net/hub/" + AppHost.HouseholdHubId)]
+        [InlineData("https://nornedex.net/app/" + AppHost.HouseholdHubId + "?share=0A1B2C3D")]
+        public Task AHubsLinkOpensTheHub(string link) => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            // An app page that another test left with changes asks once whether to keep them before the hub opens over
+            // it: the user has answered that.
+            var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId);
+            settings.SaveValuesPromptShown = true;
+            await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(AppHost.BudgetAppId, settings);
+
+            Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
+
+            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is cyrolin.Core.ViewModels.Pages.HubPageViewModel);
+        });
+
+        [Fact]
+        public Task ALinkToAMissingAppShowsTheError() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            var shownBefore = AppHost.DialogCount;
+
+            Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(new AppDeepLink(Guid.NewGuid().ToString()).BuildAppUrl())));
+
+            Assert.Equal(Strings.Error, (await AppHost.AnswerDialogAsync(shownBefore, null)).Title);
+        });
+
+        [Fact]
+        public Task AnOpenedAppIsRegisteredAsAnAppLink() => AppHost.Current.RunAsync(async () =>
+        {
+            await AppHost.SignInAsync();
+            var link = new Uri(new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl());
+            Xamarin.Forms.Platform.Android.StandInAppLinks.Phone.DeregisterLink(link);
+
+            await ServiceLocatorCore.InstallationService.GetAppInstaller(AppHost.BudgetAppId).UpdateAsync();
+
+            Assert.Contains(Xamarin.Forms.Platform.Android.StandInAppLinks.Phone.Links, x => x.AppLinkUri == link);
         });
     }
 }

@@ -196,6 +196,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                         var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(resource.Id);
                         settings.ShowListWhenFiltering = null;
                         settings.LoadLastUsedValues = null;
+                        settings.SaveValuesPromptShown = false;
                         await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(resource.Id, settings);
                     }
 
