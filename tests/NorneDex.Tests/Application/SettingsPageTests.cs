@@ -21,7 +21,6 @@ namespace NorneDex.Tests.Application
             await AppHost.SignInAsync();
             await ServiceLocatorCore.InstallationService.GetAppInstaller(AppHost.BudgetAppId).InstallAsync();
             var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId);
-            var answered = settings.SaveValuesPromptShown;
             settings.SaveValuesPromptShown = true;
             await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(AppHost.BudgetAppId, settings);
 
@@ -30,10 +29,8 @@ namespace NorneDex.Tests.Application
             await AppHost.AnswerDialogAsync(shownBefore, DialogButtonType.Positive);
             await reset;
 
-            settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId);
-            Assert.False(settings.SaveValuesPromptShown);
-            settings.SaveValuesPromptShown = answered;
-            await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(AppHost.BudgetAppId, settings);
+            Assert.False((await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId)).SaveValuesPromptShown);
+            await AppHost.AnswerKeepValuesPromptsAsync();
         });
 
         [Fact]

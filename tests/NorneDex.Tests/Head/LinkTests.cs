@@ -19,6 +19,7 @@ namespace NorneDex.Tests.Head
         public Task ATappedPushNotificationOpensTheAppItLinksToInTheRunningApp() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
+            await AppHost.AnswerKeepValuesPromptsAsync();
             NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
             var activity = StandInPhone.CurrentActivity;
             var app = Xamarin.Forms.Application.Current;
@@ -38,6 +39,7 @@ namespace NorneDex.Tests.Head
         public Task ABranchLinkWithAnActionOpensTheAppItLinksTo() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
+            await AppHost.AnswerKeepValuesPromptsAsync();
             NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
 
             BranchXamarinSDK.Branch.OpenLink(new Dictionary<string, string> { ["action"] = new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl() });
@@ -51,11 +53,7 @@ namespace NorneDex.Tests.Head
         public Task AHubsLinkOpensTheHub(string link) => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            // An app page that another test left with changes asks once whether to keep them before the hub opens over
-            // it: the user has answered that.
-            var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId);
-            settings.SaveValuesPromptShown = true;
-            await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(AppHost.BudgetAppId, settings);
+            await AppHost.AnswerKeepValuesPromptsAsync();
 
             Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
 

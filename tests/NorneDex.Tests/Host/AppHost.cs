@@ -183,6 +183,20 @@ namespace NorneDex.Tests.Host
         }
 
         /// <summary>
+        /// An app page left with changes asks once, before another page opens over it or it closes, whether to keep the
+        /// values: the user has answered that for every installed app.
+        /// </summary>
+        public static async Task AnswerKeepValuesPromptsAsync()
+        {
+            foreach (var app in await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync())
+            {
+                var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(app.Id);
+                settings.SaveValuesPromptShown = true;
+                await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(app.Id, settings);
+            }
+        }
+
+        /// <summary>
         /// A loopback port that nothing listens on.
         /// </summary>
         public static int FreePort()
