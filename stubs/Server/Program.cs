@@ -1,5 +1,5 @@
 // Stands in for the product's API server (routes under /v1/) and its OIDC identity server (discovery
-// and /connect/*), in one ASP.NET Core host on Kestrel. Start:
+// and /connect/*), in one ASP.NET Core host on Kestrel, with the cloud drives' sign-in and files (Drives.cs). Start:
 //   dotnet run --project stubs/Server -- --urls http://127.0.0.1:PORT [--seed FOLDER] [--token-lifetime SECONDS]
 // (dotnet run starts it in stubs/Server, where the default seed folder "seed" lies). The app reaches it
 // through its ApiUrl and LoginUrl settings, both http://127.0.0.1:PORT.
@@ -25,7 +25,8 @@ namespace Server
         {
             var builder = WebApplication.CreateBuilder(args);
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            var store = Store.Load(builder.Configuration["seed"] ?? "seed");
+            var seed = builder.Configuration["seed"] ?? "seed";
+            var store = Store.Load(seed);
             var tokenLifetime = TimeSpan.FromSeconds(int.Parse(builder.Configuration["token-lifetime"] ?? "3600"));
 
             var app = builder.Build();
@@ -45,6 +46,7 @@ namespace Server
             });
             Identity.Map(app, store, tokenLifetime);
             Api.Map(app, store, tokenLifetime);
+            Drives.Map(app, store, Path.Combine(seed, "drives"), tokenLifetime);
             app.Run();
         }
 

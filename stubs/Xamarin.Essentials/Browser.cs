@@ -1,8 +1,9 @@
 // Stands in for Xamarin.Essentials.Browser and Launcher on the stand-in Android phone: the device records and prints
 // the address it was asked to open. The browser comes over the app (Android.App.StandInPhone.ShowOtherApp) and follows
-// the address as a browser would, over HTTP, without showing the page: a redirect to a web address is followed, and one
-// to another scheme goes to the phone as the VIEW intent Android delivers, which brings back the app's activity whose
-// intent filter takes it. The user closes the browser with StandInPhone.CloseOtherApp.
+// the address as a browser would, over the phone's HTTP (whose NORNEDEX_HOSTS leads hosts to stand-ins), without showing
+// the page: a redirect to a web address is followed, and one to another scheme goes to the phone as the VIEW intent
+// Android delivers, which brings back the app's activity whose intent filter takes it. The user closes the browser with
+// StandInPhone.CloseOtherApp.
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -13,7 +14,7 @@ namespace Xamarin.Essentials
 {
     public static class Browser
     {
-        private static readonly HttpClient Http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        private static readonly HttpClient Http = new HttpClient(new Xamarin.Android.Net.AndroidMessageHandler { AllowAutoRedirect = false });
 
         public static Task OpenAsync(string uri)
         {

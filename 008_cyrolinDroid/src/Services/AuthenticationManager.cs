@@ -10,7 +10,7 @@ namespace cyrolin.Droid.Services
         protected override Task<Uri> AuthenticateOverrideAsync(Uri requestUri, Uri callbackUri)
         {
             var tcs = new TaskCompletionSource<Uri>();
-            if (callbackUri.Scheme == "nornedex" || callbackUri.Scheme == "com.googleusercontent.apps.YOUR_GOOGLE_CLIENT_ID")
+            if (callbackUri.Scheme == "nornedex" || callbackUri.Scheme == "com.googleusercontent.apps.your-google-client-id")
             {
                 ServiceLocatorCore.DeepLinkManager.OAuthTcs = tcs;
                 Xamarin.Essentials.Browser.OpenAsync(requestUri.AbsoluteUri);

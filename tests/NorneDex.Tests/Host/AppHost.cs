@@ -40,6 +40,8 @@ namespace NorneDex.Tests.Host
             SQLCipher.SQLCipherLibrary.Init();
 
             ServerUrl = StartServer(TokenLifetimeSeconds, out _server);
+            // The phone leads the cloud drives' sign-in and file hosts to the server stand-in, as the README's start does.
+            Environment.SetEnvironmentVariable("NORNEDEX_HOSTS", "accounts.google.com,login.live.com,login.microsoftonline.com,api.onedrive.com,graph.microsoft.com=" + ServerUrl);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => _server.Kill(true);
             AppDomain.CurrentDomain.UnhandledException += (s, e) => _server.Kill(true);
 
@@ -208,14 +210,26 @@ namespace NorneDex.Tests.Host
             return port;
         }
 
+        /// <summary>
+        /// The repository's folder, which holds NorneDex.sln.
+        /// </summary>
+        public static string RepositoryRoot
+        {
+            get
+            {
+                var root = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "NorneDex.sln")))
+                {
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                }
+
+                return root;
+            }
+        }
+
         private static string StartServer(int tokenLifetimeSeconds, out Process process)
         {
-            var root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "NorneDex.sln")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
-
+            var root = RepositoryRoot;
             var url = "http://127.0.0.1:" + FreePort();
 
             var serverDll = Path.Combine(root, "stubs", "Server", "bin", new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name, "net10.0", "Server.dll");

@@ -23,7 +23,8 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Google
             ClientId = "YOUR_GOOGLE_CLIENT_ID.apps.googleusercontent.com";
             ClientSecret = "YOUR_GOOGLE_CLIENT_SECRET";
             Scope = DriveService.Scope.DriveFile;
-            RedirectUri = "com.googleusercontent.apps.YOUR_GOOGLE_CLIENT_ID:oauth";
+            // The client id reversed, in the form a URI scheme takes (lower case, no '_').
+            RedirectUri = "com.googleusercontent.apps.your-google-client-id:oauth";
         }
 
         protected override async Task<DownloadResult> DownloadFileAsync(string appId, string fileId, string accessToken, bool includeData)
