@@ -7,12 +7,15 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Accounts.RefreshToken;
 using NorneDex.Native.Domain.Accounts.SignIn;
+using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.Favorites;
 using NorneDex.Native.Domain.Http;
 using NorneDex.Native.Domain.MessageDialog;
+using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Telemetry;
 using NorneDex.Native.Infrastructure.Sync;
 using NorneDex.Shared.DTO;
+using NorneDex.Shared.DTO.Client.Users;
 using NorneDex.Shared.DTO.Clients.Sync;
 using NorneDex.Shared.DTO.Notifications;
 using NorneDex.Shared.DTO.Users.TermsOfUse;
@@ -34,6 +37,18 @@ namespace NorneDex.Native.Infrastructure
         private const string AuthTokenKeyPrefix = "Profile/AuthTokens/";
         private const int MaxRecents = 20;
 
+        /// <summary>
+        /// The built-in collections, whose pages read the resources they list from the resource cache.
+        /// </summary>
+        private static readonly string[] Collections =
+        {
+            CollectionInstaller.FavoritesId,
+            CollectionInstaller.RecentsId,
+            CollectionInstaller.MyResourcesId,
+            CollectionInstaller.MyHubsId,
+            CollectionInstaller.TeamHubsId,
+        };
+
         private readonly IFavoritesManager _favoritesManager;
         private readonly IRecentQueriesService _recentQueriesService;
         private readonly ITermsOfUseConsentsService _termsOfUseConsentsService;
@@ -43,6 +58,7 @@ namespace NorneDex.Native.Infrastructure
         private readonly DatabaseListManager<ResourceReference> _recents = new DatabaseListManager<ResourceReference>(RecentsKey);
         private readonly SemaphoreSlim _syncLock = new SemaphoreSlim(1, 1);
         private readonly SemaphoreSlim _refreshTokenLock = new SemaphoreSlim(1, 1);
+        private readonly SemaphoreSlim _favoritesSyncLock = new SemaphoreSlim(1, 1);
         private bool _teamsLoaded;
 
         public ProfileManager(
@@ -61,6 +77,7 @@ namespace NorneDex.Native.Infrastructure
             _messagingManager = messagingManager ?? throw new ArgumentNullException(nameof(messagingManager));
 
             _messagingManager.Subscribe<LoggedOutMessage>(this, m => ClearUserDataAsync());
+            _messagingManager.Subscribe<InstallationDeletedMessage>(this, m => CacheDeletedContentAsync());
         }
 
         public bool SyncInProgress => _syncLock.CurrentCount == 0;
@@ -89,13 +106,14 @@ namespace NorneDex.Native.Infrastructure
                     await SyncInstallationsAsync();
                     using (var client = _apiClientFactory.Create())
                     {
-                        await _favoritesManager.SyncAsync(client.User.Favorites);
+                        await SyncFavoritesAsync(client.User.Favorites);
                         await _termsOfUseConsentsService.SetAllAsync(await client.User.TermsOfUse.GetConsentsAsync() ?? new List<TermsOfUseConsent>());
                     }
 
                     await RefreshMyResourcesAsync();
                     await RefreshTeamsAsync(force);
                     await RefreshNotificationsAsync();
+                    await CacheAllContentAsync();
                 }
             }
             catch (Exception ex)
@@ -187,12 +205,14 @@ namespace NorneDex.Native.Infrastructure
         {
             await _favoritesManager.AddAsync(reference);
             await SyncFavoritesAsync();
+            await CacheContentAsync(CollectionInstaller.FavoritesId);
         }
 
         public async Task RemoveFavoriteAsync(ResourceReference reference)
         {
             await _favoritesManager.RemoveAsync(reference);
             await SyncFavoritesAsync();
+            await CacheContentAsync(CollectionInstaller.FavoritesId);
         }
 
         public async Task<ResourceReference[]> GetRecentsAsync() => (await _recents.GetAllAsync()).ToArray();
@@ -204,9 +224,14 @@ namespace NorneDex.Native.Infrastructure
         {
             var recents = await _recents.GetAllAsync();
             await _recents.SetAllAsync(new[] { reference }.Concat(recents.Where(x => !x.Equals(reference))).Take(MaxRecents).ToList());
+            await CacheContentAsync(CollectionInstaller.RecentsId);
         }
 
-        public Task RemoveRecentAsync(ResourceReference reference) => _recents.DeleteAsync(reference);
+        public async Task RemoveRecentAsync(ResourceReference reference)
+        {
+            await _recents.DeleteAsync(reference);
+            await CacheContentAsync(CollectionInstaller.RecentsId);
+        }
 
         public async Task<ResourceReference[]> GetMyResourcesAsync()
         {
@@ -225,6 +250,8 @@ namespace NorneDex.Native.Infrastructure
                     MyResourcesKey,
                     resources.Select(x => new ResourceReference { ResourceId = x.ResourceId, ResourceType = x.ResourceType }).ToList());
             }
+
+            await CacheContentAsync(CollectionInstaller.MyResourcesId, CollectionInstaller.MyHubsId);
         }
 
         public async Task<TeamPublic[]> GetTeamsAsync()
@@ -250,6 +277,7 @@ namespace NorneDex.Native.Infrastructure
 
             _teamsLoaded = true;
             _messagingManager.Send(new TeamsChangedMessage());
+            await CacheContentAsync(CollectionInstaller.TeamHubsId);
         }
 
         public async Task<Notification[]> GetNotificationsAsync()
@@ -298,6 +326,23 @@ namespace NorneDex.Native.Infrastructure
             return true;
         }
 
+        /// <summary>
+        /// One favourites sync at a time: the server list that the sign-in's sync saves, with its clean-up of sent
+        /// changes, would otherwise drop a favourite that a sync of its own has just sent.
+        /// </summary>
+        private async Task SyncFavoritesAsync(SyncRouteBase route)
+        {
+            await _favoritesSyncLock.WaitAsync();
+            try
+            {
+                await _favoritesManager.SyncAsync(route);
+            }
+            finally
+            {
+                _favoritesSyncLock.Release();
+            }
+        }
+
         private async Task SyncFavoritesAsync()
         {
             try
@@ -309,7 +354,7 @@ namespace NorneDex.Native.Infrastructure
 
                 using (var client = _apiClientFactory.Create())
                 {
-                    await _favoritesManager.SyncAsync(client.User.Favorites);
+                    await SyncFavoritesAsync(client.User.Favorites);
                 }
             }
             catch (Exception ex)
@@ -325,9 +370,17 @@ namespace NorneDex.Native.Infrastructure
         private async Task SyncInstallationsAsync()
         {
             var installation = ServiceLocatorCore.InstallationService;
-            var installed = (await installation.GetInstalledAppsAsync()).Cast<ResourcePublic>()
-                .Concat(await installation.GetInstalledHubsAsync())
-                .ToList();
+            var installed = new List<ResourcePublic>();
+            foreach (var app in await installation.GetInstalledAppsAsync())
+            {
+                // A package (an app generated from a spreadsheet, or installed from a file) is on this device only.
+                if (!await installation.GetAppInstaller(app.Id).IsPackageAsync())
+                {
+                    installed.Add(app);
+                }
+            }
+
+            installed.AddRange(await installation.GetInstalledHubsAsync());
 
             SyncResponse response;
             using (var client = _apiClientFactory.Create())
@@ -360,6 +413,72 @@ namespace NorneDex.Native.Infrastructure
         }
 
         /// <summary>
+        /// Caches what the collections and the installed hubs list, the resources whose content is other resources.
+        /// </summary>
+        private async Task CacheAllContentAsync()
+        {
+            await CacheContentAsync(Collections.Concat((await ServiceLocatorCore.InstallationService.GetInstalledHubsAsync()).Select(x => x.Id)).ToArray());
+        }
+
+        /// <summary>
+        /// A deleted app or hub leaves the resource cache, but a collection or an installed hub may still list it.
+        /// </summary>
+        private async void CacheDeletedContentAsync()
+        {
+            try
+            {
+                await CacheAllContentAsync();
+            }
+            catch (Exception ex)
+            {
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(CacheDeletedContentAsync), ex);
+            }
+        }
+
+        /// <summary>
+        /// Puts the resources that each collection or hub lists into the resource cache, which their pages read, and
+        /// sends <see cref="InstallationChangedMessage"/> for each, so that its page and the main menu reload. A
+        /// resource that can't be fetched now stays out of the list until a later sync.
+        /// </summary>
+        private async Task CacheContentAsync(params string[] ids)
+        {
+            foreach (var id in ids)
+            {
+                try
+                {
+                    await ServiceLocatorCore.ResourceCacheService.DownloadAsync(await GetContentIdsAsync(id), ResourceCacheDownloadMode.DownloadMissing);
+                }
+                catch (Exception ex)
+                {
+                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, nameof(CacheContentAsync), ex);
+                }
+
+                _messagingManager.Send(new InstallationChangedMessage(id));
+            }
+        }
+
+        /// <summary>
+        /// The ids of the resources a collection lists, as its page reads them, or those an installed hub holds.
+        /// </summary>
+        private async Task<IEnumerable<string>> GetContentIdsAsync(string id)
+        {
+            switch (id)
+            {
+                case CollectionInstaller.FavoritesId:
+                    return (await GetFavoritesAsync()).Select(x => x.ResourceId);
+                case CollectionInstaller.RecentsId:
+                    return (await GetRecentsAsync()).Select(x => x.ResourceId);
+                case CollectionInstaller.MyResourcesId:
+                case CollectionInstaller.MyHubsId:
+                    return (await GetMyResourcesAsync()).Select(x => x.ResourceId);
+                case CollectionInstaller.TeamHubsId:
+                    return (await GetTeamsAsync()).SelectMany(x => x.Hubs).Distinct();
+                default:
+                    return (await ServiceLocatorCore.InstallationService.GetHubInstaller(id).FindInstalledAsync())?.AppIds ?? new List<string>();
+            }
+        }
+
+        /// <summary>
         /// After a sign-out nothing of the user stays on the device: favourites, recents, own resources, teams,
         /// notifications, consents and search queries are cleared.
         /// </summary>
@@ -375,6 +494,7 @@ namespace NorneDex.Native.Infrastructure
                 _teamsLoaded = false;
                 _messagingManager.Send(new TeamsChangedMessage());
                 _messagingManager.Send(new NotificationsChangedMessage());
+                await CacheContentAsync(Collections);
             }
             catch (Exception ex)
             {

@@ -2,7 +2,6 @@ namespace NorneDex.Native.Infrastructure.Sync
 {
     using System;
     using System.Linq;
-    using System.Threading;
     using System.Threading.Tasks;
     using NorneDex.Shared.DTO;
     using NorneDex.Shared.DTO.Client.Users;
@@ -14,8 +13,6 @@ namespace NorneDex.Native.Infrastructure.Sync
     public abstract class SyncManagerBase
     {
         private SyncEntryDatabase Database { get; }
-
-        private readonly SemaphoreSlim _syncLock = new SemaphoreSlim(1, 1);
 
         protected SyncManagerBase(string databaseKey)
         {
@@ -61,26 +58,14 @@ namespace NorneDex.Native.Infrastructure.Sync
         /// </summary>
         public Task ClearAsync() => Database.ClearAsync();
 
-        /// <summary>
-        /// One sync at a time: the server list that one saves would otherwise drop a change that the other has just
-        /// sent.
-        /// </summary>
-        public async Task<bool> SyncAsync(SyncRouteBase route)
+        public Task<bool> SyncAsync(SyncRouteBase route)
         {
             if (route == null)
             {
                 throw new ArgumentNullException(nameof(route));
             }
 
-            await _syncLock.WaitAsync();
-            try
-            {
-                return await SyncExecutor.SyncAllAsync(Database, route);
-            }
-            finally
-            {
-                _syncLock.Release();
-            }
+            return SyncExecutor.SyncAllAsync(Database, route);
         }
     }
 }

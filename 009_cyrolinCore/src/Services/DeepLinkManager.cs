@@ -32,16 +32,16 @@ namespace cyrolin.Core.Services
             return Uri.TryCreate(uri, UriKind.Absolute, out var parsed) && IsDeepLink(parsed);
         }
 
-        public Task ProcessDeepLinkAsync(string uri)
+        public async Task ProcessDeepLinkAsync(string uri)
         {
             if (!Uri.TryCreate(uri, UriKind.Absolute, out var parsed))
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, "Invalid deep link: " + uri);
-                App.DeepLinkCompletionSource.TrySetResult(false);
-                return Task.CompletedTask;
+                // The action of a pushed invitation notification is the invitation's id, as a tapped one's is.
+                App.DeepLinkCompletionSource.TrySetResult(await ServiceLocatorCore.PendingInvitationService.ShowInvitationAsync(uri));
+                return;
             }
 
-            return ProcessDeepLinkAsync(parsed);
+            await ProcessDeepLinkAsync(parsed);
         }
 
         public async Task ProcessDeepLinkAsync(Uri uri)
@@ -105,6 +105,7 @@ namespace cyrolin.Core.Services
             catch (Exception ex)
             {
                 ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(ProcessFileActivationAsync), ex);
+                await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
             }
             finally
             {

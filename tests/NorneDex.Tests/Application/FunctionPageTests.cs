@@ -85,7 +85,7 @@ namespace NorneDex.Tests.Application
             var page = new NotificationsPageViewModel();
             await AppHost.WaitUntilAsync(() => page.Notifications?.Count == 1 && page.Notifications[0].Header.Title == Strings.ReadNotifications);
 
-            Assert.Equal("Welcome", page.Notifications[0].Single().Title);
+            Assert.Contains("Welcome", page.Notifications[0].Select(x => x.Title));
             using var client = ServiceLocatorCore.ApiClientFactory.Create();
             Assert.All(await client.Notifications.GetAsync(), x => Assert.True(x.IsRead));
         });

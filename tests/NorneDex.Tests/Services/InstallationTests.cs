@@ -1,7 +1,13 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.ResourceInstallation;
+using NorneDex.Native.Domain.Resources;
+using NorneDex.Native.Infrastructure.FileSystem;
 using NorneDex.Tests.Host;
+using NorneDex.Tests.Spreadsheets;
 using Xunit;
 
 namespace NorneDex.Tests.Services
@@ -29,6 +35,32 @@ namespace NorneDex.Tests.Services
             Assert.Null(await cache.GetObject<AppInstallation>(key));
             Assert.Null(await cache.Get(key + "/Spreadsheet"));
             Assert.False(await installer.IsInstalledAsync());
+        });
+
+        [Fact]
+        public Task AnOpenedSpreadsheetShowsTheServersErrorSignedOutAndElseBecomesAnAppThatStaysAfterASync() => AppHost.Current.RunAsync(async () =>
+        {
+            var path = Path.Combine(Path.GetTempPath(), "Loan-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            File.WriteAllBytes(path, SpreadsheetFiles.Create(true, workbook =>
+            {
+                var sheet = workbook.CreateSheet("Loan");
+                sheet.Cell("A1").SetCellValue("Amount");
+                sheet.Cell("B1").SetCellValue(1000);
+            }));
+            var file = new FileAdapter(new PCLStorage.FileSystemFile(path));
+            await ServiceLocatorCore.AccountService.LogOutAsync();
+
+            var shown = AppHost.DialogCount;
+            var signedOut = ServiceLocatorCore.DeepLinkManager.ProcessFileActivationAsync(file);
+            Assert.Equal(Strings.Error, (await AppHost.AnswerDialogAsync(shown, null)).Title);
+            await signedOut;
+
+            await AppHost.SignInAsync();
+            await ServiceLocatorCore.DeepLinkManager.ProcessFileActivationAsync(file);
+            var app = (await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync()).Single(x => x.SpreadsheetUrl == Path.GetFileName(path));
+            await ServiceLocatorCore.ProfileManager.Sync(true);
+
+            Assert.True(await ServiceLocatorCore.InstallationService.GetAppInstaller(app.Id).IsInstalledAsync());
         });
     }
 }

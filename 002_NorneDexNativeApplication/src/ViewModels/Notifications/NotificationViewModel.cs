@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using NorneDex.Shared.DTO.Notifications;
 
 namespace NorneDex.Native.Application.ViewModels.Notifications
@@ -11,6 +12,17 @@ namespace NorneDex.Native.Application.ViewModels.Notifications
         /// Null when the notification names no creator, which hides the badge.
         /// </summary>
         public UserBadgeViewModel UserBadge { get; }
+
+        /// <summary>
+        /// The notifications page's command, which a tap on this notification runs.
+        /// </summary>
+        public ICommand NotificationSelectedCommand
+        {
+            get => _notificationSelectedCommand;
+            set => SetProperty(ref _notificationSelectedCommand, value);
+        }
+
+        private ICommand _notificationSelectedCommand;
 
         public NotificationViewModel(Notification notification) : base(notification)
         {

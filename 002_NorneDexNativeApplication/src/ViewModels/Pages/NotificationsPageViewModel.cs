@@ -59,6 +59,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                 ServiceLocator.NavigationService.FunctionMenuNavigateBack();
                 return Task.CompletedTask;
             });
+            NotificationSelectedCommand = new AsyncCommand<NotificationBaseViewModel>(NotificationSelectedAsync);
 
             // The subscription ids are kept so that Dispose can unsubscribe each one.
             _subscriptions.Add(ServiceLocatorCore.MessagingManager.Subscribe<NotificationsChangedMessage>(this, m =>
@@ -78,16 +79,22 @@ namespace NorneDex.Native.Application.ViewModels.Pages
         /// </summary>
         private async void Reload(bool onInit = false)
         {
-            var notifications = await ServiceLocatorCore.ProfileManager.GetNotificationsAsync();
-
             // The 250 ms delay applies only to the first load. Reloads triggered by change
-            // messages apply at once.
+            // messages apply at once. The list is read after the delay, so the first load doesn't
+            // put back an older list than a reload has shown meanwhile.
             if (onInit)
             {
                 await Task.Delay(TimeSpan.FromMilliseconds(250));
             }
 
+            var notifications = await ServiceLocatorCore.ProfileManager.GetNotificationsAsync();
+
             Notifications = NotificationsListFactory.CreateGroupedAndOrdered(notifications).ToList();
+            foreach (var notification in Notifications.SelectMany(x => x).OfType<NotificationViewModel>())
+            {
+                notification.NotificationSelectedCommand = NotificationSelectedCommand;
+            }
+
             ContentState = DataState.LoadingOperationFinished;
         }
 
@@ -117,6 +124,37 @@ namespace NorneDex.Native.Application.ViewModels.Pages
 
                     ServiceLocatorCore.TelemetryService.Log(Domain.Telemetry.TelemetryLevel.Error, null, exception: e);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A tapped notification carries out its action: an invitation's is the invitation's id, and it opens the
+        /// invitation page; any other's is its app's id, and it opens the app, or the invitation page first when the
+        /// app holds an invitation that waits for the user.
+        /// </summary>
+        private async Task NotificationSelectedAsync(NotificationBaseViewModel notification)
+        {
+            if (notification?.HasAction != true)
+            {
+                return;
+            }
+
+            ServiceLocator.NavigationService.HideMenu();
+            try
+            {
+                if (string.Equals(notification.Type, "Invitation", StringComparison.OrdinalIgnoreCase))
+                {
+                    await ServiceLocatorCore.PendingInvitationService.ShowInvitationAsync(notification.Action);
+                }
+                else if (!await ServiceLocatorCore.PendingInvitationService.ShowPendingInvitationAsync(notification.Action))
+                {
+                    await ServiceLocatorCore.InstallationService.LanreRaAsync(notification.Action);
+                }
+            }
+            catch (Exception e)
+            {
+                await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Resx.Error, ErrorMessageHandler.GetErrorMessage(e));
+                ServiceLocatorCore.TelemetryService.Log(Domain.Telemetry.TelemetryLevel.Warning, null, exception: e);
             }
         }
 
