@@ -40,9 +40,9 @@ namespace NorneDex.Tests.Pages
             Assert.DoesNotContain(false, shownLists.SkipWhile(x => !x));
             var tapped = Invitation();
 
-            await ((IAsyncCommand<NotificationBaseViewModel>)tapped.NotificationSelectedCommand).ExecuteAsync(tapped);
             InvitationPageViewModel invitation = null;
-            await AppHost.WaitUntilAsync(() => (invitation = AppHost.CurrentPage as InvitationPageViewModel) != null);
+            await AppHost.OpenPastUnsavedValuesAsync(() => ((IAsyncCommand<NotificationBaseViewModel>)tapped.NotificationSelectedCommand).ExecuteAsync(tapped),
+                () => (invitation = AppHost.CurrentPage as InvitationPageViewModel) != null);
             Assert.Equal(string.Format(Strings.InvitationGreetingApp, "Alex Moreau", "Budget Planner"), invitation.Greeting);
             Assert.Equal("Budget Planner", invitation.Card.Name);
 
@@ -66,10 +66,12 @@ namespace NorneDex.Tests.Pages
                 invitationId = (await client.Notifications.GetAsync()).First(x => x.Type == "Invitation" && x.Title == "Family Contacts").Action;
             }
 
-            global::Firebase.StandInFirebase.Deliver(new RemoteMessage.Builder("invitation").AddData("action", invitationId).Build());
-
             InvitationPageViewModel invitation = null;
-            await AppHost.WaitUntilAsync(() => (invitation = AppHost.CurrentPage as InvitationPageViewModel) != null);
+            await AppHost.OpenPastUnsavedValuesAsync(() =>
+            {
+                global::Firebase.StandInFirebase.Deliver(new RemoteMessage.Builder("invitation").AddData("action", invitationId).Build());
+                return Task.CompletedTask;
+            }, () => (invitation = AppHost.CurrentPage as InvitationPageViewModel) != null);
             Assert.Equal("Family Contacts", invitation.Card.Name);
         });
 

@@ -56,7 +56,8 @@ namespace NorneDex.Tests.Services
             await signedOut;
 
             await AppHost.SignInAsync();
-            await ServiceLocatorCore.DeepLinkManager.ProcessFileActivationAsync(file);
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.DeepLinkManager.ProcessFileActivationAsync(file),
+                () => (AppHost.CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.SpreadsheetUrl == Path.GetFileName(path));
             var app = (await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync()).Single(x => x.SpreadsheetUrl == Path.GetFileName(path));
             await ServiceLocatorCore.ProfileManager.Sync(true);
 

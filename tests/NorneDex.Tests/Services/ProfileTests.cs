@@ -66,7 +66,7 @@ namespace NorneDex.Tests.Services
                 && Tab(ResourceIds.Other.Hubs).Contains("Household") && Tab(ResourceIds.Other.AllApps).Contains("Household")
                 && Tab(ResourceIds.Other.TeamHubs).Contains("Household"));
 
-            await ServiceLocatorCore.InstallationService.LanreRaAsync(AppHost.BudgetAppId);
+            await AppHost.OpenAppAsync(AppHost.BudgetAppId);
             await AppHost.WaitUntilAsync(() => Tab(ResourceIds.Other.History).FirstOrDefault() == "Budget Planner");
             await profile.RemoveFavoriteAsync(budget);
             await AppHost.WaitUntilAsync(() => !Tab(ResourceIds.Other.Favorites).Contains("Budget Planner"));
