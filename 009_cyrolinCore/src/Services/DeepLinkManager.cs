@@ -131,12 +131,18 @@ namespace cyrolin.Core.Services
 
         /// <summary>
         /// Opens the hub or the app a link names; an app's web address may name a hub, which the resource's own type
-        /// tells. The user sees why it failed, as a card shows it.
+        /// tells. An invitation to it that waits for the user is shown first. The user sees why it failed, as a card
+        /// shows it.
         /// </summary>
         private static async Task OpenAsync(AppDeepLink deepLink)
         {
             try
             {
+                if (await ServiceLocatorCore.PendingInvitationService.ShowPendingInvitationAsync(deepLink.AppId))
+                {
+                    return;
+                }
+
                 if (deepLink.IsHub || (await ServiceLocatorCore.ResourceCacheService.DownloadAsync(new[] { deepLink.AppId }, ResourceCacheDownloadMode.DownloadMissing)).Any(x => x.Type == ResourceType.Hub))
                 {
                     await ServiceLocatorCore.InstallationService.OpenHubAsync(deepLink.AppId);

@@ -8,11 +8,13 @@ using cyrolin.Core.ViewModels.Pages;
 using Firebase.Messaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using NorneDex.Native.Application;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.ViewModels.Notifications;
 using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Resources;
+using NorneDex.Shared.Util.DeepLinks;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -46,6 +48,8 @@ namespace NorneDex.Tests.Pages
             Assert.Equal(string.Format(Strings.InvitationGreetingApp, "Alex Moreau", "Budget Planner"), invitation.Greeting);
             Assert.Equal("Budget Planner", invitation.Card.Name);
 
+            await ServiceLocatorCore.ProfileManager.RefreshMyResourcesAsync();
+            Assert.DoesNotContain(await ServiceLocatorCore.ProfileManager.GetMyResourcesAsync(), x => x.ResourceId == AppHost.BudgetAppId);
             await ((IAsyncCommand)invitation.AcceptCommand).ExecuteAsync();
             Assert.Contains(await ServiceLocatorCore.ProfileManager.GetMyResourcesAsync(), x => x.ResourceId == AppHost.BudgetAppId);
 
@@ -56,7 +60,7 @@ namespace NorneDex.Tests.Pages
         });
 
         [Fact]
-        public Task APushedInvitationShowsItsPage() => AppHost.Current.RunAsync(async () =>
+        public Task APushedInvitationOrALinkToItsAppShowsItsPage() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
             await ShareWithTheDemoUserAsync(ContactsAppId);
@@ -73,6 +77,10 @@ namespace NorneDex.Tests.Pages
                 return Task.CompletedTask;
             }, () => (invitation = AppHost.CurrentPage as InvitationPageViewModel) != null);
             Assert.Equal("Family Contacts", invitation.Card.Name);
+
+            ServiceLocator.NavigationService.ContentPopToRoot();
+            await ServiceLocatorCore.DeepLinkManager.ProcessDeepLinkAsync(new AppDeepLink(ContactsAppId).BuildAppUrl());
+            Assert.Equal("Family Contacts", Assert.IsType<InvitationPageViewModel>(AppHost.CurrentPage).Card.Name);
         });
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Infrastructure.FileSystem;
@@ -59,9 +60,15 @@ namespace NorneDex.Tests.Services
             await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.DeepLinkManager.ProcessFileActivationAsync(file),
                 () => (AppHost.CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.SpreadsheetUrl == Path.GetFileName(path));
             var app = (await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync()).Single(x => x.SpreadsheetUrl == Path.GetFileName(path));
+            // Its favourite is kept on the server too, so it doesn't hold up the syncs that follow.
+            var favourite = ReferenceUtil.CreateReference(app);
+            await ServiceLocatorCore.ProfileManager.AddFavoriteAsync(favourite);
             await ServiceLocatorCore.ProfileManager.Sync(true);
 
             Assert.True(await ServiceLocatorCore.InstallationService.GetAppInstaller(app.Id).IsInstalledAsync());
+            using var client = ServiceLocatorCore.ApiClientFactory.Create();
+            Assert.Contains(favourite, await client.User.Favorites.GetAsync());
+            await ServiceLocatorCore.ProfileManager.RemoveFavoriteAsync(favourite);
         });
     }
 }
