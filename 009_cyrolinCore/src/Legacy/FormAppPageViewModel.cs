@@ -1170,7 +1170,7 @@ namespace cyrolin.Core.Legacy
           object param = null;
           if (runApp.ParamCell != null)
           {
-            var cell = _xlsManager.Workbook.ParseCell(runApp.ParamCell);
+            var cell = _xlsManager.Workbook.ParseCell(runApp.ParamCell, Context.PageConfig.SheetName);
             param = _xlsManager.Workbook.GetCellValue(cell);
           }
           await ServiceLocatorCore.InstallationService.LanreRaAsync(runApp.AppId, new AppParameters(param));
@@ -1255,7 +1255,7 @@ namespace cyrolin.Core.Legacy
     {
       if (valueCell != null)
       {
-        var sheetCell = _xlsManager.Workbook.ParseCell(valueCell);
+        var sheetCell = _xlsManager.Workbook.ParseCell(valueCell, Context.PageConfig.SheetName);
         value = _xlsManager.Workbook.GetCellText(sheetCell);
       }
 
@@ -1266,7 +1266,7 @@ namespace cyrolin.Core.Legacy
     {
       if (valueCell != null)
       {
-        var sheetCell = _xlsManager.Workbook.ParseCell(valueCell);
+        var sheetCell = _xlsManager.Workbook.ParseCell(valueCell, Context.PageConfig.SheetName);
         // A cell that does not hold a boolean gives false, even when the literal value was true.
         value = (_xlsManager.Workbook.GetCellValue(sheetCell) as bool?).GetValueOrDefault();
       }

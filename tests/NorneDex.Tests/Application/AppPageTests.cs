@@ -23,8 +23,8 @@ namespace NorneDex.Tests.Application
     /// The Field Orders app of the server stand-in: an Order page (sheet Order: B1 customer "Alice", B2 the file name
     /// "Order-Alice", B3 to B5 a mail, B6 a link, B7 "Alice" to run the app again with, B8 the parameter it was opened
     /// with) with a spacer for iOS only, an image placeholder and buttons for those actions; a Pantry card list (Pantry!A1,
-    /// three rows) and a Stock list over Stock!A1:C8 (two rows, then blank ones). The Trial Quote app is in its
-    /// evaluation and prints its quote.
+    /// three rows) and a Stock list over Stock!A1:C8 (two rows, then blank ones) with a print named from B2 (3). The Trial
+    /// Quote app is in its evaluation and prints its quote.
     /// </summary>
     public class AppPageTests
     {
@@ -76,6 +76,8 @@ namespace NorneDex.Tests.Application
             var app = await AppHost.OpenAppAsync(FieldOrdersAppId);
             app.ShowPageIndex(2);
             await AppHost.WaitUntilAsync(() => app.Children[2].ExcelContent?.GetElements<GridListViewModel>().SingleOrDefault()?.ItemsSource?.Count > 0);
+            // The Stock page's print names its file from B2 of the Stock sheet, which is not the workbook's first.
+            Assert.EndsWith("/3.pdf", (await TapAsync(app, "Print")).Data.Path);
             app.ShowPageIndex(0);
 
             var print = await TapAsync(app, "Print");
