@@ -1,3 +1,4 @@
+using cyrolin.Core.Models.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -6,6 +7,11 @@ namespace cyrolin.Core.Views.PageViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HubPage : ContentView
     {
+        public HubPage ()
+        {
+            InitializeComponent();
+        }
+
         private DataTemplate CreateTitleTemplate()
         {
             return new DataTemplate(() =>
@@ -24,6 +30,17 @@ namespace cyrolin.Core.Views.PageViews
                 label.LineBreakMode = LineBreakMode.TailTruncation;
                 return label;
             });
+        }
+
+        /// <summary>
+        /// Looks in this view's own resources first, then falls back to the application-wide
+        /// dictionary, so a local entry with the same key overrides the shared one.
+        /// </summary>
+        private object FindResource(string key)
+        {
+            if (Resources != null && Resources.TryGetValue(key, out var value))
+                return value;
+            return Application.Current.Resources[key];
         }
     }
 }
