@@ -56,9 +56,8 @@ namespace NorneDex.Native.Domain.ResourceInstallation
                 foreach (var mustache in mustaches)
                     mustache.Replacement = Uri.EscapeDataString(Convert.ToString(parameters?.Value, CultureInfo.InvariantCulture) ?? "");
                 var url = mustacheTemplate.Assemble();
-                // The user opens or updates the app, so a source that needs its sign-in asks for it here.
                 var download = await ServiceLocatorCore.DataProviderService
-                    .DownloadAsync(Installation.Dto.Id, url, nonInteractive: false);
+                    .DownloadAsync(Installation.Dto.Id, url, nonInteractive: true);
 
                 // Save data to cache
                 data = download.Data;

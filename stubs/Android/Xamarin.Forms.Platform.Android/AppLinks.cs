@@ -1,7 +1,6 @@
-// Stands in for Xamarin.Forms.Platform.Android's app indexing: the links the app registers for its content stay in
-// the stand-in phone's index, which a host can read.
+// Stands in for Xamarin.Forms.Platform.Android's app indexing: the phone prints each link the app registers for its
+// content, and each it removes.
 using System;
-using System.Collections.Generic;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -10,43 +9,20 @@ namespace Xamarin.Forms.Platform.Android
     /// </summary>
     public sealed class StandInAppLinks : IAppIndexingProvider, IAppLinks
     {
-        private readonly List<IAppLinkEntry> _links = new List<IAppLinkEntry>();
-
         public static StandInAppLinks Phone { get; } = new StandInAppLinks();
 
         public IAppLinks AppLinks => this;
 
-        /// <summary>
-        /// The links registered now, one per address.
-        /// </summary>
-        public IReadOnlyList<IAppLinkEntry> Links
-        {
-            get
-            {
-                lock (_links)
-                {
-                    return _links.ToArray();
-                }
-            }
-        }
-
         public void RegisterLink(IAppLinkEntry appLink)
         {
-            lock (_links)
-            {
-                _links.RemoveAll(x => x.AppLinkUri == appLink.AppLinkUri);
-                _links.Add(appLink);
-            }
+            Console.WriteLine("[phone] app link registered: " + appLink.AppLinkUri + " (" + appLink.Title + ")");
         }
 
         public void DeregisterLink(IAppLinkEntry appLink) => DeregisterLink(appLink.AppLinkUri);
 
         public void DeregisterLink(Uri appLinkUri)
         {
-            lock (_links)
-            {
-                _links.RemoveAll(x => x.AppLinkUri == appLinkUri);
-            }
+            Console.WriteLine("[phone] app link removed: " + appLinkUri);
         }
     }
 }

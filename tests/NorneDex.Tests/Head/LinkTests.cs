@@ -75,12 +75,38 @@ namespace NorneDex.Tests.Head
         public Task AnOpenedAppIsRegisteredAsAnAppLink() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            var link = new Uri(new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl());
-            Xamarin.Forms.Platform.Android.StandInAppLinks.Phone.DeregisterLink(link);
+            var index = new RecordedAppLinks();
+            Xamarin.Forms.Application.Current.SetAppIndexingProvider(index);
+            try
+            {
+                await ServiceLocatorCore.InstallationService.GetAppInstaller(AppHost.BudgetAppId).UpdateAsync();
+            }
+            finally
+            {
+                Xamarin.Forms.Application.Current.SetAppIndexingProvider(Xamarin.Forms.Platform.Android.StandInAppLinks.Phone);
+            }
 
-            await ServiceLocatorCore.InstallationService.GetAppInstaller(AppHost.BudgetAppId).UpdateAsync();
-
-            Assert.Contains(Xamarin.Forms.Platform.Android.StandInAppLinks.Phone.Links, x => x.AppLinkUri == link);
+            Assert.Contains(new Uri(new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl()), index.Registered);
         });
+
+        /// <summary>
+        /// The phone's index of app links, keeping the addresses registered with it.
+        /// </summary>
+        private sealed class RecordedAppLinks : Xamarin.Forms.IAppIndexingProvider, Xamarin.Forms.IAppLinks
+        {
+            public List<Uri> Registered { get; } = new List<Uri>();
+
+            public Xamarin.Forms.IAppLinks AppLinks => this;
+
+            public void RegisterLink(Xamarin.Forms.IAppLinkEntry appLink) => Registered.Add(appLink.AppLinkUri);
+
+            public void DeregisterLink(Xamarin.Forms.IAppLinkEntry appLink)
+            {
+            }
+
+            public void DeregisterLink(Uri appLinkUri)
+            {
+            }
+        }
     }
 }
