@@ -56,8 +56,9 @@ namespace NorneDex.Native.Domain.ResourceInstallation
                 foreach (var mustache in mustaches)
                     mustache.Replacement = Uri.EscapeDataString(Convert.ToString(parameters?.Value, CultureInfo.InvariantCulture) ?? "");
                 var url = mustacheTemplate.Assemble();
+                // The user opens or updates the app, so a source that needs its sign-in asks for it here.
                 var download = await ServiceLocatorCore.DataProviderService
-                    .DownloadAsync(Installation.Dto.Id, url, nonInteractive: true);
+                    .DownloadAsync(Installation.Dto.Id, url, nonInteractive: false);
 
                 // Save data to cache
                 data = download.Data;

@@ -91,10 +91,9 @@ namespace NorneDex.Tests.Infrastructure
 
         /// <summary>
         /// The Sales Report apps whose spreadsheet lies in Google Drive, OneDrive and a work drive (Microsoft Graph), each
-        /// file with orders and revenue of its own (seed/googledrive, seed/drives). Loading the app asks no one: without a
-        /// sign-in to its drive it can't be loaded. A download that may ask the user signs in through the browser at the
-        /// drive's sign-in service, which the phone's host mapping leads to the server stand-in; then the app shows the
-        /// values of its file. With the sign-in lost, the reopened app's update check asks for it again.
+        /// file with orders and revenue of its own (seed/googledrive, seed/drives). Opened with no sign-in to its drive,
+        /// the app signs in through the browser at the drive's sign-in service, which the phone's host mapping leads to
+        /// the server stand-in, and shows the values of its file.
         /// </summary>
         [Theory]
         [InlineData(GoogleDriveSalesAppId, "googledrive:sales-report.xlsx", "https://accounts.google.com/o/oauth2/auth?", 10, 2500, 250)]
@@ -103,56 +102,36 @@ namespace NorneDex.Tests.Infrastructure
         public Task ACloudDriveAppOpensWithTheValuesOfItsFileAfterTheSignIn(string appId, string url, string signInAddress, double orders, double revenue, double average) => AppHost.Current.RunAsync(async () =>
         {
             Environment.SetEnvironmentVariable("NORNEDEX_GOOGLEDRIVE_DIR", Path.Combine(AppHost.RepositoryRoot, "stubs", "Server", "seed", "googledrive"));
-            var tokenId = ((IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider(url)).GetTokenId(null);
-            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(tokenId, null);
-            await ServiceLocatorCore.InstallationService.GetAppInstaller(appId).DeleteAsync();
+            var provider = (IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider(url);
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(null), null);
             var asked = Xamarin.Essentials.StandInDevice.Requests.Count;
 
-            Assert.Equal(Strings.ErrorUnableToLoadApp, await OpenAsync(appId));
-            Assert.Equal(asked, Xamarin.Essentials.StandInDevice.Requests.Count);
-
-            Assert.False(string.IsNullOrEmpty(await ServiceLocatorCore.DataProviderService.DownloadVersionAsync(appId, url, false)));
-            Assert.StartsWith("Browser.OpenAsync " + signInAddress, Xamarin.Essentials.StandInDevice.Requests.Skip(asked).Single());
             var app = await AppHost.OpenAppAsync(appId);
+
+            Assert.StartsWith("Browser.OpenAsync " + signInAddress, Xamarin.Essentials.StandInDevice.Requests.Skip(asked).Single());
             var outputs = app.Children[0].ExcelContent.GetElements<OutputFieldViewModel>();
             Assert.Equal(new[] { orders, revenue, average }.Zip(outputs, (value, output) => output.ValueFormatter.FormatValue(value, false)), outputs.Select(x => x.Value.Text));
-
-            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(tokenId, null);
-            asked = Xamarin.Essentials.StandInDevice.Requests.Count;
-            Assert.Null(await OpenAsync(appId));
-            await AppHost.WaitUntilAsync(() => Xamarin.Essentials.StandInDevice.Requests.Count > asked);
-            Assert.StartsWith("Browser.OpenAsync " + signInAddress, Xamarin.Essentials.StandInDevice.Requests.Skip(asked).Single());
-            while (await ServiceLocatorCore.ProfileManager.GetAuthTokenAsync(tokenId) == null)
-            {
-                await Task.Delay(20);
-            }
         });
 
         /// <summary>
-        /// A file missing from the drive the phone is signed in to: the app's page shows that it could not be loaded.
+        /// A file missing from the drive: the app says that the account has no access to Google Drive, and cancelled, its
+        /// page shows that the app could not be loaded.
         /// </summary>
         [Fact]
         public Task ACloudDriveAppWhoseFileIsMissingShowsTheAppsError() => AppHost.Current.RunAsync(async () =>
         {
-            Environment.SetEnvironmentVariable("NORNEDEX_GOOGLEDRIVE_DIR", Path.Combine(AppHost.RepositoryRoot, "stubs", "Server", "seed", "googledrive"));
-            await ServiceLocatorCore.DataProviderService.DownloadVersionAsync(GoogleDriveSalesAppId, "googledrive:sales-report.xlsx", false);
             Environment.SetEnvironmentVariable("NORNEDEX_GOOGLEDRIVE_DIR", Directory.CreateTempSubdirectory().FullName);
             await ServiceLocatorCore.InstallationService.GetAppInstaller(GoogleDriveSalesAppId).DeleteAsync();
-
-            Assert.Equal(Strings.ErrorUnableToLoadApp, await OpenAsync(GoogleDriveSalesAppId));
-        });
-
-        /// <summary>
-        /// Opens the app from the start page as a tap on its card does; gives the error its first page shows once loaded.
-        /// </summary>
-        private static async Task<string> OpenAsync(string appId)
-        {
-            NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
-            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(appId),
-                () => (AppHost.CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == appId);
+            var shown = AppHost.DialogCount;
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(GoogleDriveSalesAppId),
+                () => (AppHost.CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == GoogleDriveSalesAppId);
             var page = ((cyrolin.Core.Legacy.FormMainPageViewModel)AppHost.CurrentPage).Children[0];
-            await AppHost.WaitUntilAsync(() => page.ExcelContent != null);
-            return page.ErrorText;
-        }
+
+            var dialog = await AppHost.AnswerDialogAsync(shown, DialogButtonType.Positive);
+
+            Assert.Equal(string.Format(Strings.DataProviderXUnauthorized, "Google Drive"), dialog.Message);
+            await AppHost.WaitUntilAsync(() => page.ErrorText != null);
+            Assert.Equal(Strings.ErrorUnableToLoadApp, page.ErrorText);
+        });
     }
 }
