@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
+using NorneDex.Native.Application.Views.Elements.List;
 using NorneDex.Native.Domain.ListDrilldown;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model;
 using NorneDex.Shared.DAL.Configuration.XmlModel.Actions;
+using NorneDex.Shared.DAL.FileSystem.Ios;
 using NorneDex.Shared.DTO;
 
 namespace NorneDex.Native.Application

@@ -2,7 +2,7 @@ namespace NorneDex.Shared.DAL.Configuration
 {
     /// <summary>
     /// Placement of an element or its text along one axis; Left is the start of the axis and
-    /// Right its end.
+    /// Right its end. Start is Left and FillAndExpand is Stretch under the names some callers give them.
     /// </summary>
     public enum ElementAlignment
     {
@@ -13,6 +13,8 @@ namespace NorneDex.Shared.DAL.Configuration
         LeftCenter,
         CenterCenter,
         RightCenter,
-        StretchCenter
+        StretchCenter,
+        Start = Left,
+        FillAndExpand = Stretch
     }
 }

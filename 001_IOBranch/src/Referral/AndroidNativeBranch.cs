@@ -67,3 +67,8 @@ namespace IO.Branch.Referral
         }
     }
 }
+
+// BranchShortLinkBuilder imports this namespace; its listener type is the one nested in the class above.
+namespace AndroidNativeBranch
+{
+}

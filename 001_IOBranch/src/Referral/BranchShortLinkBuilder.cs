@@ -5,6 +5,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Java.Interop;
 using Org.Json;
+using AndroidNativeBranch;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='io.branch.referral']/class[@name='BranchShortLinkBuilder']"
 namespace IO.Branch.Referral
@@ -139,7 +140,7 @@ namespace IO.Branch.Referral
 		{
 			global::IO.Branch.Referral.BranchShortLinkBuilder __this = global::Java.Lang.Object.GetObject<global::IO.Branch.Referral.BranchShortLinkBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener may be null; it is passed on as null without any check.
-			global::IO.Branch.Referral.AndroidNativeBranch.IBranchLinkCreateListener? __callback = global::Java.Lang.Object.GetObject<global::IO.Branch.Referral.AndroidNativeBranch.IBranchLinkCreateListener> (native__callback, JniHandleOwnership.DoNotTransfer);
+			AndroidNativeBranch.IBranchLinkCreateListener? __callback = global::Java.Lang.Object.GetObject<AndroidNativeBranch.IBranchLinkCreateListener> (native__callback, JniHandleOwnership.DoNotTransfer);
 			// Java asks for the short link here through the managed override, so any subclass
 			// override runs for calls made from the Java side too.
 			__this.GenerateShortUrl (__callback);
@@ -148,7 +149,7 @@ namespace IO.Branch.Referral
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.branch.referral']/class[@name='BranchShortLinkBuilder']/method[@name='generateShortUrl' and count(parameter)=1 and parameter[1][@type='io.branch.referral.Branch.BranchLinkCreateListener']]"
 		[Register ("generateShortUrl", "(Lio/branch/referral/Branch$BranchLinkCreateListener;)V", "GetGenerateShortUrl_Lio_branch_referral_Branch_BranchLinkCreateListener_Handler")]
-		public virtual unsafe void GenerateShortUrl (global::IO.Branch.Referral.AndroidNativeBranch.IBranchLinkCreateListener? callback)
+		public virtual unsafe void GenerateShortUrl (AndroidNativeBranch.IBranchLinkCreateListener? callback)
 		{
 			const string __id = "generateShortUrl.(Lio/branch/referral/Branch$BranchLinkCreateListener;)V";
 			try {

@@ -43,7 +43,7 @@ namespace NorneDex.Native.Application.ViewModels
 
             // Only the first button (Yes) proceeds; No or dismissing the dialog leaves the team
             // membership untouched.
-            if (await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.LeaveTeam, string.Format(Strings.LeaveTeamXConfirmation, _team.Name), Strings.Yes, Strings.No) != MessageDialogResult.Button1)
+            if (await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.LeaveTeam, string.Format(Strings.LeaveTeamXConfirmation, _team.Name), Strings.Yes, Strings.No) != MessageDialogResult.First)
             {
                 return;
             }

@@ -1,7 +1,8 @@
 namespace NorneDex.Native.Domain.MessageDialog
 {
     /// <summary>
-    /// The button with which the user closed a message dialog.
+    /// The button with which the user closed a message dialog. The callers' other names stand for the first and the
+    /// second button.
     /// </summary>
     public enum MessageDialogResult
     {
@@ -9,5 +10,14 @@ namespace NorneDex.Native.Domain.MessageDialog
         Button1,
         Button2,
         Button3,
+        First = Button1,
+        Positive = Button1,
+        PrimaryButton = Button1,
+        Option1 = Button1,
+        Yes = Button1,
+        OK = Button1,
+        SecondaryButton = Button2,
+        Option2 = Button2,
+        No = Button2,
     }
 }

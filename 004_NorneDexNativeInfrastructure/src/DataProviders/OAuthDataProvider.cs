@@ -70,12 +70,12 @@ namespace NorneDex.Native.Infrastructure.DataProviders
                 {
                     case 1:
                         // The result is true, meaning cancel, when the call is non-interactive or
-                        // the user picks anything other than the second button (SwitchAccount).
+                        // the user picks anything other than Option2 (SwitchAccount).
                         var result = nonInteractive || await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(
                             Strings.Error,
                             string.Format(Strings.DataProviderXUnauthorized, Name),
                             Strings.Cancel,
-                            Strings.SwitchAccount) != MessageDialogResult.Button2;
+                            Strings.SwitchAccount) != MessageDialogResult.Option2;
 
                         if (result)
                             throw new OperationCanceledException();

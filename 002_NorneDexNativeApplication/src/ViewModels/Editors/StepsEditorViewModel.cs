@@ -3,6 +3,7 @@ using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.Editor;
 using NorneDex.Native.Application.Messages;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Services.DisplayMetrics;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Shared.DAL.Configuration.Model.Editors;

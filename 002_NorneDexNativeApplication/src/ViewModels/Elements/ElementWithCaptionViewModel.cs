@@ -1,6 +1,7 @@
 using NorneDex.Native.Application.AppContext;
 using NorneDex.Native.Application.Configuration.ConfigDefaults;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Support;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Elements;
 using NorneDex.Shared.DAL.Spreadsheets;

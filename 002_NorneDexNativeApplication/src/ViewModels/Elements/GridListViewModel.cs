@@ -3,10 +3,12 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Lists;
 using NorneDex.Native.Domain.Resources;
+using NorneDex.Native.Domain.Support;
 using NorneDex.Native.Domain.Telemetry;
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
+using NorneDex.Native.Application.Views;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.List.GridList;
 using NorneDex.Native.Application.Themes;
 using System;
@@ -14,6 +16,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using NorneDex.Native.Application.ViewModels.Lists;
+using NorneDex.Native.Application.Util;
 
 namespace NorneDex.Native.Application.ViewModels.Elements
 {

@@ -13,6 +13,7 @@ using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.List;
 using NorneDex.Native.Application.Messages;
 using NorneDex.Native.Application.Model;
+using NorneDex.Native.Application.ViewModels.Deedle;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Application.ViewModels.Lists;
 using NorneDex.Native.Application.ViewModels.Pages;
@@ -29,6 +30,7 @@ using NorneDex.Shared.DAL.Spreadsheets;
 using NorneDex.Shared.DAL.Spreadsheets.Lists;
 using NorneDex.Native.Application.AppContext;
 using NorneDex.Native.Application.ViewModels.Dashboard;
+using DefinitionsModel = NorneDex.Shared.DAL.Configuration.DefinitionsModel;
 
 namespace NorneDex.Native.Application.ViewModels.Elements
 {
@@ -98,7 +100,7 @@ namespace NorneDex.Native.Application.ViewModels.Elements
 
         public bool DisableAutoCollapseHeader { get; private set; }
 
-        public Shared.DAL.Configuration.DefinitionsModel.Definitions Definitions => Config.Definitions;
+        public DefinitionsModel.Definitions Definitions => Config.Definitions;
 
         #endregion ListConfig shortcut properties
 
@@ -851,10 +853,10 @@ namespace NorneDex.Native.Application.ViewModels.Elements
                                     Strings.ListFilteringShowList, Strings.ListFilteringShowListPrompt, Strings.Yes,
                                     Strings.No))
                         {
-                            case MessageDialogResult.Button1:
+                            case MessageDialogResult.Yes:
                                 settings.ShowListWhenFiltering = true;
                                 break;
-                            case MessageDialogResult.Button2:
+                            case MessageDialogResult.No:
                                 settings.ShowListWhenFiltering = false;
                                 break;
                         }

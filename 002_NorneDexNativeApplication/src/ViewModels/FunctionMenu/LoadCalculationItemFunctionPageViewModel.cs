@@ -89,9 +89,8 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
         private async Task DeleteAsync()
         {
             var deleteDialogResult = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.CalculationDelete, Strings.CalculationDeleteMessage, Strings.Yes, Strings.No);
-            // Any answer other than the first button (Yes), including dismissing the dialog, cancels
-            // the delete.
-            if (deleteDialogResult != MessageDialogResult.Button1) { return; }
+            // Any answer other than Positive, including dismissing the dialog, cancels the delete.
+            if (deleteDialogResult != MessageDialogResult.Positive) { return; }
 
             using (Activity.TrackActivity())
             {

@@ -19,6 +19,7 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 
 using dtoP = Xamarin.Essentials.Permissions;
+using MessageDialog = NorneDex.Native.Domain.MessageDialog;
 
 namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 {
@@ -494,7 +495,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
                 {
                     var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.ErrorSubscriptionUpgradeRequiredTitle, Strings.ErrorSubscriptionUpgradeRequiredMessage, Strings.ErrorSubscriptionUpgradeRequiredButton, Strings.Cancel);
 
-                    if (result == Domain.MessageDialog.MessageDialogResult.Button1)
+                    if (result == MessageDialog.MessageDialogResult.PrimaryButton)
                     {
                         await Browser.OpenAsync("https://www.vendor-portal.example/portal#!/account/admin");
                     }
@@ -505,7 +506,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
                     // are reported separately so they do not reach the outer handler.
                     var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, Strings.AccountConfirmationRequired, Strings.OK, Strings.Resend);
 
-                    if (result == Domain.MessageDialog.MessageDialogResult.Button2)
+                    if (result == MessageDialog.MessageDialogResult.SecondaryButton)
                     {
                         try
                         {

@@ -9,6 +9,7 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using MessageDialog = NorneDex.Native.Domain.MessageDialog;
 
 namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 {
@@ -68,7 +69,7 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 
             // Anything other than the confirm button, including dismissing the dialog, cancels the
             // removal.
-            if (result != Domain.MessageDialog.MessageDialogResult.Button1)
+            if (result != MessageDialog.MessageDialogResult.PrimaryButton)
             {
                 return;
             }

@@ -102,7 +102,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                                     Strings.Error,
                                     ErrorMessageHandler.GetErrorMessage(e),
                                     Strings.UpdateAvailableInstall,
-                                    Strings.Cancel) == MessageDialogResult.Button1)
+                                    Strings.Cancel) == MessageDialogResult.Option1)
                             {
                                 // After updating, the page reloads the app so a second accept
                                 // posts consent for the new terms URL.

@@ -13,14 +13,17 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Native.Domain.Activity;
+using NorneDex.Native.Domain.Configuration;
 using NorneDex.Native.Domain.Email;
 using NorneDex.Native.Domain.FileSystem;
+using NorneDex.Native.Domain.Messaging;
 using NorneDex.Native.Domain.Resources;
 using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Shared.DTO.Client;
 using NorneDex.Native.Application.Messages;
 using NorneDex.Shared.Util;
 using Xamarin.Essentials;
+using MessageDialog = NorneDex.Native.Domain.MessageDialog;
 
 namespace NorneDex.Native.Application.ViewModels.Pages {
 
@@ -178,7 +181,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
         private static async Task ResetPromptsAsync()
         {
             if (await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.SettingsResetPrompts,
-                    Strings.SettingsResetPromptsConfirmation, Strings.Yes, Strings.No) != Domain.MessageDialog.MessageDialogResult.Button1)
+                    Strings.SettingsResetPromptsConfirmation, Strings.Yes, Strings.No) != MessageDialog.MessageDialogResult.OK)
                 return;
 
             // Runs off the UI thread. A failure on any resource stops the loop and is only
@@ -304,7 +307,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
 
             var dialogResult = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.AccountDelete, Strings.AccountDeleteMessage,
                 Strings.AccountDeleteConfirm, Strings.Cancel);
-            if (dialogResult != Domain.MessageDialog.MessageDialogResult.Button1)
+            if (dialogResult != MessageDialog.MessageDialogResult.OK)
                 return;
 
             using (Activity.TrackActivity())

@@ -25,9 +25,9 @@ namespace NorneDex.Shared.DAL.Configuration.Model.Elements
         /// Fixed to fill and expand regardless of the definitions; text alignment inside is
         /// TextHorzAlign and TextVertAlign.
         /// </summary>
-        public virtual ElementAlignment? HorzAlign => ElementAlignment.Stretch;
+        public virtual ElementAlignment? HorzAlign => ElementAlignment.FillAndExpand;
 
-        public virtual ElementAlignment? VertAlign => ElementAlignment.Stretch;
+        public virtual ElementAlignment? VertAlign => ElementAlignment.FillAndExpand;
 
         /// <summary>
         /// Only the exact lower-case string "true" enables word wrap; anything else, including

@@ -9,7 +9,7 @@ namespace NorneDex.Native.Application.Configuration.ConfigDefaults.TextEditor
         /// Text editor values align to the line start, replacing whatever alignment the inherited
         /// editor defaults provide.
         /// </summary>
-        public override ElementAlignment ValueHorizontalAlignment => ElementAlignment.Left;
+        public override ElementAlignment ValueHorizontalAlignment => ElementAlignment.Start;
 
         public ElementDefaults(CaptionDefaults caption, MetricDefaults metric) : base(caption, metric)
         {
