@@ -11,5 +11,11 @@ namespace NorneDex.Native.Domain
         /// <param name="number">Number to call.</param>
         /// <param name="displayName">Display name to use if display is supported.</param>
         void Call(string number, string displayName);
+
+        /// <summary>
+        /// Initiates a phone call with no display name.
+        /// </summary>
+        /// <param name="number">Number to call.</param>
+        void Call(string number) => Call(number, null);
     }
 }

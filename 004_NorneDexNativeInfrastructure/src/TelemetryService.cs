@@ -56,26 +56,14 @@ namespace NorneDex.Native.Infrastructure
             };
         }
 
-        /// <summary>
-        /// The log file's level for a telemetry level; profiling entries are informational.
-        /// </summary>
-        private static LogLevel ToLogLevel(TelemetryLevel level) => level switch
-        {
-            TelemetryLevel.Verbose => LogLevel.Trace,
-            TelemetryLevel.Debug => LogLevel.Debug,
-            TelemetryLevel.Warning => LogLevel.Warn,
-            TelemetryLevel.Error => LogLevel.Error,
-            _ => LogLevel.Info,
-        };
-
         public void Log(TelemetryLevel logLevel, string message, Exception exception)
         {
-            Logger.Log(ToLogLevel(logLevel), message, exception);
+            Logger.Log(logLevel, message, exception);
         }
 
         public void Log(TelemetryLevel logLevel, string message, params object[] ps)
         {
-            Logger.Log(ToLogLevel(logLevel), message, ps);
+            Logger.Log(logLevel, message, ps);
         }
 
         /// <summary>

@@ -37,7 +37,12 @@ namespace NorneDex.Native.Application.Services
         /// <summary>
         /// isRootPage tells the function menu whether this page starts a new root.
         /// </summary>
-        void FunctionMenuNavigateTo(FunctionPageViewModel page, bool isRootPage = false);
+        void FunctionMenuNavigateTo(FunctionPageViewModel page, bool isRootPage);
+
+        /// <summary>
+        /// Opens the page in the function menu without starting a new root.
+        /// </summary>
+        void FunctionMenuNavigateTo(FunctionPageViewModel page) => FunctionMenuNavigateTo(page, false);
 
         void FunctionMenuNavigateBack();
 

@@ -19,6 +19,8 @@ namespace NorneDex.Native.Domain.Telemetry
 
         void Log(TelemetryLevel logLevel, string message, params object[] ps);
 
+        void Log(TelemetryLevel logLevel, Exception exception) => Log(logLevel, null, exception);
+
         void TrackEvent(TelemetryEvent evt);
 
         void TrackEvent(string eventName, IDictionary<string, object> properties = null);

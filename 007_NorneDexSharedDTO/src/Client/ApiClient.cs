@@ -289,6 +289,14 @@ namespace NorneDex.Shared.DTO.Client
             return this.SendAsync<T>(requestMessage, cancellationToken);
         }
 
+        /// <summary>
+        /// Same as the lookup above, for parameters given as a new dictionary.
+        /// </summary>
+        internal Task<T> TableLookupAsync<T>(object id, Dictionary<string, string> parameters, CancellationToken cancellationToken = default)
+        {
+            return this.TableLookupAsync<T>(id, (IDictionary<string, string>)parameters, cancellationToken);
+        }
+
         internal Task<T> TableInsertAsync<T>(T obj, Dictionary<string, string> parameters = null, Dictionary<string, string> requestHeaders = null, CancellationToken cancellationToken = default)
         {
             if(obj == null)

@@ -26,5 +26,13 @@ namespace NorneDex.Shared.DTO.Client
             Version = version;
             Data = data;
         }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DownloadResult"/> class with a version and no content.
+        /// </summary>
+        /// <param name="version">The version of the downloaded file.</param>
+        public DownloadResult (string version) : this(version, null)
+        {
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace NorneDex.Native.Application.ViewModels.Fields
             // A call is placed only when the value has visible text.
             if (!string.IsNullOrWhiteSpace(this.Value))
             {
-                ServiceLocator.CommunicationService.Call(this.Value, null);
+                ServiceLocator.CommunicationService.Call(this.Value);
             }
 
             return Task.CompletedTask;

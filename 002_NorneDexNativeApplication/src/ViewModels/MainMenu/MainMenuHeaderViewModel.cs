@@ -15,10 +15,14 @@ namespace NorneDex.Native.Application.ViewModels.MainMenu
         /// <summary>
         /// A null icon falls back to a default glyph.
         /// </summary>
-        public MainMenuHeaderViewModel(string caption, string info = null, string icon = null, Action clickAction = null) :
-            base(caption, info, clickAction)
+        public MainMenuHeaderViewModel(string caption, string info, string icon, Action tapped) :
+            base(caption, info, tapped)
         {
             Icon = icon ?? "\uE754";
+        }
+
+        public MainMenuHeaderViewModel(string caption, string icon, Action clickAction) : this(caption, null, icon, clickAction)
+        {
         }
     }
 }

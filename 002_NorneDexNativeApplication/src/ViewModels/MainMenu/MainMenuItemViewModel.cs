@@ -33,14 +33,18 @@ namespace NorneDex.Native.Application.ViewModels.MainMenu
             set => SetProperty(ref _isEnabled, value);
         }
 
-        public MainMenuItemViewModel(string caption, string info = null, Action action = null)
+        public MainMenuItemViewModel(string caption, string info, Action tapped)
         {
-            _tapped = action;
+            _tapped = tapped;
 
             Caption = caption;
             Info = info;
             // With no action the item is disabled, and Tapped does nothing.
-            IsEnabled = action != null;
+            IsEnabled = tapped != null;
+        }
+
+        public MainMenuItemViewModel(string caption, Action action) : this(caption, null, action)
+        {
         }
 
         public void Tapped()

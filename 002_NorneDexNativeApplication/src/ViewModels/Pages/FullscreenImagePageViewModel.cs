@@ -22,10 +22,14 @@ namespace NorneDex.Native.Application.ViewModels.Pages
         /// <summary>
         /// A null background color becomes transparent, so the bound color is never left unset.
         /// </summary>
-        public FullscreenImagePageViewModel(string title, string image, ElementColor? backgroundColor = null) : base(title: title)
+        public FullscreenImagePageViewModel(string title, string image, ElementColor? backgroundColor) : base(title: title)
         {
             BackgroundColor = backgroundColor ?? ElementColor.Transparent;
             Image = image;
+        }
+
+        public FullscreenImagePageViewModel(string title, string image) : this(title, image, null)
+        {
         }
     }
 }

@@ -122,7 +122,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                         await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Resx.Error, ErrorMessageHandler.GetErrorMessage(e));
                     }
 
-                    ServiceLocatorCore.TelemetryService.Log(Domain.Telemetry.TelemetryLevel.Error, null, exception: e);
+                    ServiceLocatorCore.TelemetryService.Log(Domain.Telemetry.TelemetryLevel.Error, exception: e);
                 }
             }
         }

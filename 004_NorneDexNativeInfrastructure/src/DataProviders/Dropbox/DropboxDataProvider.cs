@@ -80,7 +80,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Dropbox
                     var metadata = await client.Files.GetMetadataAsync(fileId);
                     // Folders and deleted entries have no Rev, so the version is null for them.
                     var version = metadata.AsFile?.Rev;
-                    return new DownloadResult(version, null);
+                    return new DownloadResult(version);
                 }
             }
             catch (global::Dropbox.Api.AuthException e) when (e.ErrorResponse.IsInvalidAccessToken)

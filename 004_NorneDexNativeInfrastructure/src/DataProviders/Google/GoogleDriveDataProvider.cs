@@ -46,7 +46,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Google
                     {
                         // The version is the metadata eTag. Full downloads return the same eTag,
                         // read before the content is fetched.
-                        return new DownloadResult(fileResource.ETag, null);
+                        return new DownloadResult(fileResource.ETag);
                     }
 
                     using (var stream = new MemoryStream())

@@ -31,7 +31,7 @@ namespace NorneDex.Native.Infrastructure.DataProviders.Microsoft
                     var stringContent = await client.GetStringAsync(requestUri);
                     var jsonObject = JObject.Parse(stringContent);
                     var rev = (string) jsonObject["eTag"];
-                    return new DownloadResult(rev, null);
+                    return new DownloadResult(rev);
                 }
             
                 // The content endpoint returns the bytes. The version then comes from the ETag

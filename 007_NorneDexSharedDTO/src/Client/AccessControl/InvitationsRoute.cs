@@ -31,7 +31,7 @@ namespace NorneDex.Shared.DTO.Client.AccessControl
             {
                 return Client.TableLookupAsync<InvitationPublic>(
                     id,
-                    new System.Collections.Generic.Dictionary<string, string>()
+                    new()
                     {
                         ["token"] = token,
                     });

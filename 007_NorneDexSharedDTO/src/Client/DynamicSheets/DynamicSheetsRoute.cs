@@ -37,13 +37,13 @@ namespace NorneDex.Shared.DTO.Client.DynamicSheets
                 throw new ArgumentException(nameof(dbToken));
             }
 
-            // The content argument is null, and the dictionary is passed by name as headers, not as
-            // a body or query.
+            // The content argument is null, so the dictionary in the next position is passed as
+            // headers, not as a body.
             return Client.InvokeAsync<DynamicSheetConnection>(
                 "ds/connection",
                 HttpMethod.Get,
-                (HttpContent)null,
-                requestHeaders: BuildHeaderWithDbToken(dbToken)
+                parameters: null,
+                BuildHeaderWithDbToken(dbToken)
             );
         }
 
@@ -64,8 +64,8 @@ namespace NorneDex.Shared.DTO.Client.DynamicSheets
             return Client.InvokeAsync<DynamicSheetConnectionTables>(
                 "ds/connection/tables",
                 HttpMethod.Get,
-                (HttpContent)null,
-                requestHeaders: BuildHeaderWithDbToken(dbToken)
+                parameters: null,
+                BuildHeaderWithDbToken(dbToken)
             );
         }
 
@@ -108,8 +108,8 @@ namespace NorneDex.Shared.DTO.Client.DynamicSheets
             return Client.InvokeAsync<DynamicSheetConnectionTableColumns>(
                 "ds/connection/tables/" + table.Name + "/columns",
                 HttpMethod.Get,
-                (HttpContent)null,
-                requestHeaders: BuildHeaderWithDbToken(dbToken)
+                parameters: null,
+                BuildHeaderWithDbToken(dbToken)
             );
         }
 
