@@ -7,6 +7,7 @@ using NorneDex.Native.Domain.Accounts.ResetPassword;
 using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Native.Domain.Accounts.SignUp;
 using NorneDex.Native.Domain.Telemetry;
+using AtomicOperation = NorneDex.Native.Domain.AtomicOperation;
 
 namespace NorneDex.Native.Infrastructure.Accounts
 {
@@ -119,9 +120,10 @@ namespace NorneDex.Native.Infrastructure.Accounts
         var atomicOperationResult = await Account.RemoveFromCacheAsync(account);
         // LoggedOutMessage is sent only when the cache removal succeeded, so listeners never act
         // on a half-finished log-out.
-        if (atomicOperationResult.Status == Domain.AtomicOperation.OperationStatus.Success)
+        if (atomicOperationResult.Status == AtomicOperation.OperationStatus.Success)
         {
           _messagingService.Send(new LoggedOutMessage());
+          _messagingService.Send(new LoginChangedMessage());
         }
       }
     }
@@ -147,6 +149,7 @@ namespace NorneDex.Native.Infrastructure.Accounts
       // once an account exists.
       _utmParametersService.Invalidate();
       _messagingService.Send(new LoggedInMessage());
+      _messagingService.Send(new LoginChangedMessage());
     }
   }
 }
