@@ -44,7 +44,7 @@ namespace NorneDex.Tests.DTO
             await client.Search.SearchAsync("price list", SearchFilter.DefaultRegion);
 
             Assert.Equal((HttpMethod.Get, "/v1/tables/InvitationPublic/inv1?token=tok%20en", (string)null), handler.Requests[0]);
-            Assert.Equal((HttpMethod.Post, "/v1/api/Password/SendResetNotification", "{\"email\":\"a@b.c\"}"), handler.Requests[1]);
+            Assert.Equal((HttpMethod.Post, "/v1/api/Password/SendResetNotification?email=a%40b.c", (string)null), handler.Requests[1]);
             Assert.Equal((HttpMethod.Get, "/v1/api/Search?query=price%20list&filter=DefaultRegion", (string)null), handler.Requests[2]);
         }
 

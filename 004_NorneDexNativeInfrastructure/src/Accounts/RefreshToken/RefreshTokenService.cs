@@ -66,11 +66,11 @@ namespace NorneDex.Native.Infrastructure.Accounts.RefreshToken
 
       using var httpClient = _loginHttpClientFactory.Create();
       
-      // The revocation endpoint is built from the base address instead of discovery. The
-      // revocation response is not checked.
+      // The revocation endpoint is built from the base address instead of discovery, so a base
+      // address ending in a slash gives a double slash. The revocation response is not checked.
       await httpClient.RevokeTokenAsync(new TokenRevocationRequest
       {
-        Address = $"{httpClient.BaseAddress.OriginalString.TrimEnd('/')}/connect/revocation",
+        Address = $"{httpClient.BaseAddress.OriginalString}/connect/revocation",
         ClientId = _settingsService.ClientId,
         ClientSecret = _settingsService.ClientSecret,
         Token = refreshToken

@@ -191,15 +191,14 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists
 
             // old row is a composition of queried columns and columns involved in this updated row (new value might be null = no change)
             var oldDataFromQuery = ReadRow(idValues, multiMatchBehavior);
-            LowLevelListRowData oldData = _lowLevelAdapter.ReadRow(lowLevelIdValues, lowLevelMultiMatchBehavior,
-                lowLevelData.Keys.ToArray());
-            _lowLevelAdapter.UpdateRow(lowLevelIdValues, lowLevelData, lowLevelMultiMatchBehavior);
-            // oldData holds only the updated columns, read before the update. Partial mapping skips
+            LowLevelListRowData oldData = _lowLevelAdapter.UpdateRow(lowLevelIdValues, lowLevelData,
+                lowLevelMultiMatchBehavior);
+            // The low-level result may hold only the updated columns. Partial mapping skips
             // indices that have no configured id instead of failing.
             var oldData2 = MapRowData(oldData, true);
 
             // Item1 is the complete old row as read by the query. Item2 holds only the old values
-            // of the updated columns.
+            // the low-level update returned.
             return Tuple.Create(oldDataFromQuery, oldData2);
         }
 

@@ -137,7 +137,7 @@ namespace NorneDex.Shared.DTO.Client.Users
                     (
                         "Registration/ConfirmEmail",
                         HttpMethod.Post,
-                        (object)body
+                        body
                     );
                 }
 
@@ -159,7 +159,7 @@ namespace NorneDex.Shared.DTO.Client.Users
                     (
                         "Password/SendResetNotification",
                         HttpMethod.Post,
-                        (object)new Dictionary<string, string>()
+                        new Dictionary<string, string>()
                         {
                             ["email"]=email
                         }
