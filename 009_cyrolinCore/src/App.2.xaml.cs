@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using BranchXamarinSDK;
+using NorneDex.Native.Application.Authentication.Providers;
 using NorneDex.Shared.DAL;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

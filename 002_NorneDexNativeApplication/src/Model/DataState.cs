@@ -11,6 +11,8 @@ namespace NorneDex.Native.Application.Model
         /// Set again before the content is reloaded; as at Init, nothing counts as loaded.
         /// </summary>
         Empty,
-        LoadingOperationFinished
+        LoadingOperationFinished,
+        Loaded = LoadingOperationFinished,
+        Normal = LoadingOperationFinished
     }
 }

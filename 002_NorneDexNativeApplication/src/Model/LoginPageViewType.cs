@@ -7,6 +7,7 @@ namespace NorneDex.Native.Application.Model
     {
         Login,
         CreateAccount,
-        PasswordForgotten
+        PasswordForgotten,
+        ResetPassword = PasswordForgotten
     }
 }

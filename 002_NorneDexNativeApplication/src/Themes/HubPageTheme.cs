@@ -21,6 +21,8 @@ namespace NorneDex.Native.Application.Themes
 
         public ElementColor TitleBarTextColor { get; private set; }
 
+        public ElementColor TitleBarForegroundColor => TitleBarTextColor;
+
         public ElementColor BackgroundColorStart { get; private set; }
 
         public ElementColor BackgroundColorEnd { get; private set; }

@@ -19,5 +19,8 @@ namespace NorneDex.Native.Domain.MessageDialog
         SecondaryButton = Button2,
         Option2 = Button2,
         No = Button2,
+        One = Button1,
+        OptionOne = Button1,
+        Cancel = None,
     }
 }

@@ -21,6 +21,10 @@ namespace NorneDex.Native.Domain.Telemetry
 
         void Log(TelemetryLevel logLevel, Exception exception) => Log(logLevel, null, exception);
 
+        void Log(Exception exception) => Log(TelemetryLevel.Error, null, exception);
+
+        void Log(string message, Exception exception) => Log(TelemetryLevel.Error, message, exception);
+
         void TrackEvent(TelemetryEvent evt);
 
         void TrackEvent(string eventName, IDictionary<string, object> properties = null);

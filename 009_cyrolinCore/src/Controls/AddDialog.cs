@@ -12,6 +12,7 @@ using NorneDex.Shared.DAL.Configuration.Model.Lists;
 using NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists;
 using NorneDex.Shared.DAL.Spreadsheets.Lists;
 using NorneDex.Shared.DTO.ListData;
+using NorneDex.Shared.Util.Xlsx;
 using System.Collections.Generic;
 using cyrolin.Core.Legacy.Dialogs;
 using NorneDex.Native.Application.Configuration.ConfigDefaults.List;

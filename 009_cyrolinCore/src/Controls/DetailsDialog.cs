@@ -244,9 +244,9 @@ namespace cyrolin.Core.Controls
 
                             var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.ListRowDelete, Strings.ListRowDeleteMessage, Strings.Yes, Strings.No);
 
-                            // Any answer other than Button1, including dismissing the dialog,
+                            // Any answer other than Option1, including dismissing the dialog,
                             // cancels the delete; the finally block still clears the busy flag.
-                            if (result != MessageDialogResult.Button1)
+                            if (result != MessageDialogResult.Option1)
                             {
                                 return;
                             }

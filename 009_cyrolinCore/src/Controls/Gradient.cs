@@ -4,7 +4,7 @@ namespace cyrolin.Core.Controls
 {
     /// <summary>
     /// Holds only two colours and a direction as bindable properties. Both colours default to
-    /// Transparent and the direction defaults to TopToBottom, so an unset gradient starts transparent.
+    /// Transparent and the direction defaults to Down, so an unset gradient starts transparent.
     /// </summary>
     public class Gradient : View
     {
@@ -34,6 +34,6 @@ namespace cyrolin.Core.Controls
 
         public static readonly BindableProperty DirectionProperty =
             BindableProperty.Create(nameof(Direction), typeof(GradientDirection), typeof(Gradient),
-                GradientDirection.TopToBottom);
+                GradientDirection.Down);
     }
 }

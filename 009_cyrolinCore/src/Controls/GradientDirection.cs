@@ -8,6 +8,9 @@ namespace cyrolin.Core.Controls
         TopToBottom,
         BottomToTop,
         LeftToRight,
-        RightToLeft
+        RightToLeft,
+        Down = TopToBottom,
+        Up = BottomToTop,
+        Left = RightToLeft
     }
 }

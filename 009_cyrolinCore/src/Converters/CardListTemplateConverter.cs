@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using NorneDex.Shared.DAL.Configuration.Model.Lists;
+using NorneDex.Shared.DAL.Configuration.Model.Settings;
 using Xamarin.Forms;
 
 namespace cyrolin.Core.Converters

@@ -970,7 +970,7 @@ namespace cyrolin.Core.Legacy
         {
           var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.DeleteApp,
             string.Format(Strings.DeleteAppXConfirmation, Context.App.Name), Strings.Yes, Strings.No);
-          if (result == MessageDialogResult.Button1)
+          if (result == MessageDialogResult.One)
           {
             // The page is popped before the installer deletes the app, so the view no longer shows
             // content whose files are being removed.

@@ -1,7 +1,6 @@
 using NorneDex.Native.Application;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Navigation;
-using NorneDex.Native.Domain.Telemetry;
 using static NorneDex.Native.Domain.Telemetry.Events.AppEvents;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.Util;
@@ -280,7 +279,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
+                ServiceLocatorCore.TelemetryService.Log(ex);
             }
         }
 
@@ -302,7 +301,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
+                ServiceLocatorCore.TelemetryService.Log(ex);
             }
             
             var settingsLocal = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(Context.App.Id);
@@ -336,7 +335,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
+                ServiceLocatorCore.TelemetryService.Log(ex);
             }
         }
 
@@ -356,7 +355,7 @@ namespace cyrolin.Core.Legacy
             catch (Exception ex)
             {
                 await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "UpdateApp", ex);
+                ServiceLocatorCore.TelemetryService.Log("UpdateApp", ex);
             }
         }
 
@@ -390,7 +389,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "CheckIfUpdateAvailableAsync", ex);
+                ServiceLocatorCore.TelemetryService.Log("CheckIfUpdateAvailableAsync", ex);
                 // Any failure counts as no update, so startup goes on when offline.
                 return false;
             }
@@ -418,7 +417,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel.LoadAdditionalPages", ex);
+                ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel.LoadAdditionalPages", ex);
             }
             // This runs even when building a page failed, so pages added before the failure still
             // load when they are selected.
@@ -592,7 +591,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormDatabaseContent ShowDetailData", ex);
+                ServiceLocatorCore.TelemetryService.Log("FormDatabaseContent ShowDetailData", ex);
             }
         }
 
@@ -622,7 +621,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormResultList CloseDetail", ex);
+                ServiceLocatorCore.TelemetryService.Log("FormResultList CloseDetail", ex);
             }
         }
 
@@ -645,13 +644,13 @@ namespace cyrolin.Core.Legacy
                     }
                     catch (Exception e)
                     {
-                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel OnCurrentPageChanged", e);
+                        ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel OnCurrentPageChanged", e);
                     }
                 }
             }
             catch (Exception e)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, "FormMainPageViewModel OnCurrentPageChanged", e);
+                ServiceLocatorCore.TelemetryService.Log("FormMainPageViewModel OnCurrentPageChanged", e);
             }
         }
 
@@ -694,7 +693,7 @@ namespace cyrolin.Core.Legacy
             if (!settings.SaveValuesPromptShown)
             {
                 var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.UnsavedChangesTitle, Strings.UnsavedChangesMessage, Strings.Yes, Strings.No);
-                if (result == MessageDialogResult.None)
+                if (result == MessageDialogResult.Cancel)
                     return false;
                 settings.LoadLastUsedValues = result == MessageDialogResult.Button1;
                 settings.SaveValuesPromptShown = true;
@@ -732,7 +731,7 @@ namespace cyrolin.Core.Legacy
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, null, ex);
+                ServiceLocatorCore.TelemetryService.Log(ex);
             }
         }
 

@@ -383,7 +383,7 @@ namespace cyrolin.Core.Pages
 
         private void ShowLogin()
             {
-            var login = new LoginPageViewModel(LoginMode.AutoLogin);
+            var login = new LoginPageViewModel(LoginMode.ManagedAppConfig);
             ServiceLocator.NavigationService.ContentPush(login);
             }
 

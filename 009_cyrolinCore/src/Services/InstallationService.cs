@@ -169,7 +169,7 @@ namespace cyrolin.Core.Services
             {
                 var result = await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.DisableOfflineModeTitle, Strings.DisableOfflineModeText, Strings.OpenBrowser, Strings.Cancel);
 
-                if (result == MessageDialogResult.Button1)
+                if (result == MessageDialogResult.OptionOne)
                 {
                     var deepLink = new AppDeepLink(id);
                     await Xamarin.Essentials.Browser.OpenAsync(deepLink.BuildPortalClientUrl());

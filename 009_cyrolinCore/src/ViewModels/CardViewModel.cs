@@ -1,11 +1,15 @@
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Shared.DAL.Configuration.Model;
 using NorneDex.Native.Application;
+using NorneDex.Native.Application.Activity;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Model;
 using NorneDex.Native.Application.ViewModels;
+using NorneDex.Native.Application.ViewModels.Card;
+using NorneDex.Native.Application.ViewModels.Card.Functions;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.File;
 using NorneDex.Shared.DTO;
 using System;
 using System.Threading.Tasks;

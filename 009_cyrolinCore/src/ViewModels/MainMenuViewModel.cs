@@ -205,12 +205,12 @@ namespace cyrolin.Core.ViewModels
 
         private void ShowLoginPage()
         {
-            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.Default));
+            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.Login));
         }
 
         private void ShowReAuthPage(string email)
         {
-            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.ReAuthenticate) {Email = email});
+            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.ReAuth) {Email = email});
         }
 
         private void ShowSettingsPage()

@@ -187,9 +187,20 @@ namespace cyrolin.Core.Views
 
             var templateSelector = new MenuItemTemplateSelector();
 
-            templateSelector.ItemTemplate = CreateMenuItemTemplate();
-            templateSelector.HeaderTemplate = CreateMenuHeaderTemplate();
-            templateSelector.SpacerTemplate = CreateSeparatorTemplate();
+            var itemTemplateLoader = new bs { root = this };
+            var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
+            itemTemplateLoader.parentValues = new object[] { itemTemplate, templateSelector, menuList, layoutGrid, this };
+            templateSelector.ItemTemplate = itemTemplate;
+
+            var headerTemplateLoader = new bt { root = this };
+            var headerTemplate = new DataTemplate(headerTemplateLoader.LoadDataTemplate);
+            headerTemplateLoader.parentValues = new object[] { headerTemplate, templateSelector, menuList, layoutGrid, this };
+            templateSelector.HeaderTemplate = headerTemplate;
+
+            var spacerTemplateLoader = new bu { root = this };
+            var spacerTemplate = new DataTemplate(spacerTemplateLoader.LoadDataTemplate);
+            spacerTemplateLoader.parentValues = new object[] { spacerTemplate, templateSelector, menuList, layoutGrid, this };
+            templateSelector.SpacerTemplate = spacerTemplate;
 
             menuList.ItemTemplate = templateSelector;
             menuList.Header = new BoxView { HeightRequest = 15d };
@@ -277,7 +288,7 @@ namespace cyrolin.Core.Views
                 HorizontalOptions = LayoutOptions.End
             };
             Grid.SetRowSpan(menuShadow, 4);
-            menuShadow.SetValue(Gradient.DirectionProperty, GradientDirection.RightToLeft);
+            menuShadow.SetValue(Gradient.DirectionProperty, GradientDirection.Left);
             layoutGrid.Children.Add(menuShadow);
 
             Content = layoutGrid;

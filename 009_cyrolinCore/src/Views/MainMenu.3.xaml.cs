@@ -1,8 +1,35 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using NorneDex.Native.Application.Constants;
+using cyrolin.Core.Services.Abstractions;
+using NorneDex.Native.Domain.Enums;
+using NorneDex.Native.Domain.Models;
+using NorneDex.Native.Application.Abstractions.Navigation;
 using cyrolin.Core.Controls;
+using cyrolin.Translations;
+using cyrolin.Core.Services.Abstractions.Models;
+using NorneDex.Native.Application.Abstractions;
+using cyrolin.Core.Services.Abstractions.Enums;
+using cyrolin.Core.Views.Containers;
+using cyrolin.Core.Extensions;
+using cyrolin.Core.Models;
 using cyrolin.Core.ViewModels;
+using cyrolin.Core.Contexts.Abstractions;
+using cyrolin.Core.Models.Dominio;
+using cyrolin.Core.Models.Flutter.Icons;
+using cyrolin.Core.Models.Menu;
+using cyrolin.Core.UserControlPanels;
+using NorneDex.Native.Domain.Entity.Pedidos.DataMan;
+using cyrolin.Core.Contexts;
+using NorneDex.Native.Domain.Entity;
+using NorneDex.Native.Domain.Models.AirCall;
+using NorneDex.Native.Application.Abstractions.AirSync;
+using cyrolin.Core.Services.Abstractions.Features;
+using cyrolin.Core.Listener;
+using cyrolin.Core.Features;
+using cyrolin.Core.Services.Abstractions.Wunderfeatures;
+using NorneDex.Native.Application.Sync.Messages;
+using NorneDex.Native.Domain.Enums.GenericData;
 
 namespace cyrolin.Core.Views
 { 

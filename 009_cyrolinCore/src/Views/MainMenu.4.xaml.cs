@@ -1,7 +1,13 @@
 using FFImageLoading.Forms;
+using NorneDex.Native.Application.Events;
+using NorneDex.Native.Application.Models.Core;
+using NorneDex.Native.Application.PageCreator;
 using NorneDex.Native.Application.Services;
+using NorneDex.Native.Application.Util;
 using NorneDex.Native.Application.ViewModels;
+using NorneDex.Native.Application.ViewModels.Auth;
 using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.Repositories;
 using NorneDex.Shared.DTO.Notifications;
 using cyrolin.Core.Controls;
 using Xamarin.Forms;

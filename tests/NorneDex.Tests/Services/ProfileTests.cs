@@ -59,8 +59,9 @@ namespace NorneDex.Tests.Services
             var budget = ReferenceUtil.CreateResourceReference(AppHost.BudgetAppId, ResourceType.App);
 
             // A favourite added while the sign-in's sync runs is kept.
+            var syncRuns = AppHost.WaitUntilAsync(() => profile.SyncInProgress);
             await AppHost.SignInAsync();
-            await AppHost.WaitUntilAsync(() => profile.SyncInProgress);
+            await syncRuns;
             await profile.AddFavoriteAsync(budget);
             await AppHost.WaitUntilAsync(() => !profile.SyncInProgress && Tab(ResourceIds.Other.Favorites).Contains("Budget Planner")
                 && Tab(ResourceIds.Other.Hubs).Contains("Household") && Tab(ResourceIds.Other.AllApps).Contains("Household")

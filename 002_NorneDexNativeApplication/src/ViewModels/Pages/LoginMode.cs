@@ -8,6 +8,10 @@ namespace NorneDex.Native.Application.ViewModels.Pages
     {
         Default,
         ReAuthenticate,
-        AutoLogin
+        AutoLogin,
+        Login = Default,
+        User = Default,
+        ReAuth = ReAuthenticate,
+        ManagedAppConfig = AutoLogin
     }
 }

@@ -6,6 +6,7 @@ using cyrolin.Core.Animations;
 using cyrolin.Core.Controls.Editors.Container;
 using cyrolin.Core.Effects;
 using cyrolin.Core.Extensions;
+using cyrolin.Core.Util;
 
 namespace cyrolin.Core.Controls.Editors
 {

@@ -1,4 +1,6 @@
 using cyrolin.Core.Controls.Editors.Container;
+using cyrolin.Core.Interfaces.Controls;
+using cyrolin.Core.Interfaces.Elements.Editor;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

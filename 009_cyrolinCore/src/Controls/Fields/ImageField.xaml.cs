@@ -4,6 +4,7 @@ using cyrolin.Core.Behaviors;
 using NorneDex.Native.Domain.Xls;
 using NorneDex.Shared.DAL.Configuration.Model.Lists;
 using Syncfusion.SfDataGrid.XForms;
+using cyrolin.Core.ViewModels.Data;
 
 namespace cyrolin.Core.Controls.Fields
 {

@@ -70,9 +70,9 @@ namespace cyrolin.Core.ViewModels.Pages
                 try
                 {
                     await ReloadOverrideAsync();
-                    // ContentState becomes LoadingOperationFinished only on success; a failed
-                    // reload keeps the previous state.
-                    ContentState = DataState.LoadingOperationFinished;
+                    // ContentState becomes Normal only on success; a failed reload keeps the
+                    // previous state.
+                    ContentState = DataState.Normal;
                 }
                 catch (Exception e)
                 {

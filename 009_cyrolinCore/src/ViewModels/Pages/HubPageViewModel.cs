@@ -115,7 +115,7 @@ namespace cyrolin.Core.ViewModels.Pages
             CanRefresh = true;
 
             TitleBarBackgroundColor = HubPageTheme.DefaultTheme.TitleBarBackgroundColor;
-            TitleBarForegroundColor = HubPageTheme.DefaultTheme.TitleBarTextColor;
+            TitleBarForegroundColor = HubPageTheme.DefaultTheme.TitleBarForegroundColor;
 
             // Throttle emits only after 0.5 s of quiet, so several change messages in a row
             // trigger a single reload, marshalled back to the context captured here.

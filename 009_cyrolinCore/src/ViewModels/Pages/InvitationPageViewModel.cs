@@ -11,9 +11,11 @@ using NorneDex.Native.Domain.AppResource;
 using NorneDex.Native.Domain.Resources;
 using static NorneDex.Native.Domain.Telemetry.Events.GlobalEvents;
 using NorneDex.Native.Domain.Telemetry.Primitives;
+using NorneDex.Native.Domain.Util;
 using NorneDex.Native.Application;
 using NorneDex.Native.Application.Command;
 using NorneDex.Native.Application.Model;
+using NorneDex.Native.Application.Util;
 using NorneDex.Native.Application.ViewModels.Pages;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Client;
@@ -166,7 +168,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     var tcs = new TaskCompletionSource<Account>();
 
                     ServiceLocator.NavigationService.ContentPush(
-                        new LoginPageViewModel(LoginMode.Default)
+                        new LoginPageViewModel(LoginMode.Login)
                         {
                             Email = Email,
                             CompletionHandler = (r) => { tcs.TrySetResult(r); }

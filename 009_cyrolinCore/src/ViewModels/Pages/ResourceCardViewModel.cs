@@ -12,6 +12,8 @@ using NorneDex.Native.Domain.MessageDialog;
 using NorneDex.Native.Domain.ResourceInstallation;
 using NorneDex.Native.Domain.Resources;
 using NorneDex.Native.Domain.Telemetry;
+using NorneDex.Native.Domain.Util;
+using NorneDex.Native.Application.Util;
 using NorneDex.Shared.DAL.Configuration;
 using NorneDex.Shared.DTO;
 
@@ -76,7 +78,7 @@ namespace cyrolin.Core.ViewModels.Pages
             }
             catch(Exception ex)
             {
-                 ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
+                 ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
             }
         }
 
@@ -100,7 +102,7 @@ namespace cyrolin.Core.ViewModels.Pages
                 catch (Exception ex)
                 {
                     await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(ex));
-                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
+                    ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
                 }
             }
         }
@@ -131,7 +133,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     }
                     catch (Exception ex)
                     {
-                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
+                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
                     }
                 }
             });

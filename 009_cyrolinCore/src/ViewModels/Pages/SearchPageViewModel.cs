@@ -76,7 +76,7 @@ namespace cyrolin.Core.ViewModels.Pages
                         }
                         catch (Exception ex)
                         {
-                            ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, null, exception: ex);
+                            ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
                         }
                     }
                 }

@@ -1,3 +1,4 @@
+using NorneDex.Core.Application.Mobile.Lifecycle;
 using Plugin.DeviceOrientation;
 
 namespace cyrolin.Core.Views.Base

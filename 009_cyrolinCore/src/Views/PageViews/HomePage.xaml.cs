@@ -1,4 +1,6 @@
 using cyrolin.Core.Controls;
+using NorneDex.Shared.DTO.Model.CardElements;
+using NorneDex.Shared.DTO.Model.Enums;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

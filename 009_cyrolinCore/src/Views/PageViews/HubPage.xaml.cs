@@ -2,6 +2,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using cyrolin.Core.Views.PageViews;
+using NorneDex.Shared.Views.Forms;
 using System.Threading.Tasks;
 
 namespace cyrolin.Core.Views.PageViews

@@ -21,7 +21,7 @@ namespace cyrolin.Core.Views.PageViews
 			self = this;
 			var nameScope = new Xamarin.Forms.Internals.NameScope();
 			Xamarin.Forms.Internals.NameScope.SetNameScope(this, nameScope);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("self", self);
+			nameScope.RegisterName("self", self);
 
 			var resources = new ResourceDictionary();
 

@@ -169,8 +169,8 @@ namespace cyrolin.Core.Views.PageViews
             };
             var nameScope = new Xamarin.Forms.Internals.NameScope();
             Xamarin.Forms.Internals.NameScope.SetNameScope(scrollView, nameScope);
-            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("EmailField", emailField);
-            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("PasswordField", passwordField);
+            nameScope.RegisterName("EmailField", emailField);
+            nameScope.RegisterName("PasswordField", passwordField);
             return scrollView;
         }
 

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using cyrolin.Core.Controls;
+using cyrolin.Core.Helper;
 using cyrolin.Core.MarkupExtensions;
+using cyrolin.Core.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CheckBox = cyrolin.Core.Controls.CheckBox;
@@ -149,11 +151,11 @@ namespace cyrolin.Core.Views.PageViews
 			// name under that root would not find the fields.
 			var nameScope = new Xamarin.Forms.Internals.NameScope();
 			Xamarin.Forms.Internals.NameScope.SetNameScope(scrollView, nameScope);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("FirstNameField", firstNameField);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("LastNameField", lastNameField);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("CompanyNameField", companyNameField);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("EmailField", emailField);
-			((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("PasswordField", passwordField);
+			nameScope.RegisterName("FirstNameField", firstNameField);
+			nameScope.RegisterName("LastNameField", lastNameField);
+			nameScope.RegisterName("CompanyNameField", companyNameField);
+			nameScope.RegisterName("EmailField", emailField);
+			nameScope.RegisterName("PasswordField", passwordField);
 
 			return scrollView;
 		}

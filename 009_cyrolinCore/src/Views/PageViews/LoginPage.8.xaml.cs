@@ -1,7 +1,14 @@
 using Newtonsoft.Json;
+using cyrolin.Core.ApiModels.Responses;
 using cyrolin.Core.Controls;
 using cyrolin.Core.Effects;
+using cyrolin.Core.Handlers.Localization;
 using cyrolin.Core.MarkupExtensions;
+using cyrolin.Core.Providers.Login;
+using cyrolin.Core.Repositories.Base.Request;
+using cyrolin.Core.Repositories.Operation;
+using cyrolin.Core.Services.Storage.Options;
+using cyrolin.Core.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -74,7 +81,7 @@ namespace cyrolin.Core.Views.PageViews
                 var entryStack = new StackLayout { Spacing = 20d };
 
                 var emailField = new FlatEntry();
-                ((INameScope)nameScope).RegisterName("EmailField", emailField);
+                nameScope.RegisterName("EmailField", emailField);
                 // Assigns StyleId only when none is set, so an id given earlier is kept.
                 if (emailField.StyleId == null)
                 {

@@ -37,7 +37,7 @@ namespace cyrolin.Core.Views.PageViews
         
         readonly List<LoginPageViewType> _viewTypes = new List<LoginPageViewType>()
         {
-            LoginPageViewType.Login, LoginPageViewType.CreateAccount, LoginPageViewType.PasswordForgotten
+            LoginPageViewType.Login, LoginPageViewType.CreateAccount, LoginPageViewType.ResetPassword
         };
         
 
@@ -97,7 +97,7 @@ namespace cyrolin.Core.Views.PageViews
         
         private void ResetPassword_Clicked(object sender, EventArgs e)
         {
-            carouselView.Position = _viewTypes.IndexOf(LoginPageViewType.PasswordForgotten);
+            carouselView.Position = _viewTypes.IndexOf(LoginPageViewType.ResetPassword);
         }
         
         private void Back_Clicked(object sender, EventArgs e)

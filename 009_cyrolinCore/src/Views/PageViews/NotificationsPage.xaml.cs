@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using NorneDex.Shared.DTO;
+using cyrolin.Core.Nav;
 
 namespace cyrolin.Core.Views.PageViews
 {
