@@ -52,6 +52,9 @@ namespace cyrolin.Core.Controls
         public TitleBar()
         {
             InitializeComponent();
+            // The content of a control template inherits no binding context: a title template reads the bar's own
+            // properties, such as its Title.
+            titleView.ChildAdded += (s, e) => e.Element.BindingContext = this;
         }
 
         public string Title
