@@ -38,7 +38,7 @@ namespace NorneDex.Tests.Application
             Assert.Equal(500.0.ToString("N2"), Assert.Single(dashboard.SumTiles).Value);
 
             SfChart chart = null;
-            await AppHost.WaitUntilAsync(() => (chart = Views<SfChart>().FirstOrDefault(x => x.BindingContext is DashboardChartViewModel
+            await AppHost.WaitUntilAsync(() => (chart = AppHost.Views<SfChart>().FirstOrDefault(x => x.BindingContext is DashboardChartViewModel
                 { SumColumn: null } countChart && countChart.Manager == dashboard.Manager && x.Series[0].ItemsSource != null)) != null);
             var points = ((DashboardChartViewModel)chart.BindingContext).Items;
             Assert.Equal(new[] { "Food", "Rent", "Travel" }, points.Select(x => x.XValue).OrderBy(x => x));
@@ -60,14 +60,14 @@ namespace NorneDex.Tests.Application
         public Task TappingACardOpensItsDetails() => AppHost.Current.RunAsync(async () =>
         {
             var list = await OpenItemsAsync();
-            var cards = Views<CollectionView>(Views<CardList>().Single(x => x.BindingContext == list)).Single();
+            var cards = AppHost.Views<CollectionView>(AppHost.Views<CardList>().Single(x => x.BindingContext == list)).Single();
             Assert.Equal(3, cards.ItemsSource.Cast<object>().Count());
 
             cards.SelectedItem = cards.ItemsSource.Cast<object>().First(x => ((CardListItemViewModel)x).Title == "Food");
 
             // The details of the card: its item and its amount.
-            await AppHost.WaitUntilAsync(() => Views<View>().Any(x => x is IDetailsDialog
-                && Views<Label>(x).Select(label => label.Text).Intersect(new[] { "Food", "120" }).Count() == 2));
+            await AppHost.WaitUntilAsync(() => AppHost.Views<View>().Any(x => x is IDetailsDialog
+                && AppHost.Views<Label>(x).Select(label => label.Text).Intersect(new[] { "Food", "120" }).Count() == 2));
             Assert.Null(cards.SelectedItem);
         });
 
@@ -102,7 +102,7 @@ namespace NorneDex.Tests.Application
             var page = app.Children[1];
             BindablePicker picker = null;
             await AppHost.WaitUntilAsync(() => page.ExcelContent?.GetElements<ToggleEditorViewModel>().Any() == true
-                && (picker = Views<BindablePicker>().FirstOrDefault(x => x.BindingContext == page.ExcelContent.GetElements<ToggleEditorViewModel>().Single())) != null);
+                && (picker = AppHost.Views<BindablePicker>().FirstOrDefault(x => x.BindingContext == page.ExcelContent.GetElements<ToggleEditorViewModel>().Single())) != null);
             var toggle = (ToggleEditorViewModel)picker.BindingContext;
             var balance = page.ExcelContent.GetElements<OutputFieldViewModel>().Single();
             toggle.Value = toggle.Items.Single(x => x.DisplayText == "Low");
@@ -134,27 +134,6 @@ namespace NorneDex.Tests.Application
             await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(AnalysisAppId),
                 () => AppHost.CurrentPage != before);
             return await AppHost.WaitForAppAsync(AnalysisAppId);
-        }
-
-        /// <summary>
-        /// The views of the given type below the view, or below the app's screen, breadth first.
-        /// </summary>
-        private static IEnumerable<T> Views<T>(Element below = null)
-        {
-            var root = below ?? Xamarin.Forms.Application.Current.MainPage;
-            var queue = new Queue<Element>(((IElementController)root).LogicalChildren);
-            while (queue.Count > 0)
-            {
-                var element = queue.Dequeue();
-                if (element is T found)
-                {
-                    yield return found;
-                }
-                foreach (var child in ((IElementController)element).LogicalChildren)
-                {
-                    queue.Enqueue(child);
-                }
-            }
         }
     }
 }

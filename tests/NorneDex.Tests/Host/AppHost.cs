@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -143,6 +144,27 @@ namespace NorneDex.Tests.Host
             await WaitUntilAsync(() => (app = CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel) != null
                 && app.Context.App.Id == appId && app.Children[0].ExcelContent != null && app.Children[0].ExcelContent.GetElements<object>().Length > 0);
             return app;
+        }
+
+        /// <summary>
+        /// The views of the given type below the view, or below the app's screen, breadth first.
+        /// </summary>
+        public static IEnumerable<T> Views<T>(Element below = null)
+        {
+            var root = below ?? Xamarin.Forms.Application.Current.MainPage;
+            var queue = new Queue<Element>(((IElementController)root).LogicalChildren);
+            while (queue.Count > 0)
+            {
+                var element = queue.Dequeue();
+                if (element is T found)
+                {
+                    yield return found;
+                }
+                foreach (var child in ((IElementController)element).LogicalChildren)
+                {
+                    queue.Enqueue(child);
+                }
+            }
         }
 
         /// <summary>

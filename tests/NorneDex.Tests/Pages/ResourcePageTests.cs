@@ -42,9 +42,9 @@ namespace NorneDex.Tests.Pages
             Assert.Equal("Household", hub.Title);
             Assert.Equal(new[] { "Budget Planner", "Family Contacts" }, hub.Cards.Select(x => x.Name).OrderBy(x => x));
             // The hub page's title bar shows its title, the hub's team, through the page's title template.
-            var titleBar = (Xamarin.Forms.View)Views(Xamarin.Forms.Application.Current.MainPage).OfType<cyrolin.Core.Views.PageViews.HubPage>()
+            var titleBar = (Xamarin.Forms.View)AppHost.Views<cyrolin.Core.Views.PageViews.HubPage>()
                 .Last(x => x.BindingContext == hub).FindByName("titleBar");
-            Assert.Equal(new[] { "Family" }, Views(titleBar).OfType<Xamarin.Forms.Label>().Where(x => x.IsVisible).Select(x => x.Text));
+            Assert.Equal(new[] { "Family" }, AppHost.Views<Xamarin.Forms.Label>(titleBar).Where(x => x.IsVisible).Select(x => x.Text));
         });
 
         [Fact]
@@ -69,21 +69,5 @@ namespace NorneDex.Tests.Pages
             await AppHost.WaitUntilAsync(() => page.Cards.Any(x => x.Name == "Budget Planner"));
         });
 
-        /// <summary>
-        /// The elements below the element, breadth first.
-        /// </summary>
-        private static System.Collections.Generic.IEnumerable<Xamarin.Forms.Element> Views(Xamarin.Forms.Element below)
-        {
-            var queue = new System.Collections.Generic.Queue<Xamarin.Forms.Element>(((Xamarin.Forms.IElementController)below).LogicalChildren);
-            while (queue.Count > 0)
-            {
-                var element = queue.Dequeue();
-                yield return element;
-                foreach (var child in ((Xamarin.Forms.IElementController)element).LogicalChildren)
-                {
-                    queue.Enqueue(child);
-                }
-            }
-        }
     }
 }
