@@ -12,6 +12,9 @@ using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Application.ViewModels.FunctionMenu;
 using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Resources;
+using NorneDex.Native.Domain.Xls;
+using NorneDex.Shared.DAL.FlexCel.Spreadsheets;
+using NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists;
 using NorneDex.Tests.Host;
 using PdfSharpCore.Pdf.IO;
 using Xamarin.Forms;
@@ -23,8 +26,8 @@ namespace NorneDex.Tests.Application
     /// The Field Orders app of the server stand-in: an Order page (sheet Order: B1 customer "Alice", B2 the file name
     /// "Order-Alice", B3 to B5 a mail, B6 a link, B7 "Alice" to run the app again with, B8 the parameter it was opened
     /// with) with a spacer for iOS only, an image placeholder and buttons for those actions; a Pantry card list (Pantry!A1,
-    /// three rows) and a Stock list over Stock!A1:C8 (two rows, then blank ones) with a print named from B2 (3). The Trial
-    /// Quote app is in its evaluation and prints its quote.
+    /// three rows) and a Stock list over A1:C8 of its page's sheet Stock (two rows, then blank ones) with a print named
+    /// from B2 (3). The Trial Quote app is in its evaluation and prints its quote.
     /// </summary>
     public class AppPageTests
     {
@@ -92,8 +95,11 @@ namespace NorneDex.Tests.Application
             await AppHost.WaitUntilAsync(() => Xamarin.Essentials.StandInDevice.Requests.Count > asked);
             Assert.Contains("https://example.com/orders/alice", Xamarin.Essentials.StandInDevice.Requests[asked]);
 
-            Tap(app, "Again");
-            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is cyrolin.Core.Legacy.FormMainPageViewModel again && again != app
+            await AppHost.OpenPastUnsavedValuesAsync(() =>
+            {
+                Tap(app, "Again");
+                return Task.CompletedTask;
+            }, () => AppHost.CurrentPage is cyrolin.Core.Legacy.FormMainPageViewModel again && again != app
                 && again.Children[0].ExcelContent?.GetElements<OutputFieldViewModel>().ElementAtOrDefault(1)?.Value.Text == "Alice");
         });
 
@@ -115,19 +121,44 @@ namespace NorneDex.Tests.Application
             Assert.Contains(pantry.ItemsSource, x => x.Priority == "Tea");
         });
 
+        /// <summary>
+        /// A row added, changed and deleted through the Stock list's dialogs is in the same row of the Stock sheet, with
+        /// the same values, on the phone and in the spreadsheet the server gives next; an added row takes the range's
+        /// first blank row.
+        /// </summary>
         [Fact]
-        public Task ARowAddedToAListOverAFixedRangeLandsInItsFirstBlankRow() => AppHost.Current.RunAsync(async () =>
+        public Task ARowAddedChangedAndDeletedThroughTheListIsTheSameOnThePhoneAndOnTheServer() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
             var app = await AppHost.OpenAppAsync(FieldOrdersAppId);
             var stock = await StockAsync(app);
             var count = stock.ItemsSource.Count;
+            string[] Rows(NorneDex.Shared.DAL.Spreadsheets.IWorkbook workbook) => WorkbookListAdapter.FromAppConfig("stock", app.Context.AppConfig, workbook)
+                .Select(row => string.Join("|", row.OrderBy(x => x.Key).Select(x => x.Value))).ToArray();
+            async Task<RowResultItem2> AssertTheServerHoldsThePhoneRowsAsync(Func<RowResultItem2, bool> salt, int shown)
+            {
+                await AppHost.WaitUntilAsync(() => stock.ItemsSource.Count(salt) == shown);
+                var download = await ServiceLocatorCore.DataProviderService.DownloadAsync(app.Context.App.Id, app.Context.App.SpreadsheetUrl, true);
+                var phone = await ServiceLocatorCore.InstallationService.GetAppInstaller(app.Context.App.Id).LoadContentAsync();
+                Assert.Equal(Rows(new XlsFileWorkbookService().ParseXlsFile(phone)), Rows(new XlsFileWorkbookService().ParseXlsFile(download.Data)));
+                return stock.ItemsSource.SingleOrDefault(salt);
+            }
 
             await SaveAsync(await ShowDialogAsync(() => stock.ShowAddDialogAsync()), "Salt", "2", "Box");
-
-            await AppHost.WaitUntilAsync(() => stock.ItemsSource.Count == count + 1);
-            var salt = stock.ItemsSource.Single(x => x.DisplayTexts[stock.ListColumns.First().Id] == "Salt");
+            var salt = await AssertTheServerHoldsThePhoneRowsAsync(x => x.DisplayTexts.Values.Contains("Salt"), 1);
             Assert.Equal(count, salt.AdapterIndex);
+
+            var edit = await ShowDialogAsync(() => stock.ShowEditDialogAsync(salt.AdapterIndex));
+            ((IEditor)edit.ContentLayout.Children[1].BindingContext).SetValueNative("3");
+            await ((IAsyncCommand)((Button)edit.TitleBar.SecondaryButtons[0]).Command).ExecuteAsync();
+            salt = await AssertTheServerHoldsThePhoneRowsAsync(x => x.DisplayTexts.Values.Contains("Salt") && x.DisplayTexts.Values.Contains("3"), 1);
+
+            var details = await ShowDialogAsync(() => stock.ShowDetailDialog(salt.AdapterIndex, default));
+            var dialogs = AppHost.DialogCount;
+            var delete = ((IAsyncCommand)((Button)details.TitleBar.SecondaryButtons.Last()).Command).ExecuteAsync();
+            await AppHost.AnswerDialogAsync(dialogs, DialogButtonType.Positive);
+            await delete;
+            await AssertTheServerHoldsThePhoneRowsAsync(x => x.DisplayTexts.Values.Contains("Salt"), 0);
         });
 
         [Fact]

@@ -338,7 +338,7 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets.Lists
             try
             {
                 var address = GetListAddress(list, appConfig, workbook);
-                range = workbook.ParseRange(address);
+                range = workbook.ParseRange(address, appConfig.GetDefaultSheetName(list));
             }
             catch (ArgumentException)
             {
