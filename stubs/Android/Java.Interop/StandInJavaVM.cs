@@ -179,10 +179,15 @@ namespace Java.Interop
 
         /// <summary>
         /// The Java class a managed type stands for when it has no bound one: its namespace in lower
-        /// case, as "android/app/Activity".
+        /// case, as "android/app/Activity"; a type in no namespace is a class in no package.
         /// </summary>
         internal static string JavaName(Type type)
         {
+            if (type.Namespace == null)
+            {
+                return type.FullName.Replace('+', '_');
+            }
+
             string name = type.FullName.Substring(type.Namespace.Length + 1).Replace('+', '_');
             return type.Namespace.ToLowerInvariant().Replace('.', '/') + "/" + name;
         }

@@ -590,8 +590,9 @@ namespace Android.App
         /// Brings the app to the front with the activity, on the calling thread, which becomes the main thread (awaits
         /// in it come back to it): creates it and runs its OnCreate, OnStart and OnResume; or, where its launch mode
         /// (ActivityAttribute.LaunchMode) keeps one instance, closes what lies over the running one and runs its
-        /// OnNewIntent and OnResume. Before the app's first activity, the app's application class (marked
-        /// [Application]), if it has one, is created and its OnCreate run.
+        /// OnNewIntent and OnResume. The activity left under a new one is finished if it keeps no history. Before the
+        /// app's first activity, the app's application class (marked [Application]), if it has one, is created and
+        /// its OnCreate run.
         /// </summary>
         public static Activity Launch(Type activityType, Intent intent = null)
         {
@@ -627,10 +628,16 @@ namespace Android.App
                     return;
                 }
 
+                var left = CurrentActivity;
                 activity = (Activity)Activator.CreateInstance(activityType, nonPublic: true);
                 CurrentActivity = activity;
                 Activities.Add(activity);
                 activity.Launch(intent);
+                // The activity the user left is finished when it keeps no history (ActivityAttribute.NoHistory).
+                if (left != null && left.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true && Activities.Remove(left))
+                {
+                    left.Close();
+                }
             });
             return activity;
         }
