@@ -6,12 +6,12 @@ namespace NorneDex.Native.Application.Model
     public enum DataState
     {
         Init,
+        LoadingOperationFinished,
 
         /// <summary>
         /// Set again before the content is reloaded; as at Init, nothing counts as loaded.
         /// </summary>
-        Empty,
-        LoadingOperationFinished,
+        Empty = Init,
         Loaded = LoadingOperationFinished,
         Normal = LoadingOperationFinished
     }

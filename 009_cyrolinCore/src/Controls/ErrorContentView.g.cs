@@ -84,14 +84,14 @@ namespace cyrolin.Core.Controls {
                 return LoginRequiredView;
             }
             //Returns EmptyItemsSourceView if the ItemsSource is loaded and there is no item in it.
-            if (ItemsSourceState == DataState.LoadingOperationFinished && ItemsSource != null && !ItemsSource.Cast<object>().Any()) {
+            if (ItemsSourceState == DataState.Loaded && ItemsSource != null && !ItemsSource.Cast<object>().Any()) {
                 return EmptyItemsSourceView;
             }
             //Returns the content to display as the default view.
             return DefaultView;
         }
         private void Login_Clicked(object sender, System.EventArgs e) {
-            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.Default));
+            ServiceLocator.NavigationService.ContentPush(new LoginPageViewModel(LoginMode.User));
         }
     }
 }

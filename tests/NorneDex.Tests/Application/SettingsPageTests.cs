@@ -30,7 +30,6 @@ namespace NorneDex.Tests.Application
             await reset;
 
             Assert.False((await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(AppHost.BudgetAppId)).SaveValuesPromptShown);
-            await AppHost.AnswerKeepValuesPromptsAsync();
         });
 
         [Fact]

@@ -26,6 +26,7 @@ namespace NorneDex.Tests.Branch
             var revenue = new BranchEvent("purchase");
             revenue.SetRevenue(12.5);
             content.ShowShareSheet(activity, link, style, null);
+            _ = content.Title;
 
             JniCall Call(object target, string member) => StandInJavaVM.Calls.Single(call => call.Target == target && call.Member == member);
             Assert.Equal("io/branch/indexing/BranchUniversalObject", Call(content, "<init>").ClassName);
@@ -40,7 +41,7 @@ namespace NorneDex.Tests.Branch
             Assert.Equal(new object[] { true }, Call(style, "setAsFullWidthStyle").Arguments);
             Assert.Equal(new object[] { 12.5 }, Call(revenue, "setRevenue").Arguments);
             Assert.Equal(new object[] { activity, link, style, null }, Call(content, "showShareSheet").Arguments);
-            Assert.Null(content.Title);
+            Assert.Equal(("getTitle", "()Ljava/lang/String;"), (Call(content, "getTitle").Member, Call(content, "getTitle").Signature));
         }
     }
 }

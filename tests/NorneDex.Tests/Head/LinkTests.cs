@@ -19,8 +19,7 @@ namespace NorneDex.Tests.Head
         public Task ATappedPushNotificationOpensTheAppItLinksToInTheRunningApp() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            await AppHost.AnswerKeepValuesPromptsAsync();
-            NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
+            await AppHost.PopToRootAsync();
             var activity = StandInPhone.CurrentActivity;
             var app = Xamarin.Forms.Application.Current;
 
@@ -39,8 +38,7 @@ namespace NorneDex.Tests.Head
         public Task ABranchLinkWithAnActionOpensTheAppItLinksTo() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            await AppHost.AnswerKeepValuesPromptsAsync();
-            NorneDex.Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
+            await AppHost.PopToRootAsync();
 
             BranchXamarinSDK.Branch.OpenLink(new Dictionary<string, string> { ["action"] = new AppDeepLink(AppHost.BudgetAppId).BuildAppUrl() });
 
@@ -53,11 +51,12 @@ namespace NorneDex.Tests.Head
         public Task AHubsLinkOpensTheHub(string link) => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
-            await AppHost.AnswerKeepValuesPromptsAsync();
 
-            Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
-
-            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is cyrolin.Core.ViewModels.Pages.HubPageViewModel);
+            await AppHost.OpenPastUnsavedValuesAsync(() =>
+            {
+                Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
+                return Task.CompletedTask;
+            }, () => AppHost.CurrentPage is cyrolin.Core.ViewModels.Pages.HubPageViewModel);
         });
 
         [Fact]

@@ -207,18 +207,14 @@ namespace NorneDex.Tests.Host
         }
 
         /// <summary>
-        /// An app page left with changes asks once, before another page opens over it or it closes, whether to keep the
-        /// values: the user has answered that for every installed app.
+        /// Goes back to the root page, past the question whether to keep an app's values, as OpenPastUnsavedValuesAsync
+        /// answers it.
         /// </summary>
-        public static async Task AnswerKeepValuesPromptsAsync()
+        public static Task PopToRootAsync() => OpenPastUnsavedValuesAsync(() =>
         {
-            foreach (var app in await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync())
-            {
-                var settings = await ServiceLocatorCore.ResourceSettingsService.GetSettingsAsync(app.Id);
-                settings.SaveValuesPromptShown = true;
-                await ServiceLocatorCore.ResourceSettingsService.SetSettingsAsync(app.Id, settings);
-            }
-        }
+            Native.Application.ServiceLocator.NavigationService.ContentPopToRoot();
+            return Task.CompletedTask;
+        }, () => !(CurrentPage is cyrolin.Core.Legacy.FormMainPageViewModel));
 
         /// <summary>
         /// A loopback port that nothing listens on.

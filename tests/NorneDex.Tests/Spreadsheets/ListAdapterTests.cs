@@ -59,7 +59,7 @@ namespace NorneDex.Tests.Spreadsheets
             Assert.Equal(6.0, created["3"]);
 
             var old = list.UpdateRow(new ListRowData { ["1"] = "b" }, new ListRowData { ["2"] = 5.0 }, ListAdapterMultiMatchBehavior.RaiseError);
-            Assert.Equal(2.0, old.Item1["2"]);
+            Assert.Equal((2.0, 5.0), (old.Item1["2"], old.Item2["2"]));
             Assert.Equal(5.0, workbook.GetCellValue(workbook.ParseCell("Data!B3")));
 
             var deleted = await list.DeleteRowAsync(new ListRowData { ["1"] = "a" }, ListAdapterMultiMatchBehavior.ThrowException);

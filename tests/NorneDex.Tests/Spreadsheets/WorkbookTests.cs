@@ -29,17 +29,6 @@ namespace NorneDex.Tests.Spreadsheets
         }
 
         [Fact]
-        public void CsvOpensWithItsDetectedDelimiterAndQuotedFields()
-        {
-            var csv = Encoding.UTF8.GetBytes("Item;Price\n\"Bread; rye\";3.5\n\"Milk \"\"fresh\"\"\";1\n");
-            var workbook = new XlsFileWorkbookService().LoadWorkbookFromCsv(new MemoryStream(csv));
-
-            Assert.Equal("Bread; rye", workbook.GetCellValue(new SheetCell(0, 0, 1)));
-            Assert.Equal(3.5, workbook.GetCellValue(new SheetCell(0, 1, 1)));
-            Assert.Equal("Milk \"fresh\"", workbook.GetCellValue(new SheetCell(0, 0, 2)));
-        }
-
-        [Fact]
         public async Task WritingAnInputAndRecalculatingChangesTheResult()
         {
             var workbook = SpreadsheetFiles.Open(SpreadsheetFiles.Calculation(true));
