@@ -1,5 +1,6 @@
 // Stands in for the product's API server (routes under /v1/) and its OIDC identity server (discovery
-// and /connect/*), in one ASP.NET Core host on Kestrel, with the cloud drives' sign-in and files (Drives.cs). Start:
+// and /connect/*), in one ASP.NET Core host on Kestrel, with the sign-ins of an app's spreadsheet source
+// (SignIns.cs) and the cloud drives' files (Drives.cs). Start:
 //   dotnet run --project stubs/Server -- --urls http://127.0.0.1:PORT [--seed FOLDER] [--token-lifetime SECONDS]
 // (dotnet run starts it in stubs/Server, where the default seed folder "seed" lies). The app reaches it
 // through its ApiUrl and LoginUrl settings, both http://127.0.0.1:PORT.
@@ -44,9 +45,10 @@ namespace Server
                     gate.Release();
                 }
             });
+            var signIns = new SignIns(tokenLifetime);
             Identity.Map(app, store, tokenLifetime);
-            Api.Map(app, store, tokenLifetime);
-            Drives.Map(app, store, Path.Combine(seed, "drives"), tokenLifetime);
+            Api.Map(app, store, signIns, tokenLifetime);
+            Drives.Map(app, store, signIns, Path.Combine(seed, "drives"));
             app.Run();
         }
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
+using Microsoft.AspNetCore.WebUtilities;
 using Newtonsoft.Json;
 using NorneDex.Shared.DTO;
 using NorneDex.Shared.DTO.Authentication;
@@ -81,12 +82,6 @@ namespace Server
         /// </summary>
         public Dictionary<string, (string Name, byte[] Data, string ETag)> DynamicSheets { get; } = new Dictionary<string, (string, byte[], string)>();
 
-        /// <summary>
-        /// The Dynamic Sheets authorization codes, refresh tokens and access tokens issued, each with the user and the
-        /// query it opens.
-        /// </summary>
-        public Dictionary<string, (string Kind, string UserId, string QueryId)> DynamicSheetTokens { get; } = new Dictionary<string, (string, string, string)>();
-
         public List<AppListRowLogEntry> RowLog { get; } = new List<AppListRowLogEntry>();
         public List<Invitation> Invitations { get; } = new List<Invitation>();
         public List<(string AppId, string UserId, AppDataValues Values)> Uploads { get; } = new List<(string, string, AppDataValues)>();
@@ -99,7 +94,8 @@ namespace Server
         /// Reads users.json, hubs.json, teams.json, comments.json, calculations.json, sharing.json
         /// (each optional) and one folder per app under apps/: app.json (an AppPublic), its
         /// configuration.xml when app.json holds no Configuration, and the spreadsheet file that
-        /// SpreadsheetUrl names, or for a Dynamic Sheets app ("ds:" and its query's id) the query's result, query.xlsx.
+        /// SpreadsheetUrl names, or for a Dynamic Sheets app ("ds:" and its query's id, or "ds-salesforce:" and the
+        /// address of its query's download) the query's result, query.xlsx.
         /// </summary>
         public static Store Load(string folder)
         {
@@ -125,12 +121,14 @@ namespace Server
                 {
                     app.Configuration = File.ReadAllText(configuration);
                 }
-                var dynamicSheet = app.SpreadsheetUrl?.StartsWith("ds:") == true;
-                var spreadsheet = string.IsNullOrEmpty(app.SpreadsheetUrl) ? null : Path.Combine(appFolder, dynamicSheet ? "query.xlsx" : app.SpreadsheetUrl);
+                // A Dynamic Sheets query is named after "ds:", or for a Salesforce one by the queryId of its download address.
+                var queryId = app.SpreadsheetUrl?.StartsWith("ds:") == true ? app.SpreadsheetUrl.Substring(3)
+                    : app.SpreadsheetUrl?.StartsWith("ds-salesforce:") == true ? (string)QueryHelpers.ParseQuery(new Uri(app.SpreadsheetUrl.Substring(14)).Query)["queryId"] : null;
+                var spreadsheet = string.IsNullOrEmpty(app.SpreadsheetUrl) ? null : Path.Combine(appFolder, queryId != null ? "query.xlsx" : app.SpreadsheetUrl);
                 if (spreadsheet != null && File.Exists(spreadsheet))
                 {
                     var data = File.ReadAllBytes(spreadsheet);
-                    (dynamicSheet ? store.DynamicSheets : store.Spreadsheets)[dynamicSheet ? app.SpreadsheetUrl.Substring(3) : app.Id] = (Path.GetFileName(spreadsheet), data, ETag(data));
+                    (queryId != null ? store.DynamicSheets : store.Spreadsheets)[queryId ?? app.Id] = (Path.GetFileName(spreadsheet), data, ETag(data));
                 }
                 store.Apps[app.Id] = app;
             }

@@ -1,15 +1,16 @@
 using System;
 using System.Threading.Tasks;
 using Android.App;
-using Android.Content;
 using Android.OS;
+using Android.Webkit;
+using NorneDex.Native.Domain;
 
 namespace cyrolin.Droid.Activities
 {
     /// <summary>
-    /// Runs a browser sign-in whose callback is a web address: started by AuthenticationManager, it
-    /// opens the sign-in page in the browser; started again with the callback address the browser
-    /// was sent back to, it completes the sign-in with that address.
+    /// Runs a sign-in whose callback no app takes (an out-of-band, a localhost or a web address): started by
+    /// AuthenticationManager, it shows the sign-in page in a WebView and completes the sign-in with the address the page
+    /// is sent to once that is the callback. Back ends the sign-in as cancelled.
     /// </summary>
     [Activity]
     public class AuthenticationActivity : Activity
@@ -24,16 +25,43 @@ namespace cyrolin.Droid.Activities
         {
             base.OnCreate(savedInstanceState);
 
-            if (Intent?.Data == null)
+            var webView = new WebView(this);
+            webView.Settings.JavaScriptEnabled = true;
+            webView.SetWebViewClient(new CallbackClient(this));
+            SetContentView(webView);
+            webView.LoadUrl(RequestUri.AbsoluteUri);
+        }
+
+        public override void OnBackPressed()
+        {
+            Tcs?.TrySetCanceled();
+            base.OnBackPressed();
+        }
+
+        /// <summary>
+        /// Catches the callback before the page goes there; the query does not count, as in MatchesCallbackUri.
+        /// </summary>
+        private sealed class CallbackClient : WebViewClient
+        {
+            private readonly Activity _activity;
+
+            public CallbackClient(Activity activity)
             {
-                StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(RequestUri.AbsoluteUri)));
-            }
-            else
-            {
-                Tcs?.TrySetResult(new Uri(Intent.Data.ToString()));
+                _activity = activity;
             }
 
-            Finish();
+            public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
+            {
+                var uri = new Uri(request.Url.ToString());
+                if (!ServiceLocatorCore.AuthenticationManager.MatchesCallbackUri(uri, CallbackUri))
+                {
+                    return false;
+                }
+
+                Tcs?.TrySetResult(uri);
+                _activity.Finish();
+                return true;
+            }
         }
     }
 }

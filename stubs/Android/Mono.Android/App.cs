@@ -146,6 +146,22 @@ namespace Android.App
             return Window.DecorView.FindViewById(id);
         }
 
+        /// <summary>
+        /// The view becomes the content of the activity's window.
+        /// </summary>
+        public void SetContentView(View view)
+        {
+            ((ViewGroup)FindViewById(Android.Resource.Id.Content)).AddView(view);
+        }
+
+        /// <summary>
+        /// What the back key does (StandInPhone.PressBack): closes the activity.
+        /// </summary>
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
             Application.Dispatch(callbacks => callbacks.OnActivityCreated(this, savedInstanceState));
@@ -663,6 +679,14 @@ namespace Android.App
                 OtherApp = null;
                 CurrentActivity?.Resume();
             }
+        }
+
+        /// <summary>
+        /// The user presses the back key: the activity on top gets OnBackPressed. Call it on the main thread.
+        /// </summary>
+        public static void PressBack()
+        {
+            CurrentActivity?.OnBackPressed();
         }
 
         /// <summary>

@@ -53,6 +53,21 @@ namespace NorneDex.Tests.Application
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() => signIn);
         });
 
+        [Fact]
+        public Task LeavingTheSignInPageWithBackEndsTheWaitingSignIn() => AppHost.Current.RunAsync(async () =>
+        {
+            var authentication = ServiceLocatorCore.AuthenticationManager;
+            var callback = new Uri("http://localhost");
+            var page = new Uri(AppHost.Current.ServerUrl + "/connect/authorize?client_id=app&response_type=code&acr_values=idp:unknown&redirect_uri=" + Uri.EscapeDataString(callback.OriginalString));
+            var signIn = authentication.AuthenticateAsync(page, callback);
+
+            await AppHost.WaitUntilAsync(() => StandInPhone.CurrentActivity is cyrolin.Droid.Activities.AuthenticationActivity);
+            StandInPhone.PressBack();
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => signIn);
+            Assert.IsType<cyrolin.Droid.MainActivity>(StandInPhone.CurrentActivity);
+        });
+
         [Theory]
         [InlineData("")]
         [InlineData("wrong")]

@@ -41,8 +41,10 @@ namespace NorneDex.Tests.Host
             SQLCipher.SQLCipherLibrary.Init();
 
             ServerUrl = StartServer(TokenLifetimeSeconds, out _server);
-            // The phone leads the cloud drives' sign-in and file hosts to the server stand-in, as the README's start does.
-            Environment.SetEnvironmentVariable("NORNEDEX_HOSTS", "accounts.google.com,login.live.com,login.microsoftonline.com,api.onedrive.com,graph.microsoft.com=" + ServerUrl);
+            // The phone leads the sign-in and file hosts of an app's spreadsheet source to the server stand-in, as the
+            // README's start does.
+            Environment.SetEnvironmentVariable("NORNEDEX_HOSTS", "accounts.google.com,login.live.com,login.microsoftonline.com,api.onedrive.com,graph.microsoft.com,"
+                + "www.dropbox.com,api.dropbox.com,login.salesforce.com,api.service.example=" + ServerUrl);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => _server.Kill(true);
             AppDomain.CurrentDomain.UnhandledException += (s, e) => _server.Kill(true);
 

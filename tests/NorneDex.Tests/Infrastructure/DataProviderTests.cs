@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Threading.Tasks;
-using Android.App;
 using Android.Content;
 using NorneDex.Native.Application.ViewModels.Elements;
 using NorneDex.Native.Domain;
@@ -62,31 +60,31 @@ namespace NorneDex.Tests.Infrastructure
         });
 
         /// <summary>
-        /// The Sales app's spreadsheet is the result of a Dynamic Sheets query: Orders 42, Revenue 12600 and the
-        /// average order (=B2/B1) 300. A download that may ask the user (the update check's) signs in through the
-        /// browser, played here: it opens the provider's sign-in address, which sends it back to the app.
+        /// The Sales Report apps whose source's sign-in sends the page to an address no app takes: Dynamic Sheets (its
+        /// query's result: Orders 42, Revenue 12600, the average order =B2/B1 300), Salesforce (through Dynamic Sheets)
+        /// and Dropbox (seed/dropbox). Opened with no sign-in to the source, the app shows the sign-in page in its own
+        /// page, which catches the callback, and shows the values of its file; the browser is not asked.
         /// </summary>
-        [Fact]
-        public Task ADynamicSheetsAppOpensWithItsValuesAfterTheSignIn() => AppHost.Current.RunAsync(async () =>
+        [Theory]
+        [InlineData(AppHost.SalesAppId, "ds:" + AppHost.SalesAppId, 42, 12600, 300)]
+        [InlineData("f3c52ee8-f3d7-45e6-87c5-806c8d3939f2", "ds-salesforce:", 16, 5600, 350)]
+        [InlineData("42533939-d3fc-4796-a6b8-996cdf469812", "dropbox:", 5, 1000, 200)]
+        public Task AnAppWhoseSourceSignsInOnItsOwnPageOpensWithItsValues(string appId, string url, double orders, double revenue, double average) => AppHost.Current.RunAsync(async () =>
         {
+            Environment.SetEnvironmentVariable("NORNEDEX_DROPBOX_DIR", Path.Combine(AppHost.RepositoryRoot, "stubs", "Server", "seed", "dropbox"));
             await AppHost.SignInAsync();
-            var url = "ds:" + AppHost.SalesAppId;
-            await Assert.ThrowsAsync<OperationCanceledException>(() => ServiceLocatorCore.DataProviderService.DownloadAsync(AppHost.SalesAppId, url, true));
-
-            var signIn = ServiceLocatorCore.DataProviderService.DownloadVersionAsync(AppHost.SalesAppId, url, false);
-            Intent browser = null;
-            await AppHost.WaitUntilAsync(() => (browser = StandInPhone.StartedIntents.LastOrDefault(x => x.Data?.ToString().Contains("/api/ds/oauth2/auth?") == true)) != null);
-            using var page = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-            var redirect = (await page.GetAsync(browser.Data.ToString())).Headers.Location;
-            StandInPhone.Launch(typeof(cyrolin.Droid.Activities.AuthenticationActivity), new Intent(Intent.ActionView, Android.Net.Uri.Parse(redirect.OriginalString)));
-            Assert.False(string.IsNullOrEmpty(await signIn));
-
-            var app = await AppHost.OpenAppAsync(AppHost.SalesAppId);
-            var outputs = app.Children[0].ExcelContent.GetElements<OutputFieldViewModel>();
-            Assert.Equal(new[] { 42.0, 12600, 300 }.Zip(outputs, (value, output) => output.ValueFormatter.FormatValue(value, false)), outputs.Select(x => x.Value.Text));
-            // The phone forgets the sign-in again, as the other tests expect of it.
             var provider = (IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider(url);
-            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(AppHost.SalesAppId), null);
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(appId), null);
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(null), null);
+            var asked = Xamarin.Essentials.StandInDevice.Requests.Count;
+
+            var app = await AppHost.OpenAppAsync(appId);
+
+            Assert.Empty(Xamarin.Essentials.StandInDevice.Requests.Skip(asked));
+            var outputs = app.Children[0].ExcelContent.GetElements<OutputFieldViewModel>();
+            Assert.Equal(new[] { orders, revenue, average }.Zip(outputs, (value, output) => output.ValueFormatter.FormatValue(value, false)), outputs.Select(x => x.Value.Text));
+            // The phone forgets the sign-in again, as the other tests expect of it.
+            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(appId), null);
         });
 
         /// <summary>
