@@ -1,26 +1,30 @@
 // Stands in for Xamarin.Essentials.Browser and Launcher on the stand-in Android phone: the device records and prints
 // the address it was asked to open. The browser comes over the app (Android.App.StandInPhone.ShowOtherApp) and follows
-// the address as a browser would, over the phone's HTTP (whose NORNEDEX_HOSTS leads hosts to stand-ins), without showing
-// the page: a redirect to a web address is followed, and one to another scheme goes to the phone as the VIEW intent
-// Android delivers, which brings back the app's activity whose intent filter takes it. The user closes the browser with
-// StandInPhone.CloseOtherApp.
+// the address in the Android stand-in's WebView, over the phone's HTTP (whose NORNEDEX_HOSTS leads hosts to stand-ins),
+// without showing the page: a redirect to a web address is followed, and one to another scheme goes to the phone as the
+// VIEW intent Android delivers, which brings back the app's activity whose intent filter takes it. The user closes the
+// browser with StandInPhone.CloseOtherApp.
 using System;
-using System.Net.Http;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
+using Android.Webkit;
 
 namespace Xamarin.Essentials
 {
     public static class Browser
     {
-        private static readonly HttpClient Http = new HttpClient(new Xamarin.Android.Net.AndroidMessageHandler { AllowAutoRedirect = false });
-
         public static Task OpenAsync(string uri)
         {
             StandInDevice.Record("Browser.OpenAsync " + uri);
             StandInPhone.ShowOtherApp("browser");
-            _ = FollowAsync(new Uri(uri));
+            if (!HandOver(new Uri(uri)))
+            {
+                var page = new WebView(Application.Context);
+                page.SetWebViewClient(new AppLinks());
+                page.LoadUrl(uri);
+            }
+
             return Task.CompletedTask;
         }
 
@@ -29,28 +33,25 @@ namespace Xamarin.Essentials
             return OpenAsync(uri?.AbsoluteUri);
         }
 
-        private static async Task FollowAsync(Uri uri)
+        /// <summary>
+        /// An address that is not the web's goes to the phone as the VIEW intent Android delivers; gives whether it went.
+        /// </summary>
+        private static bool HandOver(Uri uri)
         {
-            try
+            if (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
             {
-                while (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
-                {
-                    using var response = await Http.GetAsync(uri);
-                    var location = response.Headers.Location;
-                    if ((int)response.StatusCode / 100 != 3 || location == null)
-                    {
-                        Console.WriteLine("[browser] " + (int)response.StatusCode + " " + uri.AbsoluteUri);
-                        return;
-                    }
-
-                    uri = location.IsAbsoluteUri ? location : new Uri(uri, location);
-                }
-
-                Application.Context.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(uri.OriginalString)));
+                return false;
             }
-            catch (HttpRequestException ex)
+
+            Application.Context.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(uri.OriginalString)));
+            return true;
+        }
+
+        private sealed class AppLinks : WebViewClient
+        {
+            public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
             {
-                Console.WriteLine("[browser] " + uri + ": " + ex.Message);
+                return HandOver(new Uri(request.Url.ToString()));
             }
         }
     }
