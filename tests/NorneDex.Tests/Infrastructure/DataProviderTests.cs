@@ -75,7 +75,6 @@ namespace NorneDex.Tests.Infrastructure
             await AppHost.SignInAsync();
             var provider = (IOAuthDataProvider)ServiceLocatorCore.DataProviderFactory.GetDataProvider(url);
             await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(appId), null);
-            await ServiceLocatorCore.ProfileManager.SetAuthTokenAsync(provider.GetTokenId(null), null);
             var asked = Xamarin.Essentials.StandInDevice.Requests.Count;
 
             var app = await AppHost.OpenAppAsync(appId);
