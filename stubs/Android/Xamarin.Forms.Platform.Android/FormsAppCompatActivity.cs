@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: the activity that hosts a
-// Xamarin.Forms application. It keeps the application and starts it when the activity starts; no
-// page is rendered on this host.
+// Xamarin.Forms application. It keeps the application, starts it when the activity starts and hands
+// the back key to its main page; no page is rendered on this host.
 using AndroidX.AppCompat.App;
 
 namespace Xamarin.Forms.Platform.Android
@@ -31,6 +31,20 @@ namespace Xamarin.Forms.Platform.Android
                 _started = true;
                 _application.SendStart();
             }
+        }
+
+        /// <summary>
+        /// The back key goes to the application's main page first (Page.SendBackButtonPressed); when the page does
+        /// not take it, the activity closes.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            if (_application?.MainPage?.SendBackButtonPressed() == true)
+            {
+                return;
+            }
+
+            base.OnBackPressed();
         }
     }
 }
