@@ -19,9 +19,12 @@ namespace cyrolin.Droid
         }
 
         /// <summary>
-        /// The last lifecycle event of any of the app's activities.
+        /// The last lifecycle event of the app's activities; once another activity is resumed, the events of the one
+        /// it replaced in front leave it as it is.
         /// </summary>
         public static ActivityEvent CurrentActivityEvent { get; private set; }
+
+        private static Activity _inFront;
 
         public override void OnCreate()
         {
@@ -41,27 +44,28 @@ namespace cyrolin.Droid
 
         public void OnActivityResumed(Activity activity)
         {
+            _inFront = activity;
             CurrentActivityEvent = ActivityEvent.Resumed;
         }
 
         public void OnActivityPaused(Activity activity)
         {
-            CurrentActivityEvent = ActivityEvent.Paused;
+            if (activity == _inFront) CurrentActivityEvent = ActivityEvent.Paused;
         }
 
         public void OnActivityStopped(Activity activity)
         {
-            CurrentActivityEvent = ActivityEvent.Stopped;
+            if (activity == _inFront) CurrentActivityEvent = ActivityEvent.Stopped;
         }
 
         public void OnActivitySaveInstanceState(Activity activity, Bundle outState)
         {
-            CurrentActivityEvent = ActivityEvent.SaveInstanceState;
+            if (activity == _inFront) CurrentActivityEvent = ActivityEvent.SaveInstanceState;
         }
 
         public void OnActivityDestroyed(Activity activity)
         {
-            CurrentActivityEvent = ActivityEvent.Destroyed;
+            if (activity == _inFront) CurrentActivityEvent = ActivityEvent.Destroyed;
         }
     }
 }

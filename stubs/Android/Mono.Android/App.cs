@@ -682,10 +682,17 @@ namespace Android.App
         }
 
         /// <summary>
-        /// The user presses the back key: the activity on top gets OnBackPressed. Call it on the main thread.
+        /// The user presses the back key: the other app in front, if any, takes it and closes (CloseOtherApp); else the
+        /// activity on top gets OnBackPressed. Call it on the main thread.
         /// </summary>
         public static void PressBack()
         {
+            if (OtherApp != null)
+            {
+                CloseOtherApp();
+                return;
+            }
+
             CurrentActivity?.OnBackPressed();
         }
 

@@ -40,16 +40,23 @@ namespace NorneDex.Tests.Application
             Assert.Null(StandInPhone.OtherApp);
         });
 
+        /// <summary>
+        /// The back key with the browser in front closes the browser: the app's page stays, and the sign-in ends as
+        /// when the browser is closed.
+        /// </summary>
         [Fact]
-        public Task ClosingTheBrowserEndsTheWaitingSignIn() => AppHost.Current.RunAsync(async () =>
+        public Task BackOverTheBrowserClosesItAndEndsTheWaitingSignIn() => AppHost.Current.RunAsync(async () =>
         {
+            var shown = await AppHost.OpenAppAsync(AppHost.BudgetAppId);
             var authentication = ServiceLocatorCore.AuthenticationManager;
             var page = new Uri(AppHost.Current.ServerUrl + "/connect/authorize?client_id=app&response_type=code&acr_values=idp:unknown&redirect_uri=" + Uri.EscapeDataString(authentication.DefaultCallbackUri.OriginalString));
             var signIn = authentication.AuthenticateAsync(page, authentication.DefaultCallbackUri);
 
             Assert.Equal("browser", StandInPhone.OtherApp);
-            StandInPhone.CloseOtherApp();
+            StandInPhone.PressBack();
 
+            Assert.Null(StandInPhone.OtherApp);
+            Assert.Same(shown, AppHost.CurrentPage);
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() => signIn);
         });
 

@@ -1,4 +1,6 @@
 using System.Threading.Tasks;
+using NorneDex.Native.Domain;
+using NorneDex.Native.Domain.AppResource;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -40,6 +42,37 @@ namespace NorneDex.Tests.Application
                 return Task.CompletedTask;
             }, () => AppHost.CurrentPage == before);
             Assert.IsType<cyrolin.Droid.MainActivity>(Android.App.StandInPhone.CurrentActivity);
+        });
+
+        /// <summary>
+        /// Back at the first page leaves the app, which is then in the background. The launcher starts it again: the
+        /// splash activity's stop and destroy come after the main activity is in front and leave the app in the
+        /// foreground, after the start and after a second tap.
+        /// </summary>
+        [Fact]
+        public Task LeavingWithBackAndStartingAgainTellTheAppsState() => AppHost.Current.RunAsync(async () =>
+        {
+            var state = ServiceLocatorCore.ApplicationStateService;
+            var installed = await ServiceLocatorCore.InstallationService.GetInstalledAppsAsync();
+            await AppHost.PopToRootAsync();
+            while (Android.App.StandInPhone.CurrentActivity != null)
+            {
+                Android.App.StandInPhone.PressBack();
+            }
+            Assert.Equal(ApplicationState.ItIsBackground, state.CurrentApplicationState);
+
+            for (int tap = 0; tap < 2; tap++)
+            {
+                Android.App.StandInPhone.Launch(typeof(cyrolin.Droid.SplashActivity));
+                await AppHost.WaitUntilAsync(() => Android.App.StandInPhone.CurrentActivity is cyrolin.Droid.MainActivity);
+                Assert.Equal(ApplicationState.ItIsForeground, state.CurrentApplicationState);
+            }
+
+            // With one app installed, the start view opens it once it has waited for a link.
+            if (installed.Count == 1)
+            {
+                await AppHost.WaitForAppAsync(installed[0].Id);
+            }
         });
     }
 }
