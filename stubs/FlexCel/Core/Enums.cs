@@ -3,7 +3,8 @@
 namespace FlexCel.Core
 {
     /// <summary>
-    /// How cells move when a range is inserted or deleted. The stand-in moves whole rows (see ExcelFile.InsertAndCopyRange).
+    /// How cells move when a range is inserted or deleted: ShiftRangeDown moves the cells in the range's columns only
+    /// (see ExcelFile.ShiftCells).
     /// </summary>
     public enum TFlxInsertMode
     {

@@ -2,6 +2,8 @@
 // inserting and deleting ranges, defined names, tables and data validation.
 using System;
 using System.Linq;
+using NPOI.SS.Formula;
+using NPOI.SS.Formula.PTG;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
@@ -14,17 +16,16 @@ namespace FlexCel.Core
         #region Inserting and deleting
 
         /// <summary>
-        /// Inserts count copies of the source rows at destRow on the active sheet. The stand-in moves whole rows
-        /// down (not only the source's columns); references to the moved cells follow them. The copies take the
-        /// source's values, formulas (relative references moved with the copy) and formats in the source's columns.
+        /// Inserts count copies of the source rows at destRow on the active sheet. As ShiftRangeDown asks, only the cells
+        /// in the copies' columns move down; cells in other columns stay (see ShiftCells). The copies take the source's
+        /// values, formulas (relative references moved with the copy) and formats in the source's columns.
         /// </summary>
         public void InsertAndCopyRange(TXlsCellRange source, int destRow, int destCol, int count, TFlxInsertMode insertMode, TRangeCopyMode copyMode)
         {
             var sheet = GetSheet(ActiveSheet);
             int inserted = source.RowCount * count;
             int firstRow = destRow - 1;
-            if (sheet.PhysicalNumberOfRows > 0 && firstRow <= sheet.LastRowNum)
-                sheet.ShiftRows(firstRow, sheet.LastRowNum, inserted);
+            ShiftCells(sheet, firstRow, destCol - 1, destCol - 2 + source.ColCount, inserted);
             int sourceTop = source.Top - 1;
             if (sourceTop >= firstRow) sourceTop += inserted;
             for (int copy = 0; copy < count; copy++)
@@ -39,20 +40,133 @@ namespace FlexCel.Core
         }
 
         /// <summary>
-        /// Deletes the rows of the range on the active sheet and moves the rows below it up. The stand-in deletes whole
-        /// rows (not only the range's columns); references to the moved cells follow them.
+        /// Deletes the range on the active sheet. As ShiftRangeDown asks, only the cells in the range's columns below it
+        /// move up; cells in other columns stay (see ShiftCells).
         /// </summary>
         public void DeleteRange(TXlsCellRange range, TFlxInsertMode insertMode)
         {
-            var sheet = GetSheet(ActiveSheet);
-            for (int r = range.Top - 1; r <= range.Bottom - 1; r++)
+            ShiftCells(GetSheet(ActiveSheet), range.Bottom, range.Left - 1, range.Right - 1, -range.RowCount);
+            MarkChanged();
+        }
+
+        /// <summary>
+        /// Moves the cells of the columns left to right (0-based) from row first (0-based) down by rows; a negative
+        /// rows moves them up over the cells of the rows above first, which are deleted. The cells left free are
+        /// cleared. References to the moved cells, in every formula and defined name, follow them; those to deleted
+        /// cells become #REF!; a block whose columns all move grows or shrinks with the rows inserted or deleted within
+        /// it. A block that moves only in part, and what is not a cell (comments, merged cells, validation), stays.
+        /// </summary>
+        private void ShiftCells(ISheet sheet, int first, int left, int right, int rows)
+        {
+            ShiftReferences(first, left, right, rows);
+            int last = sheet.LastRowNum;
+            for (int r = first + Math.Min(rows, 0); r < first; r++)
             {
                 var row = sheet.GetRow(r);
-                if (row != null) sheet.RemoveRow(row);
+                for (int c = left; c <= right && row != null; c++)
+                {
+                    var cell = row.GetCell(c);
+                    if (cell != null) row.RemoveCell(cell);
+                }
             }
-            if (sheet.PhysicalNumberOfRows > 0 && range.Bottom <= sheet.LastRowNum)
-                sheet.ShiftRows(range.Bottom, sheet.LastRowNum, -range.RowCount);
-            MarkChanged();
+            for (int i = first; i <= last; i++)
+            {
+                int r = rows > 0 ? last + first - i : i;
+                var from = sheet.GetRow(r);
+                if (from == null) continue;
+                var to = sheet.GetRow(r + rows) ?? sheet.CreateRow(r + rows);
+                for (int c = left; c <= right; c++)
+                {
+                    var cell = from.GetCell(c);
+                    var existing = to.GetCell(c);
+                    if (existing != null) to.RemoveCell(existing);
+                    if (cell == null) continue;
+                    var moved = to.CreateCell(c);
+                    moved.CellStyle = cell.CellStyle;
+                    if (cell.CellType == CellType.Formula) SetFormula(moved, cell.CellFormula, cell);
+                    else XlsToXlsxConverter.CopyValue(cell, moved);
+                    from.RemoveCell(cell);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The reference side of ShiftCells: rewrites each formula and defined name whose references to the active
+        /// sheet change.
+        /// </summary>
+        private void ShiftReferences(int first, int left, int right, int rows)
+        {
+            string shifted = GetSheetName(ActiveSheet);
+            for (int sheet = 1; sheet <= SheetCount; sheet++)
+            {
+                foreach (IRow row in GetSheet(sheet))
+                {
+                    foreach (ICell cell in row)
+                    {
+                        if (cell.CellType != CellType.Formula) continue;
+                        string formula = ShiftReferences(cell.CellFormula, FormulaType.Cell, sheet - 1, shifted, first, left, right, rows);
+                        if (formula != null) SetFormula(cell, formula, cell);
+                    }
+                }
+            }
+            foreach (var name in Workbook.GetAllNames())
+            {
+                if (string.IsNullOrEmpty(name.RefersToFormula)) continue;
+                string formula = ShiftReferences(name.RefersToFormula, FormulaType.NamedRange, name.SheetIndex, shifted, first, left, right, rows);
+                if (formula != null) name.RefersToFormula = formula;
+            }
+        }
+
+        /// <summary>
+        /// Writes the formula into the cell with the result that the source cell stores, which FlexCel keeps until the
+        /// workbook is recalculated.
+        /// </summary>
+        private static void SetFormula(ICell cell, string formula, ICell source)
+        {
+            var type = source.CachedFormulaResultType;
+            var result = ReadCachedResult(source);
+            cell.SetCellFormula(formula);
+            if (result == null) return;
+            if (type == CellType.Error) cell.SetCellErrorValue(FormulaError.ForString((string)result).Code);
+            else if (result is double number) cell.SetCellValue(number);
+            else if (result is bool flag) cell.SetCellValue(flag);
+            else cell.SetCellValue((string)result);
+        }
+
+        /// <summary>
+        /// The formula, standing on the sheet (0-based; -1 for none), with its references to the shifted sheet moved as
+        /// ShiftCells moves the cells; null when none changes.
+        /// </summary>
+        private string ShiftReferences(string formula, FormulaType type, int sheet, string shifted, int first, int left, int right, int rows)
+        {
+            var ptgs = FormulaParser.Parse(formula, ParsingWorkbook, type, sheet);
+            string own = sheet < 0 ? null : GetSheetName(sheet + 1);
+            int from = first + Math.Min(rows, 0), lastRow = Workbook.SpreadsheetVersion.LastRowIndex;
+            bool changed = false;
+            for (int i = 0; i < ptgs.Length; i++)
+            {
+                if ((SheetOf(ptgs[i]) ?? own) != shifted) continue;
+                switch (ptgs[i])
+                {
+                    case RefPtgBase reference when reference.Column >= left && reference.Column <= right && reference.Row >= from:
+                        if (reference.Row < first) ptgs[i] = new RefErrorPtg();
+                        else reference.Row += rows;
+                        changed = true;
+                        break;
+                    case AreaPtgBase area when area.FirstColumn >= left && area.LastColumn <= right && area.LastRow >= from
+                        && !(area.FirstRow == 0 && area.LastRow == lastRow):
+                        if (area.FirstRow >= from && area.LastRow < first) ptgs[i] = new AreaErrPtg();
+                        else
+                        {
+                            area.LastRow = area.LastRow >= first ? area.LastRow + rows : from - 1;
+                            if (area.FirstRow >= first) area.FirstRow += rows;
+                            else if (area.FirstRow > from) area.FirstRow = from;
+                        }
+                        changed = true;
+                        break;
+                }
+            }
+            return changed ? FormulaRenderer.ToFormulaString((IFormulaRenderingWorkbook)ParsingWorkbook, ptgs) : null;
         }
 
         private void CopyCells(ISheet sheet, int fromRow, int toRow, int firstCol, int lastCol, int colOffset)

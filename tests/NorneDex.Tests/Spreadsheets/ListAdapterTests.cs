@@ -25,7 +25,7 @@ namespace NorneDex.Tests.Spreadsheets
   </item></items>
 </excelcontent></page></pages>";
 
-        /// <summary>Sheet "Data" (the second sheet): Name, Qty, Double = Qty*2, then the rows.</summary>
+        /// <summary>Sheet "Data" (the second sheet): Name, Qty, Double = Qty*2, then the rows; beside them E2 sums Qty.</summary>
         private static IWorkbook Open(params object[][] rows)
         {
             return SpreadsheetFiles.Open(SpreadsheetFiles.Create(true, workbook =>
@@ -35,6 +35,7 @@ namespace NorneDex.Tests.Spreadsheets
                 sheet.Cell("A1").SetCellValue("Name");
                 sheet.Cell("B1").SetCellValue("Qty");
                 sheet.Cell("C1").SetCellValue("Double");
+                sheet.Cell("E2").SetCellFormula("SUM(B2:B10)");
                 for (int i = 0; i < rows.Length; i++)
                 {
                     if (rows[i] == null) continue;
@@ -67,6 +68,27 @@ namespace NorneDex.Tests.Spreadsheets
             Assert.Equal(new object[] { "b", 10.0, "c", 6.0 }, list.SelectMany(row => new[] { row["1"], row["3"] }));
 
             Assert.Throws<ListRowNotFoundException>(() => list.ReadRow(new ListRowData { ["1"] = "x" }, ListAdapterMultiMatchBehavior.RaiseError));
+        }
+
+        /// <summary>
+        /// Rows added and deleted move the list's columns only: the sum beside the list stays in E2 and follows the rows,
+        /// and the list's formula column follows its rows.
+        /// </summary>
+        [Fact]
+        public async Task ACellBesideTheListStaysWhereItIsAsRowsAreAddedAndDeleted()
+        {
+            var workbook = Open(new object[] { "a", 1.0 }, new object[] { "b", 2.0 });
+            var list = WorkbookListAdapter.FromAppConfig("l1", Config, workbook);
+            var sum = workbook.ParseCell("Data!E2");
+
+            await list.DeleteRowAsync(new ListRowData { ["1"] = "a" }, ListAdapterMultiMatchBehavior.ThrowException);
+            Assert.Equal(2.0, workbook.GetCellValue(sum));
+
+            await list.CreateRowAsync(new ListRowData { ["1"] = "c", ["2"] = 3.0 });
+            // The app and the server save the workbook after a change, which recalculates it.
+            await workbook.SaveAsync(new System.IO.MemoryStream());
+            Assert.Equal(5.0, workbook.GetCellValue(sum));
+            Assert.Equal(new object[] { "b", 4.0, "c", 6.0 }, list.SelectMany(row => new[] { row["1"], row["3"] }));
         }
 
         [Fact]

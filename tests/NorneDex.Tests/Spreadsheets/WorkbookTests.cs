@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using NorneDex.Shared.DAL.FlexCel.Spreadsheets;
@@ -79,6 +80,39 @@ namespace NorneDex.Tests.Spreadsheets
             string text = content.ToString();
             foreach (var expected in new[] { "(Price)", "(3.50)", "(7.00)", "(2023-03-15)", "(Built with Formcraft | )" })
                 Assert.Contains(expected, text);
+        }
+
+        /// <summary>
+        /// Deleting and inserting a range's rows move its columns only. References to the moved cells follow them, from
+        /// another sheet and in a name; a block of those columns shrinks and grows; a reference to the deleted cell
+        /// becomes #REF!; a block that reaches past the moved columns stays as it was.
+        /// </summary>
+        [Fact]
+        public async Task RowsOfARangeMoveItsColumnsOnlyAndTheReferencesToThem()
+        {
+            var workbook = SpreadsheetFiles.Open(SpreadsheetFiles.Create(true, book =>
+            {
+                var data = book.CreateSheet("Data");
+                for (int row = 1; row <= 4; row++) data.Cell("A" + row).SetCellValue(row);
+                data.Cell("B1").SetCellFormula("A2");
+                data.Cell("B2").SetCellFormula("ROWS(A1:B4)");
+                var calc = book.CreateSheet("Calc");
+                calc.Cell("A1").SetCellFormula("SUM(Data!A1:A4)");
+                calc.Cell("A2").SetCellFormula("Data!A3");
+                var name = book.CreateName();
+                name.NameName = "Values";
+                name.RefersToFormula = "Data!$A$1:$A$4";
+            }));
+            object[] Read() => new[] { "Data!A1", "Data!A2", "Data!A3", "Data!A4", "Data!B1", "Data!B2", "Calc!A1", "Calc!A2" }
+                .Select(address => workbook.GetCellValue(workbook.ParseCell(address))).Append(workbook.ParseRange("Values").Height).ToArray();
+
+            workbook.DeleteRange(workbook.ParseRange("Data!A2"));
+            await workbook.RecalculateAsync(true);
+            Assert.Equal(new object[] { 1.0, 3.0, 4.0, null, "#REF!", 4.0, 8.0, 3.0, 3 }, Read());
+
+            workbook.InsertRange(workbook.ParseRange("Data!A1"), workbook.ParseCell("Data!A2"), 1);
+            await workbook.RecalculateAsync(true);
+            Assert.Equal(new object[] { 1.0, null, 3.0, 4.0, "#REF!", 4.0, 8.0, 3.0, 4 }, Read());
         }
     }
 }
