@@ -54,7 +54,8 @@ namespace FlexCel.Core
         /// rows moves them up over the cells of the rows above first, which are deleted. The cells left free are
         /// cleared. References to the moved cells, in every formula and defined name, follow them; those to deleted
         /// cells become #REF!; a block whose columns all move grows or shrinks with the rows inserted or deleted within
-        /// it. A block that moves only in part, and what is not a cell (comments, merged cells, validation), stays.
+        /// it. A block that moves only in part, and what is not a cell (comments, merged cells, conditional formats,
+        /// validation), stays.
         /// </summary>
         private void ShiftCells(ISheet sheet, int first, int left, int right, int rows)
         {
