@@ -11,9 +11,9 @@ namespace NorneDex.Native.Application.Services
 		/// </summary>
 		public async Task<bool> RequestPermissionAsync<T>() where T : Permissions.BasePermission, new()
 		{
-			// ConfigureAwait(false) lets the continuation, including the request below, run off
-			// the captured context.
-			var status = await CheckPermissionGrantedAsync<T>().ConfigureAwait(false);
+			// The continuation, including the request below, stays on the captured context so
+			// the permission prompt is shown from the calling (UI) thread.
+			var status = await CheckPermissionGrantedAsync<T>();
 			if (!status)
 			{
 				var permissionStatus = await Permissions.RequestAsync<T>();
