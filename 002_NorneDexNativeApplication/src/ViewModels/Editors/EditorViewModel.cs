@@ -218,7 +218,8 @@ namespace NorneDex.Native.Application.ViewModels.Editors
 
             // Loading goes through the coercing setter, so OldValue holds the coerced cell value,
             // not the raw one.
-            OldValue = Value = GetNativeValue();
+            Value = GetNativeValue();
+            OldValue = Value;
 
             AutoSaveIgnoreChanges = false;
         }
