@@ -41,9 +41,15 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
             IsSwitcherChangedCommandExecuting = true;
             // The switch state is updated before awaiting, so the UI reflects it at once.
             IsSwitcherOn = switcherState;
-            await _onSecondaryActionTriggered(switcherState);
-            // If the callback throws, this is skipped and the command stays blocked.
-            IsSwitcherChangedCommandExecuting = false;
+            try
+            {
+                await _onSecondaryActionTriggered(switcherState);
+            }
+            finally
+            {
+                // Runs even if the callback throws, so the command does not stay blocked.
+                IsSwitcherChangedCommandExecuting = false;
+            }
         }
     }
 }
