@@ -59,6 +59,11 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 
         private async Task OpenTermsOfUse()
         {
+            if (this._app == null)
+            {
+                return;
+            }
+
             await Browser.OpenAsync(this._app.TermsOfUseUrl);
 
             // The view is only tracked after the browser call returns without throwing.
@@ -67,6 +72,11 @@ namespace NorneDex.Native.Application.ViewModels.FunctionMenu
 
         private async Task OpenPrivacyPolicy()
         {
+            if (this._app == null)
+            {
+                return;
+            }
+
             // The privacy policy URL is passed through a factory before it is opened, unlike the
             // terms-of-use URL.
             var privacyPolicyUrl = ServiceLocator.PrivacyPolicyUrlFactory.Create(this._app.PrivacyPolicyUrl);
