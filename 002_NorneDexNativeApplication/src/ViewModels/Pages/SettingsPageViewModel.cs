@@ -62,7 +62,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages {
             if(!(obj is SettingsLanguageItem item)) {
                 return false;
             }
-            return item.Culture == this.Culture;
+            return object.Equals(item.Culture, this.Culture);
         }
 
         /// <summary>
