@@ -86,9 +86,9 @@ namespace NorneDex.Native.Domain.FileSystem
     public virtual async Task DeleteFileAsync(string fileName, string extension = null)
     {
       var folder = await GetWorkingFolderOrThrowAsync();
-      // Unlike CreateFileAsync, the name is not sanitized, so a file created from a name with
-      // invalid characters is looked up under the raw name.
-      string fileNameWithExtension = CheckOrSetExtension(fileName, extension);
+      // As in CreateFileAsync, the name is sanitized, so a file created from a name with
+      // invalid characters is looked up under the name it was created with.
+      string fileNameWithExtension = GetSanitizedFilename(CheckOrSetExtension(fileName, extension));
       var file = await folder.GetFileAsync(fileNameWithExtension, default);
       if (file == null)
       {
