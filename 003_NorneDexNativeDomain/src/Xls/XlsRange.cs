@@ -46,11 +46,14 @@ namespace NorneDex.Native.Domain.Xls
                 yield break;
             }
 
-            // Any range wider than one is treated as a single row; rows below Location.Row are
-            // never enumerated, so a 3x2 range yields only 3 cells.
-            for (var i = 0; i < Width; i++)
+            // Any range wider than one is walked row by row, each row from left to right,
+            // so a 3x2 range yields 6 cells.
+            for (var j = 0; j < Height; j++)
             {
-                yield return new XlsCell(Location.Sheet, Location.Column + i, Location.Row);
+                for (var i = 0; i < Width; i++)
+                {
+                    yield return new XlsCell(Location.Sheet, Location.Column + i, Location.Row + j);
+                }
             }
         }
     }
