@@ -51,6 +51,7 @@ namespace NorneDex.Native.Infrastructure.Http
             // Read once per call; the loop clears it after the first Bearer challenge so a forced
             // refresh happens at most once.
             bool alwaysRefreshToken = ServiceLocatorCore.SettingsService.AlwaysRefreshToken;
+            bool tokenRefreshed = false;
 
             while (true)
             {
@@ -98,10 +99,11 @@ namespace NorneDex.Native.Infrastructure.Http
                 if (response.StatusCode == HttpStatusCode.Unauthorized && response.IsAuthenticationChallenge("Bearer"))
                 {
                     alwaysRefreshToken = false;
-                    // Retries only when the refresh succeeds. If every refreshed token is rejected
-                    // again, the loop keeps refreshing and resending with no limit on attempts.
-                    if (await ServiceLocatorCore.ProfileManager.RefreshTokenAsync())
+                    // Retries only when the refresh succeeds. A token is refreshed at most once per
+                    // call; if the refreshed token is rejected again, the 401 goes back to the caller.
+                    if (!tokenRefreshed && await ServiceLocatorCore.ProfileManager.RefreshTokenAsync())
                     {
+                        tokenRefreshed = true;
                         continue;
                     }
                 }
