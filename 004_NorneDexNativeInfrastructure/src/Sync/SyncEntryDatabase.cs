@@ -81,6 +81,12 @@ namespace NorneDex.Native.Infrastructure.Sync
                 throw new ArgumentNullException(nameof(entry));
             }
 
+            var current = (await _syncEntries.GetAllAsync()).FirstOrDefault(x => x.Equals(entry));
+            if (current != null && current.SyncAction != entry.SyncAction)
+            {
+                return;
+            }
+
             entry.IsSynced = true;
             // Writes the entry back marked synced, which also moves it to the front of the pending
             // list.
