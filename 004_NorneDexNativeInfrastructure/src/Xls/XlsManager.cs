@@ -111,7 +111,7 @@ namespace NorneDex.Native.Infrastructure.Xls
 
 				TCellAddress toCell = new TCellAddress
 				{
-					CellRef = to
+					CellRef = string.IsNullOrEmpty(to) ? from : to
 				};
 
 				XlsCell cell = new XlsCell(sheetIndex, fromCell.Col, fromCell.Row);
