@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using NorneDex.Shared.DAL.Configuration.DefinitionsModel;
 using NorneDex.Shared.DAL.Configuration.Model;
@@ -17,6 +18,8 @@ namespace NorneDex.Shared.DAL.Configuration.Model
 	{
 		private IReadOnlyList<ElementConfig> _elements;
 
+		private readonly List<AppExcelContentItem> _unbuiltItems = new List<AppExcelContentItem>();
+
 		public AppPage Xml { get; }
 
 		public Definitions Definitions { get; }
@@ -31,7 +34,7 @@ namespace NorneDex.Shared.DAL.Configuration.Model
 				// A null assignment leaves an empty list here but a null item array on the stored
 				// content, so the two can differ.
 				_elements = value ?? new List<ElementConfig>();
-				Xml.ExcelContent.Items = value?.Select(x => x.Xml).ToArray();
+				Xml.ExcelContent.Items = value?.Select(x => x.Xml).Concat(_unbuiltItems).ToArray();
 			}
 		}
 
@@ -168,15 +171,17 @@ namespace NorneDex.Shared.DAL.Configuration.Model
 			var elements = new List<ElementConfig>();
 			foreach (var item in xml.ExcelContent?.Items ?? new AppExcelContentItem[0])
 			{
-				// An item the factory cannot build is dropped silently, so the element list may
-				// hold fewer entries than the stored items.
+				// An item the factory cannot build is left out of the element list, so it may
+				// hold fewer entries than the stored items; the item is kept in stored content.
 				try
 				{
 					var element = ElementConfigFactory.CreateElement(item);
 					elements.Add(element);
 				}
-				catch
+				catch (Exception ex)
 				{
+					Debug.WriteLine(ex);
+					_unbuiltItems.Add(item);
 				}
 			}
 			_elements = elements.AsReadOnly();
