@@ -518,12 +518,18 @@ namespace NorneDex.Shared.DAL.FlexCel.Spreadsheets
 
         public bool IsCellVolatile(SheetCell cell)
         {
+            return IsCellVolatile(cell, new HashSet<(int, int, int)>());
+        }
+
+        private bool IsCellVolatile(SheetCell cell, HashSet<(int, int, int)> visited)
+        {
             Validate(cell, nameof(cell));
+            if (!visited.Add((cell.Sheet, cell.Column, cell.Row))) return false;
             var functions = GetEvaluationFunctions(cell);
             if (functions.Intersect(VolatileFunctions).Any()) return true;
-            // This recurses through dependencies with no visited set, so a circular reference
-            // would recurse without end. Only the first 20 cells of each range are followed.
-            return GetEvaluationDependencies(cell).Any(dependency => IsCellVolatile(dependency));
+            // This recurses through dependencies, visiting each cell once, so a circular reference
+            // ends the recursion. Only the first 20 cells of each range are followed.
+            return GetEvaluationDependencies(cell).Any(dependency => IsCellVolatile(dependency, visited));
         }
 
         public bool IsCellExisting(SheetCell cell)
