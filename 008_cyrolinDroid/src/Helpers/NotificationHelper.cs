@@ -56,7 +56,7 @@ namespace cyrolin.Droid.Helpers
                 .SetContentText(body)
                 .SetSmallIcon(Resource.Drawable.notification_icon)
                 .SetColor(ContextCompat.GetColor(ApplicationContext, Resource.Color.primary))
-                .SetContentIntent(PendingIntent.GetActivity(this, 0, resultIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent))
+                .SetContentIntent(PendingIntent.GetActivity(this, toastAction?.GetHashCode() ?? 0, resultIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent))
                 .SetAutoCancel(true);
         }
 
