@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
@@ -33,11 +34,19 @@ namespace cyrolin.Droid.Services
             if (message.Body != null)
                 intent.PutExtra(Intent.ExtraText, message.Body);
 
+            var fileUris = new List<IParcelable>();
             foreach (var attachment in message.Attachments)
             {
                 var fileUri = FileProvider.GetUriForFile(MainActivity.Instance, Application.Context.PackageName + ".fileprovider", new Java.IO.File(attachment.Path));
-                intent.PutExtra(Intent.ExtraStream, fileUri);
+                fileUris.Add(fileUri);
                 intent.AddFlags(ActivityFlags.GrantReadUriPermission);
+            }
+            if (fileUris.Count == 1)
+                intent.PutExtra(Intent.ExtraStream, fileUris[0]);
+            else if (fileUris.Count > 1)
+            {
+                intent.SetAction(Intent.ActionSendMultiple);
+                intent.PutParcelableArrayListExtra(Intent.ExtraStream, fileUris);
             }
 
             MainActivity.Instance.StartActivity(Intent.CreateChooser(intent, Strings.SendAsEmail));

@@ -99,6 +99,7 @@ namespace Android.Content
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionDial = "android.intent.action.DIAL";
         public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionSendMultiple = "android.intent.action.SEND_MULTIPLE";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraCc = "android.intent.extra.CC";
@@ -199,6 +200,12 @@ namespace Android.Content
         }
 
         public Intent PutExtra(string name, IParcelable value)
+        {
+            Extras.Put(name, value);
+            return this;
+        }
+
+        public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value)
         {
             Extras.Put(name, value);
             return this;
