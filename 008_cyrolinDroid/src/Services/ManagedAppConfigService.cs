@@ -38,7 +38,7 @@ namespace cyrolin.Droid.Services
             if (key == null)
                 throw new ArgumentNullException(nameof(key));
 
-            var value = _restrictions?.GetInt(key);
+            var value = _restrictions != null && _restrictions.ContainsKey(key) ? _restrictions.GetInt(key) : (int?)null;
             if (value == null && int.TryParse(GetResourceStringOrDefault(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var number))
                 value = number;
             return value;

@@ -34,6 +34,11 @@ namespace Android.OS
             return _values.TryGetValue(key, out var value) && value is int number ? number : 0;
         }
 
+        public bool ContainsKey(string key)
+        {
+            return _values.ContainsKey(key);
+        }
+
         internal void Put(string key, object value)
         {
             _values[key] = value;
