@@ -84,11 +84,11 @@ namespace cyrolin.Core
                     var initialCulture = CultureInfo.CurrentCulture;
 
                     var culturesForRegion = CultureInfo.GetCultures(CultureTypes.SpecificCultures)
-                        .Where(c => string.Equals(c.Parent.Name, nativeRegion, StringComparison.OrdinalIgnoreCase))
+                        .Where(c => c.Name.EndsWith("-" + nativeRegion, StringComparison.OrdinalIgnoreCase))
                         .OrderBy(c => c.Name.IndexOf('-'));
 
-                    // Parent of a specific culture is its neutral culture, so this matches
-                    // cultures whose neutral name equals the native region string; ordering by the
+                    // A specific culture's name ends with its region code, so this matches
+                    // cultures whose region equals the native region string; ordering by the
                     // dash position puts the shortest prefix first, and no match leaves the
                     // default culture unchanged.
                     var localeForRegion = culturesForRegion.FirstOrDefault();
