@@ -110,11 +110,11 @@ namespace cyrolin.Core.Controls
             // The arrow column is Auto-sized, so hiding the arrow shrinks that column to nothing.
             arrowLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasSubMenu"));
 
-            // The 48 height plus 15 top and bottom padding gives a 78-unit card.
+            // The 48-unit content height plus 15 top and bottom padding gives a 78-unit card.
             var cardGrid = new Grid
             {
                 ColumnSpacing = 0,
-                HeightRequest = 48,
+                HeightRequest = 48 + 15 + 15,
                 Padding = new Thickness(0, 15, 15, 15),
                 ColumnDefinitions =
                 {
