@@ -240,6 +240,8 @@ namespace cyrolin.Core.Controls.Elements
         {
             try
             {
+                Chart.ChartAnnotations.Clear();
+
                 for (var i = 0; i < viewModel.ValueRanges.Count; i++)
                 {
                     var data = viewModel.GetValues(i);
@@ -274,12 +276,12 @@ namespace cyrolin.Core.Controls.Elements
                         // Show 'N/A' on undefined values
                         if (double.IsNaN(value) && viewModel.ShowLabelForUndefinedValues)
                         {
-                            // A zero-width line draws only the text, at position j, aligned to the
-                            // end of the range.
+                            // A zero-width line draws only the text, at the point's plotted position,
+                            // aligned to the end of the range.
                             var verticalLineAnnotation = new VerticalLineAnnotation
                             {
                                 Text = "N/A",
-                                X1 = j,
+                                X1 = items.Count - 1,
                                 StrokeWidth = 0,
                                 LabelStyle =
                                 {
