@@ -21,6 +21,7 @@ namespace cyrolin.Core.Controls
     {
         #region Fields
         private GridListViewModel _castedBindingContext;
+        private bool _gridHandlersAttached;
         #endregion
         #region Constructors
 
@@ -86,8 +87,9 @@ namespace cyrolin.Core.Controls
         #endregion Private Methods
 
         /// <summary>
-        /// Runs before every data load. Columns are cleared here, but the behavior, sort comparers,
-        /// event handlers and descriptions are added again on each run without being removed first.
+        /// Runs before every data load. Columns and the group description are cleared here and the
+        /// tap and resize handlers are attached once, but the behavior, sort comparers and sort
+        /// description are added again on each run without being removed first.
         /// </summary>
         private void Init()
         {
@@ -140,19 +142,24 @@ namespace cyrolin.Core.Controls
                 }
             }
 
-            GridTapped += (s, e) =>
+            if (!_gridHandlersAttached)
             {
-                if (e.RowData is RowResultItem2 rowItem)
-                {
-                    var parameters = new Tuple<int, Position>(rowItem.AdapterIndex, rowItem.ColPosition);
-                    _castedBindingContext.ShowDetailCommand.TryExecute(parameters);
-                }
-            };
+                _gridHandlersAttached = true;
 
-            SizeChanged += (s, e) =>
-            {
-                UpdateVisibleColumns(true);
-            };
+                GridTapped += (s, e) =>
+                {
+                    if (e.RowData is RowResultItem2 rowItem)
+                    {
+                        var parameters = new Tuple<int, Position>(rowItem.AdapterIndex, rowItem.ColPosition);
+                        _castedBindingContext.ShowDetailCommand.TryExecute(parameters);
+                    }
+                };
+
+                SizeChanged += (s, e) =>
+                {
+                    UpdateVisibleColumns(true);
+                };
+            }
 
             // Visibility is computed before the default sort and grouping below are added, so the
             // grouped column only leaves the width budget on the next resize or menu action.
@@ -180,6 +187,7 @@ namespace cyrolin.Core.Controls
                 var groupingColumn =  _castedBindingContext.ListColumns.FirstOrDefault(x => x.Config.Index == _castedBindingContext.Context.ElementConfigurator.Config.GroupColumn);
                 if (groupingColumn != null)
                 {
+                    GroupColumnDescriptions.Clear();
                     GroupColumnDescriptions.Add(new GroupColumnDescription()
                     {
                         ColumnName = groupingColumn.MappingName,
