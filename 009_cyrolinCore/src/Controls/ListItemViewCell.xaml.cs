@@ -10,7 +10,7 @@ namespace cyrolin.Core.Controls
         /// Registered under the name IsHighlightActive. The default of true keeps the highlight on
         /// unless a cell sets it to false, and it binds two-way by default.
         /// </summary>
-        public static readonly BindableProperty ValueProperty = BindableProperty.Create(
+        public static readonly BindableProperty IsHighlightActiveProperty = BindableProperty.Create(
             propertyName: "IsHighlightActive",
             returnType: typeof(bool),
         declaringType: typeof(ListItemViewCell),
@@ -19,8 +19,8 @@ namespace cyrolin.Core.Controls
 
         public bool IsHighlightActive
         {
-            get { return (bool)GetValue(ValueProperty); }
-            set { SetValue(ValueProperty, value); }
+            get { return (bool)GetValue(IsHighlightActiveProperty); }
+            set { SetValue(IsHighlightActiveProperty, value); }
         }
     }
 }
