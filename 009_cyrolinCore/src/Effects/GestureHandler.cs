@@ -167,7 +167,7 @@ namespace cyrolin.Core.Effects
     {
       if (handlers == null)
         return;
-      foreach (var handler in handlers)
+      foreach (var handler in handlers.ToArray())
         handler();
     }
   }
