@@ -128,7 +128,7 @@ namespace cyrolin.Core.Layouts {
 					finalizeRow();
 				}
 
-				var size = child.Measure(columnWidth, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request;
+				var size = child.Measure(isRowSpan ? width : columnWidth, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request;
 
 				currentRow.Add((child, size));
 
