@@ -307,16 +307,15 @@ namespace cyrolin.Core.Services
                                     // headers that merely contain those letters.
                                     if (caption?.IndexOf("country", StringComparison.OrdinalIgnoreCase) >= 0 || caption?.IndexOf("land", StringComparison.OrdinalIgnoreCase) >= 0)
                                     {
-                                        // If points is empty, Max throws; the outer catch then
-                                        // logs the error and the whole dashboard comes back empty.
-                                        var max = points.Max(x => x.YValue);
+                                        // If points is empty, max stays 0 and the map is added
+                                        // without any items.
+                                        var max = points.Length > 0 ? points.Max(x => x.YValue) : 0;
                                         var mapItems = new List<DashboardMapItem>();
                                         foreach (var point in points)
                                         {
-                                            // The direct cast throws if the first matching row's
-                                            // value was not a string, for example a number in a
-                                            // country column.
-                                            var countryValue = (string) point.XValue;
+                                            // Values that are not strings, for example a number in
+                                            // a country column, are skipped.
+                                            var countryValue = point.XValue as string;
                                             if (countryValue != null)
                                             {
                                                 var countryCode = CountryLookup.Lookup(countryValue);
@@ -446,7 +445,8 @@ namespace cyrolin.Core.Services
 
             // Points are ordered by their key value; the "other" point is added afterwards so it
             // always sits at the end of this array.
-            points = points.OrderBy(x => (IComparable)x.XValue)
+            points = points.OrderBy(x => x.XValue?.GetType().FullName, StringComparer.Ordinal)
+                .ThenBy(x => (IComparable)x.XValue)
                 .ToList();
 
             if (leftOverSums != null)
