@@ -147,13 +147,14 @@ namespace cyrolin.Core.ViewModels
         #region Public methods
 
         /// <summary>
-        /// Cards are equal when their Ids match, whatever their other properties. GetHashCode uses
+        /// Cards are equal when their Ids match, whatever their other properties; a card with no Id
+        /// equals only itself. GetHashCode uses
         /// the same Id, so both must change together.
         /// </summary>
         public bool Equals(CardViewModel other)
         {
             if (other is null) { return false; }
-            return Id == other.Id;
+            return Id is null ? ReferenceEquals(this, other) : Id == other.Id;
         }
 
         public override bool Equals(object obj)
@@ -163,7 +164,7 @@ namespace cyrolin.Core.ViewModels
 
         public override int GetHashCode()
         {
-            return Id.GetHashCode();
+            return Id is null ? System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this) : Id.GetHashCode();
         }
 
         #endregion
