@@ -177,7 +177,28 @@ namespace cyrolin.Core.ViewModels.Pages
 
                     // Waits until the login page calls its handler; if it never does, this method
                     // never completes and the activity stays active.
-                    await tcs.Task;
+                    var loggedInAccount = await tcs.Task;
+                    if (loggedInAccount == null)
+                    {
+                        return;
+                    }
+
+                    try
+                    {
+                        if (!await ServiceLocatorCore.ProfileManager.RespondToInvitationAsync(_invitation, InvitationAction.Accept, _token))
+                        {
+                            return;
+                        }
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        return;
+                    }
+                    catch (Exception respondEx)
+                    {
+                        await ServiceLocatorCore.MessageDialogService.ShowMessageDialogAsync(Strings.Error, ErrorMessageHandler.GetErrorMessage(respondEx));
+                        return;
+                    }
                 }
                 catch (OperationCanceledException)
                 {
