@@ -44,7 +44,17 @@ namespace cyrolin.Core.ViewModels.Pages
                 .Where(item => string.IsNullOrWhiteSpace(item))
                 .Merge(_searchRequested)
                 .DistinctUntilChanged()
-                .Subscribe(async s => { await Search(s); });
+                .Subscribe(async s =>
+                {
+                    try
+                    {
+                        await Search(s);
+                    }
+                    catch (Exception ex)
+                    {
+                        ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Warning, exception: ex);
+                    }
+                });
 
             ServiceLocatorCore.MessagingManager.Subscribe<LoginChangedMessage>(this, m =>
             {
