@@ -56,7 +56,7 @@ namespace cyrolin.Core.Views.App
             set { SetValue(IsFullScreenProperty, value); }
         }
 
-        private readonly Guid _menuStateMessageSubscriptionToken;
+        private Guid _menuStateMessageSubscriptionToken;
 
         public AppMainPage ()
         {
@@ -342,6 +342,12 @@ namespace cyrolin.Core.Views.App
                 throw new NullReferenceException("BindingContext of AppMainPage is null.");
             }
 
+            if (_menuStateMessageSubscriptionToken == default(Guid))
+            {
+                _menuStateMessageSubscriptionToken = ServiceLocatorCore.MessagingManager
+                    .Subscribe<MenuStateMessage>(this, (m) => OnMenuStateChanged(m));
+            }
+
             _fullScreenSettingProcessor = new FullScreenSettingProcessor(formMainPageViewModel.Context.App.Id);
 
             _fullScreenSetting = await _fullScreenSettingProcessor.GetAsync();
@@ -374,6 +380,7 @@ namespace cyrolin.Core.Views.App
             if (_menuStateMessageSubscriptionToken != default(Guid))
             {
                 ServiceLocatorCore.MessagingManager.Unsubscribe<MenuStateMessage>(_menuStateMessageSubscriptionToken);
+                _menuStateMessageSubscriptionToken = default(Guid);
             }
         }
 
