@@ -12,8 +12,13 @@ namespace NorneDex.Tests.Infrastructure
 {
     public class HttpChainTests
     {
-        [Fact]
-        public Task AuthorizedCallsCarryTheAppsHeadersAndRefreshOnceOnABearerChallenge() => AppHost.Current.RunAsync(async () =>
+        /// <summary>
+        /// The API refuses the first call, or every call, with a Bearer challenge.
+        /// </summary>
+        [Theory]
+        [InlineData(1)]
+        [InlineData(int.MaxValue)]
+        public Task AuthorizedCallsCarryTheAppsHeadersAndRefreshOnceOnABearerChallenge(int refusals) => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
             // The sync the sign-in starts has done its calls before the API moves to the local listener.
@@ -25,40 +30,52 @@ namespace NorneDex.Tests.Infrastructure
             listener.Start();
             var serving = Task.Run(async () =>
             {
-                // Plays the API: the first call is refused with a Bearer challenge, the second is answered; any other
-                // call of the app gets an empty answer.
-                while (seen.Count < 2)
+                // Plays the API until the call is done: refused calls get a Bearer challenge, the next is answered; any
+                // other call of the app gets an empty answer.
+                while (true)
                 {
-                    var context = await listener.GetContextAsync();
+                    HttpListenerContext context;
+                    try
+                    {
+                        context = await listener.GetContextAsync();
+                    }
+                    catch (Exception) when (!listener.IsListening)
+                    {
+                        return;
+                    }
                     var isCall = context.Request.Url.AbsolutePath == "/v1/api/notifications";
                     if (isCall)
                     {
                         seen.Add((WebHeaderCollection)context.Request.Headers);
                     }
-                    if (isCall && seen.Count == 1)
+                    if (isCall && seen.Count <= refusals)
                     {
                         context.Response.StatusCode = 401;
                         context.Response.AddHeader("WWW-Authenticate", "Bearer");
                     }
-                    context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(isCall && seen.Count == 2 ? "[]" : "{}"));
+                    context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(isCall && seen.Count > refusals ? "[]" : "{}"));
                     context.Response.Close();
                 }
             });
 
             var settings = ServiceLocatorCore.SettingsService;
             settings.ApiUrl = $"http://127.0.0.1:{port}";
+            Exception error;
             try
             {
                 using var client = ServiceLocatorCore.ApiClientFactory.Create();
-                await client.Notifications.GetAsync();
+                error = await Record.ExceptionAsync(() => client.Notifications.GetAsync().WaitAsync(TimeSpan.FromSeconds(30)));
             }
             finally
             {
                 settings.ApiUrl = AppHost.Current.ServerUrl;
+                listener.Stop();
             }
             await serving;
 
+            // A refreshed token that is refused again ends the call with the refusal.
             Assert.Equal(2, seen.Count);
+            Assert.Equal(refusals == 1, error == null);
             Assert.All(seen, headers =>
             {
                 Assert.StartsWith("Bearer ", headers["Authorization"]);

@@ -25,6 +25,9 @@ namespace NorneDex.Tests.Infrastructure
             xls.SetCellValue(input, 10.0);
             await xls.RecalcAsync();
             Assert.Equal(20.0, xls.Workbook.GetCellValue(xls.Workbook.ParseCell("Calc!B2")));
+            // A chart's range: one cell, or a block walked row by row.
+            Assert.Equal(new[] { (2, 2) }, xls.ParseRange("Calc!B2").Enumerate().Select(x => (x.Column, x.Row)));
+            Assert.Equal(new[] { (2, 2), (3, 2), (2, 3), (3, 3) }, xls.ParseRange("Calc!B2:C3").Enumerate().Select(x => (x.Column, x.Row)));
 
             var app = new AppPublic { Id = "export-app", Name = "Export App" };
             var xlsx = await xls.ExportExcelAsync(app);

@@ -60,7 +60,7 @@ namespace NorneDex.Tests.Pages
         });
 
         [Fact]
-        public Task APushedInvitationOrALinkToItsAppShowsItsPage() => AppHost.Current.RunAsync(async () =>
+        public Task APushedInvitationOrALinkToItsAppShowsItsPageWhoseAcceptAfterASignOutSignsInFirst() => AppHost.Current.RunAsync(async () =>
         {
             await AppHost.SignInAsync();
             await ShareWithTheDemoUserAsync(ContactsAppId);
@@ -80,7 +80,21 @@ namespace NorneDex.Tests.Pages
 
             ServiceLocator.NavigationService.ContentPopToRoot();
             await ServiceLocatorCore.DeepLinkManager.ProcessDeepLinkAsync(new AppDeepLink(ContactsAppId).BuildAppUrl());
-            Assert.Equal("Family Contacts", Assert.IsType<InvitationPageViewModel>(AppHost.CurrentPage).Card.Name);
+            invitation = Assert.IsType<InvitationPageViewModel>(AppHost.CurrentPage);
+            Assert.Equal("Family Contacts", invitation.Card.Name);
+
+            // Signed out meanwhile, accepting signs up with the invitee's e-mail; it is taken, so the login page asks for
+            // the password, and the invitation is accepted under the account it signs in.
+            await ServiceLocatorCore.AccountService.LogOutAsync();
+            var accepting = ((IAsyncCommand)invitation.AcceptCommand).ExecuteAsync();
+            await AppHost.WaitUntilAsync(() => AppHost.CurrentPage is LoginPageViewModel);
+            var login = (LoginPageViewModel)AppHost.CurrentPage;
+            Assert.Equal(AppHost.SeedUserEmail, login.Email);
+            login.Password = AppHost.SeedUserPassword;
+            await ((IAsyncCommand)login.LoginCommand).ExecuteAsync();
+            await accepting;
+            await ServiceLocatorCore.ProfileManager.RefreshMyResourcesAsync();
+            Assert.Contains(await ServiceLocatorCore.ProfileManager.GetMyResourcesAsync(), x => x.ResourceId == ContactsAppId);
         });
 
         /// <summary>
