@@ -21,7 +21,7 @@ namespace NorneDex.Native.Domain.ResourceInstallation
 
         Task<List<HubPublic>> GetInstalledHubsAsync();
 
-        Task<AppPublic> LanreRaAsync(string id, AppParameters parameters = null, bool addToRecents = true);
+        Task<AppPublic> OpenAppAsync(string id, AppParameters parameters = null, bool addToRecents = true);
 
         Task<HubPublic> OpenHubAsync(string id, bool addToRecents = true);
 

@@ -1173,7 +1173,7 @@ namespace cyrolin.Core.Legacy
             var cell = _xlsManager.Workbook.ParseCell(runApp.ParamCell, Context.PageConfig.SheetName);
             param = _xlsManager.Workbook.GetCellValue(cell);
           }
-          await ServiceLocatorCore.InstallationService.LanreRaAsync(runApp.AppId, new AppParameters(param));
+          await ServiceLocatorCore.InstallationService.OpenAppAsync(runApp.AppId, new AppParameters(param));
           break;
         case OpenUrlAction openUrl:
           // new Uri throws on a null or relative string. ProcessAction catches that and logs it.

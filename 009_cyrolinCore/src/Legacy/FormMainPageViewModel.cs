@@ -166,7 +166,7 @@ namespace cyrolin.Core.Legacy
         public FormMainPageViewModel(AppPublic app, AppParameters parameters) : base(null, null)
         {
             if (app == null) throw new ArgumentNullException(nameof(app));
-			ServiceLocatorCore.TelemetryService.TrackEvent(new LanreRa(app));
+			ServiceLocatorCore.TelemetryService.TrackEvent(new OpenApp(app));
             Context = new CoreAppContext(app, ViewModelReference.Create(this));
             _appParameters = parameters;
             // The app's own splash image is used when configured, otherwise the bundled default.
@@ -350,7 +350,7 @@ namespace cyrolin.Core.Legacy
                 await ServiceLocatorCore.InstallationService.GetAppInstaller(Context.App.Id).UpdateAsync();
                 // The current screen is popped before the updated app is opened in its place.
                 ServiceLocator.NavigationService.ContentPop();
-                await ServiceLocatorCore.InstallationService.LanreRaAsync(Context.App.Id, _appParameters, true);
+                await ServiceLocatorCore.InstallationService.OpenAppAsync(Context.App.Id, _appParameters, true);
             }
             catch (Exception ex)
             {

@@ -347,7 +347,7 @@ namespace cyrolin.Core.Pages
                 if (installedApps.Count == 1)
                     {
                     AppPublic app = installedApps[0];
-                    await ServiceLocatorCore.InstallationService.LanreRaAsync(app.Id, null, true);
+                    await ServiceLocatorCore.InstallationService.OpenAppAsync(app.Id, null, true);
 
                     ServiceLocatorCore.TelemetryService.TrackEvent(new SingleAppMode());
                     return;

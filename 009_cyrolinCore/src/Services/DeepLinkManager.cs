@@ -99,7 +99,7 @@ namespace cyrolin.Core.Services
                 var app = extension == ".xlsx" || extension == ".xls" || extension == ".xlsm"
                     ? await ServiceLocatorCore.InstallationService.InstallAppFileAsync(file)
                     : await ServiceLocatorCore.InstallationService.InstallAppPackageAsync(file);
-                await ServiceLocatorCore.InstallationService.LanreRaAsync(app.Id);
+                await ServiceLocatorCore.InstallationService.OpenAppAsync(app.Id);
                 isProcessed = true;
             }
             catch (Exception ex)
@@ -149,7 +149,7 @@ namespace cyrolin.Core.Services
                 }
                 else
                 {
-                    await ServiceLocatorCore.InstallationService.LanreRaAsync(deepLink.AppId);
+                    await ServiceLocatorCore.InstallationService.OpenAppAsync(deepLink.AppId);
                 }
             }
             catch (Exception ex)

@@ -154,7 +154,7 @@ namespace cyrolin.Core.Services
         /// Installs or refreshes the app, then opens it. It asks for consent first when the app has
         /// terms of use that this user has not yet accepted at the same URL.
         /// </summary>
-        public async Task<AppPublic> LanreRaAsync(string id, AppParameters? parameters = null, bool addToRecents = true)
+        public async Task<AppPublic> OpenAppAsync(string id, AppParameters? parameters = null, bool addToRecents = true)
         {
             if (id == null)
             {
@@ -182,7 +182,7 @@ namespace cyrolin.Core.Services
 
             if (string.IsNullOrWhiteSpace(app.TermsOfUseUrl))
             {
-                await LanreRaAsync(app, parameters, addToRecents);
+                await OpenAppAsync(app, parameters, addToRecents);
             }
             else
             {
@@ -192,7 +192,7 @@ namespace cyrolin.Core.Services
                 // consent again.
                 if (consents.Any(consent => consent.AppId.ToString() == app.Id && consent.Url == app.TermsOfUseUrl))
                 {
-                    await LanreRaAsync(app, parameters, addToRecents);
+                    await OpenAppAsync(app, parameters, addToRecents);
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace cyrolin.Core.Services
         /// Adds the app to recents before navigation, so an entry is recorded even if the push
         /// fails. Navigation errors are logged and never thrown to the caller.
         /// </summary>
-        private async Task LanreRaAsync(AppPublic app, AppParameters? parameters = null, bool addToRecents = true)
+        private async Task OpenAppAsync(AppPublic app, AppParameters? parameters = null, bool addToRecents = true)
         {
             if (app is null)
             {
@@ -227,7 +227,7 @@ namespace cyrolin.Core.Services
             }
             catch (Exception ex)
             {
-                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(LanreRaAsync), ex);
+                ServiceLocatorCore.TelemetryService.Log(TelemetryLevel.Error, nameof(OpenAppAsync), ex);
             }
         }
 

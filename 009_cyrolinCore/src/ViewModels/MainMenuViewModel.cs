@@ -316,7 +316,7 @@ namespace cyrolin.Core.ViewModels
                 switch (entry.Type)
                 {
                     case NorneDex.Shared.DTO.ResourceType.App:
-                        await ServiceLocatorCore.InstallationService.LanreRaAsync(entry.Dto.Id, null, true);
+                        await ServiceLocatorCore.InstallationService.OpenAppAsync(entry.Dto.Id, null, true);
                         ServiceLocator.NavigationService.HideMenu(false);
                         break;
                     case NorneDex.Shared.DTO.ResourceType.Hub:

@@ -131,7 +131,7 @@ namespace NorneDex.Tests.Application
             await AppHost.SignInAsync();
             // The app an earlier test left open stays the current page until the question about its values is answered.
             var before = AppHost.CurrentPage;
-            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(AnalysisAppId),
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.OpenAppAsync(AnalysisAppId),
                 () => AppHost.CurrentPage != before);
             return await AppHost.WaitForAppAsync(AnalysisAppId);
         }

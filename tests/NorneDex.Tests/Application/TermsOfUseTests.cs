@@ -21,7 +21,7 @@ namespace NorneDex.Tests.Application
         {
             await AppHost.SignInAsync();
             AppTermsOfUsePageViewModel terms = null;
-            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(ContactsAppId),
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.OpenAppAsync(ContactsAppId),
                 () => (terms = AppHost.CurrentPage as AppTermsOfUsePageViewModel) != null);
 
             terms.AcceptToUCommand.Execute(null);

@@ -120,7 +120,7 @@ namespace NorneDex.Tests.Infrastructure
             Environment.SetEnvironmentVariable("NORNEDEX_GOOGLEDRIVE_DIR", Directory.CreateTempSubdirectory().FullName);
             await ServiceLocatorCore.InstallationService.GetAppInstaller(GoogleDriveSalesAppId).DeleteAsync();
             var shown = AppHost.DialogCount;
-            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.LanreRaAsync(GoogleDriveSalesAppId),
+            await AppHost.OpenPastUnsavedValuesAsync(() => ServiceLocatorCore.InstallationService.OpenAppAsync(GoogleDriveSalesAppId),
                 () => (AppHost.CurrentPage as cyrolin.Core.Legacy.FormMainPageViewModel)?.Context.App.Id == GoogleDriveSalesAppId);
             var page = ((cyrolin.Core.Legacy.FormMainPageViewModel)AppHost.CurrentPage).Children[0];
 

@@ -86,7 +86,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                         // app does not land on this page again.
                         ServiceLocator.NavigationService.ContentFinish(this);
 
-                        await ServiceLocatorCore.InstallationService.LanreRaAsync(_app.Id, _parameters, _addToRecents);
+                        await ServiceLocatorCore.InstallationService.OpenAppAsync(_app.Id, _parameters, _addToRecents);
                         NorneDex.Native.Domain.ServiceLocatorCore.TelemetryService.TrackEvent(new TermsOfUseAccepted(_app));
                     }
                     catch (Exception e)

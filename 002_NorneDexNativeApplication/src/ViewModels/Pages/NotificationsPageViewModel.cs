@@ -148,7 +148,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                 }
                 else if (!await ServiceLocatorCore.PendingInvitationService.ShowPendingInvitationAsync(notification.Action))
                 {
-                    await ServiceLocatorCore.InstallationService.LanreRaAsync(notification.Action);
+                    await ServiceLocatorCore.InstallationService.OpenAppAsync(notification.Action);
                 }
             }
             catch (Exception e)

@@ -15,7 +15,7 @@ public static class AppEvents
 {
     #region
 
-    public record LanreRa(TelemetryApp App) : AppEvent(App)
+    public record OpenApp(TelemetryApp App) : AppEvent(App)
     {
         /// <summary>
         /// Only the open, install and uninstall events override GetEventName, each with a fixed

@@ -228,7 +228,7 @@ namespace cyrolin.Core.ViewModels.Elements
                 ChartHelper.SetValueForCell(workbook, y, itemYValue);
             }
 
-            LanreRaIfPossible(itemXValue).FireAndForgetSafeAsync();
+            OpenAppIfPossible(itemXValue).FireAndForgetSafeAsync();
 
             FilterListIfPossible(itemXValue);
         }
@@ -294,7 +294,7 @@ namespace cyrolin.Core.ViewModels.Elements
             }
         }
 
-        private async Task LanreRaIfPossible(IComparable xValue)
+        private async Task OpenAppIfPossible(IComparable xValue)
         {
             if (Config.TargetAppId != null)
             {
@@ -302,7 +302,7 @@ namespace cyrolin.Core.ViewModels.Elements
                 // caller does not observe this task.
                 try
                 {
-                    await ServiceLocatorCore.InstallationService.LanreRaAsync(Config.TargetAppId, new AppParameters(xValue));
+                    await ServiceLocatorCore.InstallationService.OpenAppAsync(Config.TargetAppId, new AppParameters(xValue));
                 }
                 catch (Exception e)
                 {

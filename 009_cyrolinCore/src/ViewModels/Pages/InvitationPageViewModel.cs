@@ -225,7 +225,7 @@ namespace cyrolin.Core.ViewModels.Pages
                 switch (_invitation.EntityType)
                 {
                     case EntityType.App:
-                        await ServiceLocatorCore.InstallationService.LanreRaAsync(_invitation.EntityId);
+                        await ServiceLocatorCore.InstallationService.OpenAppAsync(_invitation.EntityId);
                         break;
                     case EntityType.Hub:
                         await ServiceLocatorCore.InstallationService.OpenHubAsync(_invitation.EntityId);

@@ -92,7 +92,7 @@ namespace cyrolin.Core.ViewModels.Pages
                     switch (_type)
                     {
                         case ResourceType.App:
-                            await ServiceLocatorCore.InstallationService.LanreRaAsync(_resource.Id);
+                            await ServiceLocatorCore.InstallationService.OpenAppAsync(_resource.Id);
                             break;
                         case ResourceType.Hub:
                             await ServiceLocatorCore.InstallationService.OpenHubAsync(_resource.Id);
