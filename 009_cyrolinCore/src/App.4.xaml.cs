@@ -7,7 +7,7 @@ namespace cyrolin.Core
 {
     public partial class App : Application, BranchXamarinSDK.IBranchBUOSessionInterface
     {
-        private sealed partial class k
+        private sealed partial class AppCardTemplate
         {
             internal object[] parentValues;
 

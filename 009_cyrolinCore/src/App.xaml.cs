@@ -135,7 +135,7 @@ namespace cyrolin.Core
             // Must follow the image and culture setup above so resources parsed from XAML see
             // them.
             InitializeComponent();
-            Resources["AppCardTemplate"] = new DataTemplate(new k { parentValues = new object[] { Resources, this } }.LoadDataTemplate);
+            Resources["AppCardTemplate"] = new DataTemplate(new AppCardTemplate { parentValues = new object[] { Resources, this } }.LoadDataTemplate);
 
             ServiceLocatorCore.StatusBarService.MetricsChanged += (sender, args) => ChangeMargins();
 

@@ -187,17 +187,17 @@ namespace cyrolin.Core.Views
 
             var templateSelector = new MenuItemTemplateSelector();
 
-            var itemTemplateLoader = new bs { root = this };
+            var itemTemplateLoader = new MenuItemTemplateLoader { root = this };
             var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
             itemTemplateLoader.parentValues = new object[] { itemTemplate, templateSelector, menuList, layoutGrid, this };
             templateSelector.ItemTemplate = itemTemplate;
 
-            var headerTemplateLoader = new bt { root = this };
+            var headerTemplateLoader = new MenuHeaderTemplateLoader { root = this };
             var headerTemplate = new DataTemplate(headerTemplateLoader.LoadDataTemplate);
             headerTemplateLoader.parentValues = new object[] { headerTemplate, templateSelector, menuList, layoutGrid, this };
             templateSelector.HeaderTemplate = headerTemplate;
 
-            var spacerTemplateLoader = new bu { root = this };
+            var spacerTemplateLoader = new SeparatorTemplateLoader { root = this };
             var spacerTemplate = new DataTemplate(spacerTemplateLoader.LoadDataTemplate);
             spacerTemplateLoader.parentValues = new object[] { spacerTemplate, templateSelector, menuList, layoutGrid, this };
             templateSelector.SpacerTemplate = spacerTemplate;

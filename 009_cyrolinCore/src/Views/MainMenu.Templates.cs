@@ -4,7 +4,7 @@ namespace cyrolin.Core.Views
     {
         // The loaders of the menu list's three row templates: each row is built from the template that
         // MainMenu.3 and MainMenu.4 create.
-        private sealed class bs
+        private sealed class MenuItemTemplateLoader
         {
             internal MainMenu root;
             internal object[] parentValues;
@@ -12,7 +12,7 @@ namespace cyrolin.Core.Views
             internal object LoadDataTemplate() => root.CreateMenuItemTemplate().CreateContent();
         }
 
-        private sealed class bt
+        private sealed class MenuHeaderTemplateLoader
         {
             internal MainMenu root;
             internal object[] parentValues;
@@ -20,7 +20,7 @@ namespace cyrolin.Core.Views
             internal object LoadDataTemplate() => root.CreateMenuHeaderTemplate().CreateContent();
         }
 
-        private sealed class bu
+        private sealed class SeparatorTemplateLoader
         {
             internal MainMenu root;
             internal object[] parentValues;

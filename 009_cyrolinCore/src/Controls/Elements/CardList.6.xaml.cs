@@ -9,12 +9,12 @@ public partial class CardList : cyrolin.Core.Controls.Editors.Container.ListCont
 {
     private object CreateHeroImageTemplate()
     {
-        return new lj.ll { parentValues = new object[] { this } }.LoadDataTemplate();
+        return new HeroImageTemplateScope.ItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
     }
 
-    private sealed partial class lj
+    private sealed partial class HeroImageTemplateScope
     {
-        internal sealed partial class ll
+        internal sealed partial class ItemTemplate
         {
             internal object[] parentValues;
 

@@ -72,7 +72,7 @@ namespace cyrolin.Core.Views.PageViews
 			resources.Add("LoginPageTemplate", loginPageTemplate);
 			var createAccountTemplate = new DataTemplate(LoadCreateAccountTemplate);
 			resources.Add("CreateAccountTemplate", createAccountTemplate);
-			var resetPasswordTemplate = new DataTemplate(new db { root = this }.LoadDataTemplate);
+			var resetPasswordTemplate = new DataTemplate(new ResetPasswordTemplate { root = this }.LoadDataTemplate);
 			resources.Add("ResetPasswordTemplate", resetPasswordTemplate);
 
 			var templateSelector = new LoginPageTemplateSelector

@@ -4,7 +4,7 @@ namespace cyrolin.Core.Views.PageViews
 
     public partial class LoginPage : ContentView
     {
-        private sealed partial class db
+        private sealed partial class ResetPasswordTemplate
         {
             /// <summary>
             /// Stays null until assigned; no length is enforced here.

@@ -21,7 +21,7 @@ namespace cyrolin.Core.Views.PageViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPage : ContentView
     {
-        private sealed partial class db
+        private sealed partial class ResetPasswordTemplate
         {
             /// <summary>
             /// Builds the password-reset panel in code and returns its root; each call creates a
