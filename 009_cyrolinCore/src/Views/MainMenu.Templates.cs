@@ -3,7 +3,7 @@ namespace cyrolin.Core.Views
     public partial class MainMenu
     {
         // The loaders of the menu list's three row templates: each row is built from the template that
-        // MainMenu.3 and MainMenu.4 create.
+        // MainMenu.ItemTemplates.cs and MainMenu.SeparatorTemplate.cs create.
         private sealed class MenuItemTemplateLoader
         {
             internal MainMenu root;

@@ -14,7 +14,7 @@ namespace cyrolin.Core.Views.PageViews
         {
             InitializeComponent();
 
-            // The code-built header (HubPage.3) shows the hub's image, title, last update, author
+            // The code-built header (HubPage.Templates.cs) shows the hub's image, title, last update, author
             // message and section header, in place of the empty grid of HubPage.2.xaml's template.
             collectionView.HeaderTemplate = new DataTemplate(CreateHeaderTemplate);
             collectionView.EmptyView = PrapareEmptyContentView();
