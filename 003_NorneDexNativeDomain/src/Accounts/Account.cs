@@ -251,7 +251,7 @@ namespace NorneDex.Native.Domain.Accounts
                 // access tokens.
                 Security = string.IsNullOrWhiteSpace(userLoginInfo.AuthenticationToken)
                     ? Security.Create(userLoginInfo.RefreshToken, userLoginInfo.AccessToken, userLoginInfo.ReAuthenticationRequired, Id)
-                    : Security.ZumoCreate(userLoginInfo.AuthenticationToken, Id);
+                    : Security.ZumoCreate(userLoginInfo.AuthenticationToken, userLoginInfo.AuthenticationTokenIsBearer, userLoginInfo.ReAuthenticationRequired, Id);
             }
         }
 

@@ -62,9 +62,13 @@ namespace NorneDex.Native.Domain.Accounts
         /// Instanties security login for NorneDex Zumo-based login information.
         /// </summary>
         /// <param name="authenticationToken">NorneDex Zumo authentication token.</param>
-        private Security(string authenticationToken, Guid accountId) : this()
+        /// <param name="authenticationTokenIsBearer">Whether the token is a bearer token.</param>
+        /// <param name="reAuthenticationRequired">Whether user needs to authenticate again.</param>
+        private Security(string authenticationToken, bool authenticationTokenIsBearer, bool reAuthenticationRequired, Guid accountId) : this()
         {
             AuthenticationToken = authenticationToken;
+            AuthenticationTokenIsBearer = authenticationTokenIsBearer;
+            ReAuthenticationRequired = reAuthenticationRequired;
             AccountId = accountId;
         }
 
@@ -125,11 +129,11 @@ namespace NorneDex.Native.Domain.Accounts
             (AccessToken, RefreshToken) = await _refreshTokenService.RefreshTokenAsync(RefreshToken);
         }
 
-        internal static Security ZumoCreate(string authenticationToken, Guid accountId)
+        internal static Security ZumoCreate(string authenticationToken, bool authenticationTokenIsBearer, bool reAuthenticationRequired, Guid accountId)
         {
-            // Zumo flow: only the authentication token is set, so RefreshToken and AccessToken
-            // stay null.
-            return new Security(authenticationToken, accountId);
+            // Zumo flow: only the authentication token and its flags are set, so RefreshToken and
+            // AccessToken stay null.
+            return new Security(authenticationToken, authenticationTokenIsBearer, reAuthenticationRequired, accountId);
         }
 
         internal static Security Create(string refreshToken, string accessToken, bool reAuthenticationRequired, Guid accountId)

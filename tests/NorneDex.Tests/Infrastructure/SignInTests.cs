@@ -4,6 +4,7 @@ using NorneDex.Native.Domain;
 using NorneDex.Native.Domain.Accounts;
 using NorneDex.Native.Domain.Accounts.SignIn;
 using NorneDex.Shared.DTO;
+using NorneDex.Shared.DTO.Client;
 using NorneDex.Tests.Host;
 using Xunit;
 
@@ -43,6 +44,29 @@ namespace NorneDex.Tests.Infrastructure
 
             Assert.Equal(AppHost.BudgetAppId, app.Id);
             Assert.NotEqual(tokenBefore, (await ServiceLocatorCore.AccountService.GetCurrentAccountAsync()).GetAccessToken());
+        });
+
+        [Fact]
+        public Task AnExpiredZumoSignInStaysMarkedForASignInAgain() => Host.RunAsync(async () =>
+        {
+            ServiceLocatorCore.SettingsService.UseZumoLogin = true;
+            try
+            {
+                await AppHost.SignInAsync();
+                await Task.Delay(TimeSpan.FromSeconds(AppHost.TokenLifetimeSeconds + 1));
+                using (var client = ServiceLocatorCore.ApiClientFactory.Create())
+                {
+                    await Assert.ThrowsAsync<ApiException>(() => client.Notifications.GetAsync());
+                }
+
+                // The account is read back from the phone's cache, as after a restart.
+                Assert.True((await ServiceLocatorCore.AccountService.GetCurrentAccountAsync()).Security.ReAuthenticationRequired);
+            }
+            finally
+            {
+                ServiceLocatorCore.SettingsService.UseZumoLogin = false;
+                await AppHost.SignInAsync();
+            }
         });
     }
 }
