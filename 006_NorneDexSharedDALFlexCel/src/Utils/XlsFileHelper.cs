@@ -193,7 +193,7 @@ namespace NorneDex.Shared.DAL.FlexCel.Utils
                 return false;
             }
 
-            // Accepts only a day fraction from 0 to 1; 1 is let through and means a full day.
+            // Accepts only a day fraction from 0 to 1.
             if (fractionalComponent < 0
                 || fractionalComponent > 1)
             {
@@ -205,6 +205,11 @@ namespace NorneDex.Shared.DAL.FlexCel.Utils
             // Rounds the fraction to whole milliseconds: one day is 86,400,000 ms, so 0.5 gives
             // 43,200,000 ms, that is 12:00:00.000.
             var ticks = (long) Math.Round(Duration.FromDays(1).BclCompatibleTicks / ticksOfMs * fractionalComponent) * ticksOfMs;
+            // 1, or a fraction that rounds up to it, is a full day: 24:00 is no time of day.
+            if (ticks >= Duration.FromDays(1).BclCompatibleTicks)
+            {
+                return false;
+            }
 
             localTime = LocalTime.FromTicksSinceMidnight(ticks);
 

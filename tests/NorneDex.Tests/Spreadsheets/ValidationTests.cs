@@ -1,6 +1,7 @@
 using NodaTime;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
+using NorneDex.Shared.DAL.FlexCel.Spreadsheets;
 using NorneDex.Shared.DAL.Spreadsheets;
 using NorneDex.Shared.DAL.Spreadsheets.Validation;
 using Xunit;
@@ -29,6 +30,7 @@ namespace NorneDex.Tests.Spreadsheets
                 Add(helper.CreateFormulaListConstraint("$D$1:$D$3"), 2);
                 Add(helper.CreateDateConstraint(OperatorType.BETWEEN, "=DATE(2023,1,1)", "=DATE(2023,1,31)", null), 3);
                 Add(helper.CreateCustomConstraint("B5>100"), 4);
+                Add(helper.CreateTimeConstraint(OperatorType.BETWEEN, "0.5", "1"), 6);
                 sheet.Cell("D1").SetCellValue("x");
                 sheet.Cell("D2").SetCellValue("y");
                 sheet.Cell("D3").SetCellValue("z");
@@ -71,6 +73,9 @@ namespace NorneDex.Tests.Spreadsheets
             Assert.True(date.Validate(new LocalDateTime(2023, 1, 1, 0, 0)));
             Assert.True(date.Validate(new LocalDateTime(2023, 1, 31, 0, 0)));
             Assert.False(date.Validate(new LocalDateTime(2023, 2, 1, 0, 0)));
+
+            // 24:00 is no time of day: the bound is refused as the sheet's other wrong bounds are.
+            Assert.Throws<SpreadsheetInterpretationException>(() => ModelOf(Open(), 6));
         }
     }
 }
