@@ -75,7 +75,7 @@ namespace NorneDex.Native.Application.ViewModels.Pages
 
         /// <summary>
         /// Runs without being awaited, so the constructor returns before the list is assigned.
-        /// ContentState becomes LoadingOperationFinished only after Notifications is set.
+        /// ContentState becomes LoadingOperationFinished after Notifications is set, or after a failed read is logged.
         /// </summary>
         private async void Reload(bool onInit = false)
         {
@@ -87,12 +87,20 @@ namespace NorneDex.Native.Application.ViewModels.Pages
                 await Task.Delay(TimeSpan.FromMilliseconds(250));
             }
 
-            var notifications = await ServiceLocatorCore.ProfileManager.GetNotificationsAsync();
-
-            Notifications = NotificationsListFactory.CreateGroupedAndOrdered(notifications).ToList();
-            foreach (var notification in Notifications.SelectMany(x => x).OfType<NotificationViewModel>())
+            try
             {
-                notification.NotificationSelectedCommand = NotificationSelectedCommand;
+                var notifications = await ServiceLocatorCore.ProfileManager.GetNotificationsAsync();
+
+                Notifications = NotificationsListFactory.CreateGroupedAndOrdered(notifications).ToList();
+                foreach (var notification in Notifications.SelectMany(x => x).OfType<NotificationViewModel>())
+                {
+                    notification.NotificationSelectedCommand = NotificationSelectedCommand;
+                }
+            }
+            catch (Exception e)
+            {
+                // A list that can't be read keeps the one shown before, and the loading still ends.
+                ServiceLocatorCore.TelemetryService.Log(Domain.Telemetry.TelemetryLevel.Error, nameof(Reload), e);
             }
 
             ContentState = DataState.LoadingOperationFinished;
